@@ -1,0 +1,10 @@
+using System;
+
+namespace ReceiptJsonReader.Attribute
+{
+    [AttributeUsage(AttributeTargets.Field)]
+    public class RequireParserValueAttribute : System.Attribute
+    {
+
+    }
+}

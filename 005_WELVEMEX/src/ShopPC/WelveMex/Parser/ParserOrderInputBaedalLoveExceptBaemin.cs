@@ -1,0 +1,68 @@
+using BelleNor.ShopUserPc.Object;
+
+namespace BelleNor.ShopUserPc.Parser
+{
+    class ParserOrderInputBaedalLoveExceptBaemin : ParserOrderInputBase
+    {
+        public ParserOrderInputBaedalLoveExceptBaemin()
+        {
+
+        }
+
+        public override PARSER_TYPE ParserType
+        {
+            get
+            {
+                return PARSER_TYPE.BAEDALLOVE_EXCEPT_BAEMIN;
+            }
+        }
+        public override byte[] InputData_SOD
+        {
+            get
+            {
+                return null;
+            }
+        }
+
+        public override byte[] InputData_EOD
+        {
+            get
+            {
+                return null;
+            }
+        }
+
+        protected override ObjOrder parsingInputOrderRawData(byte[] _raw_data_buf, int _raw_data_len)
+        {
+            return base.parsingInputOrderRawData(_raw_data_buf, _raw_data_len);
+        }
+
+
+        public override string OrderNumHeadText
+        {
+            get
+            {
+                return "BL-";
+            }
+        }
+
+        public override bool parsingOrderInputString(string _recv_data_string, ref ObjOrder _des_obj)
+        {
+            if (_recv_data_string == null)
+            {
+                return false;
+            }
+
+            if (_recv_data_string.IndexOf("주    소:") > -1)
+            {
+                return new ParsingEngineBaedalLove().procParsing(_recv_data_string, OrderNumHeadText, ref _des_obj);
+            }
+            else if (_recv_data_string.IndexOf("(지번)") > -1)
+            {
+                return new ParsingEngineCommonYogiyo().procParsing(_recv_data_string, OrderNumHeadText, ref _des_obj);
+            }
+            
+            return false;
+        }
+    }
+}

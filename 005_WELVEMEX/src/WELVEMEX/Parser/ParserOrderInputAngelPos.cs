@@ -1,0 +1,62 @@
+using Snc.PcLibrary.Scanner.TypistKeyboard;
+using System;
+using System.Timers;
+
+namespace BelleNor.ShopUserPc.Parser
+{
+    internal class ParserOrderInputAngelPos : ParserOrderInputBase
+    {
+        public ParserOrderInputAngelPos()
+            : base()
+        {
+            // none
+        }
+
+        public override PARSER_TYPE ParserType
+        {
+            get
+            {
+                return PARSER_TYPE.ANGELPOS;
+            }
+        }
+
+        public override byte[] InputData_SOD
+        {
+            get
+            {
+                return null;
+            }
+        }
+
+        public override byte[] InputData_EOD
+        {
+            get
+            {
+                return null;
+            }
+        }
+
+        protected override BelleNor.ShopUserPc.Object.ObjOrder parsingInputOrderRawData(byte[] _raw_data_buf, int _raw_data_len)
+        {
+            return base.parsingInputOrderRawData(_raw_data_buf, _raw_data_len);
+        }
+
+        public override string OrderNumHeadText
+        {
+            get
+            {
+                return "AP-";
+            }
+        }
+
+        public override bool parsingOrderInputString(string _recv_data_string, ref Object.ObjOrder _des_obj)
+        {
+            if (null == _recv_data_string)
+            {
+                return false;
+            }
+
+            return new ParsingEngineAngelPos().procParsing(_recv_data_string, OrderNumHeadText, ref _des_obj);
+        }
+    }
+}
