@@ -176,13 +176,13 @@ namespace BelleNor.ShopUserPc.Services.ReceiptOrderParserService
                 }
 
                 var appliedPackagedId = Int32.TryParse(package.PackageId, out var packageId) ? packageId : -1;
-                var validation = output.TryGetValue(ReceiptData.Validation, out var _value) ? _value : "";
-                var phoneNumber = output.TryGetValue(ReceiptData.PhoneNumber, out var _value2) ? _value2 : "";
-                var roadAddress = output.TryGetValue(ReceiptData.RoadAddress, out var _value3) ? _value3 : "";
-                var address = output.TryGetValue(ReceiptData.Address, out var _value4) ? _value4 : "";
-                var cost = output.TryGetValue(ReceiptData.Cost, out var _value5) && Int32.TryParse(_value5, out var _value6) ? _value6 : 0;
-                var calledAt = output.TryGetValue(ReceiptData.CalledAt, out var _value7) && DateTime.TryParse(_value7, out var _value8) ? _value8 : DateTime.MinValue;
-                var paymentType = output.TryGetValue(ReceiptData.PaymentType, out var _value9) && Int32.TryParse(_value9, out var _value10) ? _value10 : 0;
+                var validation = output.TryGetValue(ReceiptData.Validate, out var _value) ? _value : "";
+                var phoneNumber = output.TryGetValue(ReceiptData.Contact, out var _value2) ? _value2 : "";
+                var roadAddress = output.TryGetValue(ReceiptData.AddressNew, out var _value3) ? _value3 : "";
+                var address = output.TryGetValue(ReceiptData.AddressOld, out var _value4) ? _value4 : "";
+                var cost = output.TryGetValue(ReceiptData.Price, out var _value5) && Int32.TryParse(_value5, out var _value6) ? _value6 : 0;
+                var calledAt = output.TryGetValue(ReceiptData.RequestDt, out var _value7) && DateTime.TryParse(_value7, out var _value8) ? _value8 : DateTime.MinValue;
+                var paymentType = output.TryGetValue(ReceiptData.Payment, out var _value9) && Int32.TryParse(_value9, out var _value10) ? _value10 : 0;
                 var memo = output.TryGetValue(ReceiptData.Memo, out var _value11) ? _value11 : "";
 
                 var receiptParsedOrderEventArgs = new ReceiptParsedOrderEventArgs(

@@ -5,7 +5,7 @@ namespace ZalnoRio
     using System.Runtime.InteropServices;
 
     [ComImport, Guid("32B062FE-4E69-4738-BC0A-7BB4FE277C92"), TypeLibType(TypeLibTypeFlags.FDispatchable), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
-    public interface _IPelbeTecXEvents
+    public interface _IKTPCBizXEvents
     {
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(1)]
         void EventConnect(int nResult);
@@ -48,59 +48,59 @@ namespace ZalnoRio
     }
 
     [ComVisible(false)]
-    public delegate void _IPelbeTecXEvents_EventAddinCallEventHandler(int nSelectType, short sAddinType, short nCount);
+    public delegate void _IKTPCBizXEvents_EventAddinCallEventHandler(int nSelectType, short sAddinType, short nCount);
 
     [ComVisible(false)]
-    public delegate void _IPelbeTecXEvents_EventCIDEventHandler([MarshalAs(UnmanagedType.BStr)] string sCaller, [MarshalAs(UnmanagedType.BStr)] string sCallee, [MarshalAs(UnmanagedType.BStr)] string sResult, [MarshalAs(UnmanagedType.BStr)] string sClSeqno, [MarshalAs(UnmanagedType.BStr)] string sEventData);
+    public delegate void _IKTPCBizXEvents_EventCIDEventHandler([MarshalAs(UnmanagedType.BStr)] string sCaller, [MarshalAs(UnmanagedType.BStr)] string sCallee, [MarshalAs(UnmanagedType.BStr)] string sResult, [MarshalAs(UnmanagedType.BStr)] string sClSeqno, [MarshalAs(UnmanagedType.BStr)] string sEventData);
 
     [ComVisible(false)]
-    public delegate void _IPelbeTecXEvents_EventCONEventHandler([MarshalAs(UnmanagedType.BStr)] string sCaller, [MarshalAs(UnmanagedType.BStr)] string sCallee, [MarshalAs(UnmanagedType.BStr)] string sCallBackID, [MarshalAs(UnmanagedType.BStr)] string sResult);
+    public delegate void _IKTPCBizXEvents_EventCONEventHandler([MarshalAs(UnmanagedType.BStr)] string sCaller, [MarshalAs(UnmanagedType.BStr)] string sCallee, [MarshalAs(UnmanagedType.BStr)] string sCallBackID, [MarshalAs(UnmanagedType.BStr)] string sResult);
 
     [ComVisible(false)]
-    public delegate void _IPelbeTecXEvents_EventCTCEventHandler([MarshalAs(UnmanagedType.BStr)] string sCaller, [MarshalAs(UnmanagedType.BStr)] string sCallee, [MarshalAs(UnmanagedType.BStr)] string sResult, [MarshalAs(UnmanagedType.BStr)] string sMiSeqno, [MarshalAs(UnmanagedType.BStr)] string sEventData);
+    public delegate void _IKTPCBizXEvents_EventCTCEventHandler([MarshalAs(UnmanagedType.BStr)] string sCaller, [MarshalAs(UnmanagedType.BStr)] string sCallee, [MarshalAs(UnmanagedType.BStr)] string sResult, [MarshalAs(UnmanagedType.BStr)] string sMiSeqno, [MarshalAs(UnmanagedType.BStr)] string sEventData);
 
     [ComVisible(false)]
-    public delegate void _IPelbeTecXEvents_EventCallTerminateEventHandler([MarshalAs(UnmanagedType.BStr)] string sDBID, short nMode, int nTime);
+    public delegate void _IKTPCBizXEvents_EventCallTerminateEventHandler([MarshalAs(UnmanagedType.BStr)] string sDBID, short nMode, int nTime);
 
     [ComVisible(false)]
-    public delegate void _IPelbeTecXEvents_EventChangePasswdEventHandler([MarshalAs(UnmanagedType.BStr)] string sPasswd);
+    public delegate void _IKTPCBizXEvents_EventChangePasswdEventHandler([MarshalAs(UnmanagedType.BStr)] string sPasswd);
 
     [ComVisible(false)]
-    public delegate void _IPelbeTecXEvents_EventConnectEventHandler(int nResult);
+    public delegate void _IKTPCBizXEvents_EventConnectEventHandler(int nResult);
 
     [ComVisible(false)]
-    public delegate void _IPelbeTecXEvents_EventDTCEventHandler([MarshalAs(UnmanagedType.BStr)] string sDBID, [MarshalAs(UnmanagedType.BStr)] string sCaller, [MarshalAs(UnmanagedType.BStr)] string sCallee, int nResult, [MarshalAs(UnmanagedType.BStr)] string sCallId, [MarshalAs(UnmanagedType.BStr)] string sEventData);
+    public delegate void _IKTPCBizXEvents_EventDTCEventHandler([MarshalAs(UnmanagedType.BStr)] string sDBID, [MarshalAs(UnmanagedType.BStr)] string sCaller, [MarshalAs(UnmanagedType.BStr)] string sCallee, int nResult, [MarshalAs(UnmanagedType.BStr)] string sCallId, [MarshalAs(UnmanagedType.BStr)] string sEventData);
 
     [ComVisible(false)]
-    public delegate void _IPelbeTecXEvents_EventFaxRecvDetailEventHandler(short sRetCode, int nMbnNo, int nJobID, int nSubJobID, [MarshalAs(UnmanagedType.BStr)] string sSenderAddr, [MarshalAs(UnmanagedType.BStr)] string sStartTime, [MarshalAs(UnmanagedType.BStr)] string sEndTime, int nDuration, int nPages, [MarshalAs(UnmanagedType.BStr)] string sRecvFile);
+    public delegate void _IKTPCBizXEvents_EventFaxRecvDetailEventHandler(short sRetCode, int nMbnNo, int nJobID, int nSubJobID, [MarshalAs(UnmanagedType.BStr)] string sSenderAddr, [MarshalAs(UnmanagedType.BStr)] string sStartTime, [MarshalAs(UnmanagedType.BStr)] string sEndTime, int nDuration, int nPages, [MarshalAs(UnmanagedType.BStr)] string sRecvFile);
 
     [ComVisible(false)]
-    public delegate void _IPelbeTecXEvents_EventFaxRecvEventHandler(int nMsgID, [MarshalAs(UnmanagedType.BStr)] string sSendFaxNum, [MarshalAs(UnmanagedType.BStr)] string sRecvFaxNum, [MarshalAs(UnmanagedType.BStr)] string sRecvTime, short sPageCount);
+    public delegate void _IKTPCBizXEvents_EventFaxRecvEventHandler(int nMsgID, [MarshalAs(UnmanagedType.BStr)] string sSendFaxNum, [MarshalAs(UnmanagedType.BStr)] string sRecvFaxNum, [MarshalAs(UnmanagedType.BStr)] string sRecvTime, short sPageCount);
 
     [ComVisible(false)]
-    public delegate void _IPelbeTecXEvents_EventFaxSendDetailEventHandler(short sRetCode, int nJobType, int nJobID, int nSubJobID, [MarshalAs(UnmanagedType.BStr)] string sFaxAddr, [MarshalAs(UnmanagedType.BStr)] string sStartTime, [MarshalAs(UnmanagedType.BStr)] string sEndTime, int nDuration, int nPages, [MarshalAs(UnmanagedType.BStr)] string sRecvFile);
+    public delegate void _IKTPCBizXEvents_EventFaxSendDetailEventHandler(short sRetCode, int nJobType, int nJobID, int nSubJobID, [MarshalAs(UnmanagedType.BStr)] string sFaxAddr, [MarshalAs(UnmanagedType.BStr)] string sStartTime, [MarshalAs(UnmanagedType.BStr)] string sEndTime, int nDuration, int nPages, [MarshalAs(UnmanagedType.BStr)] string sRecvFile);
 
     [ComVisible(false)]
-    public delegate void _IPelbeTecXEvents_EventLoginEventHandler(int nResult);
+    public delegate void _IKTPCBizXEvents_EventLoginEventHandler(int nResult);
 
     [ComVisible(false)]
-    public delegate void _IPelbeTecXEvents_EventMMSEventHandler([MarshalAs(UnmanagedType.BStr)] string sCaller, [MarshalAs(UnmanagedType.BStr)] string sCallee, [MarshalAs(UnmanagedType.BStr)] string sMessage, [MarshalAs(UnmanagedType.BStr)] string sSlSeqno, short nType, [MarshalAs(UnmanagedType.BStr)] string sResult, short nMode);
+    public delegate void _IKTPCBizXEvents_EventMMSEventHandler([MarshalAs(UnmanagedType.BStr)] string sCaller, [MarshalAs(UnmanagedType.BStr)] string sCallee, [MarshalAs(UnmanagedType.BStr)] string sMessage, [MarshalAs(UnmanagedType.BStr)] string sSlSeqno, short nType, [MarshalAs(UnmanagedType.BStr)] string sResult, short nMode);
 
     [ComVisible(false)]
-    public delegate void _IPelbeTecXEvents_EventRecodeEventHandler([MarshalAs(UnmanagedType.BStr)] string sDBID, [MarshalAs(UnmanagedType.BStr)] string sCaller, [MarshalAs(UnmanagedType.BStr)] string sCallee, int nResult, int nSource, [MarshalAs(UnmanagedType.BStr)] string sEventData);
+    public delegate void _IKTPCBizXEvents_EventRecodeEventHandler([MarshalAs(UnmanagedType.BStr)] string sDBID, [MarshalAs(UnmanagedType.BStr)] string sCaller, [MarshalAs(UnmanagedType.BStr)] string sCallee, int nResult, int nSource, [MarshalAs(UnmanagedType.BStr)] string sEventData);
 
     [ComVisible(false)]
-    public delegate void _IPelbeTecXEvents_EventSMSEventHandler([MarshalAs(UnmanagedType.BStr)] string sCaller, [MarshalAs(UnmanagedType.BStr)] string sCallee, [MarshalAs(UnmanagedType.BStr)] string sMessage, [MarshalAs(UnmanagedType.BStr)] string sSlSeqno);
+    public delegate void _IKTPCBizXEvents_EventSMSEventHandler([MarshalAs(UnmanagedType.BStr)] string sCaller, [MarshalAs(UnmanagedType.BStr)] string sCallee, [MarshalAs(UnmanagedType.BStr)] string sMessage, [MarshalAs(UnmanagedType.BStr)] string sSlSeqno);
 
     [ComVisible(false)]
-    public delegate void _IPelbeTecXEvents_EventSyncAddressDataEventHandler(int nMode, short sAdType, [MarshalAs(UnmanagedType.BStr)] string sAdParentSeqno, [MarshalAs(UnmanagedType.BStr)] string sAdSeqno, [MarshalAs(UnmanagedType.BStr)] string sAdName, [MarshalAs(UnmanagedType.BStr)] string sAdMNumber, [MarshalAs(UnmanagedType.BStr)] string sAdONumber, [MarshalAs(UnmanagedType.BStr)] string sAdHNumber, [MarshalAs(UnmanagedType.BStr)] string sAdFNumber, [MarshalAs(UnmanagedType.BStr)] string sAdCompany, [MarshalAs(UnmanagedType.BStr)] string sAdTeam, [MarshalAs(UnmanagedType.BStr)] string sAdTitle, [MarshalAs(UnmanagedType.BStr)] string sAdBusiness, [MarshalAs(UnmanagedType.BStr)] string sAdZipCode, [MarshalAs(UnmanagedType.BStr)] string sAdAddress, [MarshalAs(UnmanagedType.BStr)] string sAdEmail, [MarshalAs(UnmanagedType.BStr)] string sAdMemo, [MarshalAs(UnmanagedType.BStr)] string sAdBirthDay, [MarshalAs(UnmanagedType.BStr)] string sAdBirthType, [MarshalAs(UnmanagedType.BStr)] string sNgName, [MarshalAs(UnmanagedType.BStr)] string sAdMetChance, [MarshalAs(UnmanagedType.BStr)] string sAdKeyman, [MarshalAs(UnmanagedType.BStr)] string sAdFavorite);
+    public delegate void _IKTPCBizXEvents_EventSyncAddressDataEventHandler(int nMode, short sAdType, [MarshalAs(UnmanagedType.BStr)] string sAdParentSeqno, [MarshalAs(UnmanagedType.BStr)] string sAdSeqno, [MarshalAs(UnmanagedType.BStr)] string sAdName, [MarshalAs(UnmanagedType.BStr)] string sAdMNumber, [MarshalAs(UnmanagedType.BStr)] string sAdONumber, [MarshalAs(UnmanagedType.BStr)] string sAdHNumber, [MarshalAs(UnmanagedType.BStr)] string sAdFNumber, [MarshalAs(UnmanagedType.BStr)] string sAdCompany, [MarshalAs(UnmanagedType.BStr)] string sAdTeam, [MarshalAs(UnmanagedType.BStr)] string sAdTitle, [MarshalAs(UnmanagedType.BStr)] string sAdBusiness, [MarshalAs(UnmanagedType.BStr)] string sAdZipCode, [MarshalAs(UnmanagedType.BStr)] string sAdAddress, [MarshalAs(UnmanagedType.BStr)] string sAdEmail, [MarshalAs(UnmanagedType.BStr)] string sAdMemo, [MarshalAs(UnmanagedType.BStr)] string sAdBirthDay, [MarshalAs(UnmanagedType.BStr)] string sAdBirthType, [MarshalAs(UnmanagedType.BStr)] string sNgName, [MarshalAs(UnmanagedType.BStr)] string sAdMetChance, [MarshalAs(UnmanagedType.BStr)] string sAdKeyman, [MarshalAs(UnmanagedType.BStr)] string sAdFavorite);
 
     [ComVisible(false)]
-    public delegate void _IPelbeTecXEvents_EventSyncAddressGroupEventHandler(int nMode, short sAgType, [MarshalAs(UnmanagedType.BStr)] string sAgName, [MarshalAs(UnmanagedType.BStr)] string sAgParentSeqno, [MarshalAs(UnmanagedType.BStr)] string sAgSeqno, [MarshalAs(UnmanagedType.BStr)] string sIDate, [MarshalAs(UnmanagedType.BStr)] string sUDate);
+    public delegate void _IKTPCBizXEvents_EventSyncAddressGroupEventHandler(int nMode, short sAgType, [MarshalAs(UnmanagedType.BStr)] string sAgName, [MarshalAs(UnmanagedType.BStr)] string sAgParentSeqno, [MarshalAs(UnmanagedType.BStr)] string sAgSeqno, [MarshalAs(UnmanagedType.BStr)] string sIDate, [MarshalAs(UnmanagedType.BStr)] string sUDate);
 
     [ComVisible(false)]
-    public delegate void _IPelbeTecXEvents_EventSyncCallMemoEventHandler(int nMode, short sCmType, [MarshalAs(UnmanagedType.BStr)] string sCmSeqno, [MarshalAs(UnmanagedType.BStr)] string sClSeqno, [MarshalAs(UnmanagedType.BStr)] string sCaller, [MarshalAs(UnmanagedType.BStr)] string sCallee, [MarshalAs(UnmanagedType.BStr)] string sCallName, [MarshalAs(UnmanagedType.BStr)] string sCallGroup, [MarshalAs(UnmanagedType.BStr)] string sProgGroup, [MarshalAs(UnmanagedType.BStr)] string sMemo, [MarshalAs(UnmanagedType.BStr)] string sIDate, [MarshalAs(UnmanagedType.BStr)] string sUDate);
+    public delegate void _IKTPCBizXEvents_EventSyncCallMemoEventHandler(int nMode, short sCmType, [MarshalAs(UnmanagedType.BStr)] string sCmSeqno, [MarshalAs(UnmanagedType.BStr)] string sClSeqno, [MarshalAs(UnmanagedType.BStr)] string sCaller, [MarshalAs(UnmanagedType.BStr)] string sCallee, [MarshalAs(UnmanagedType.BStr)] string sCallName, [MarshalAs(UnmanagedType.BStr)] string sCallGroup, [MarshalAs(UnmanagedType.BStr)] string sProgGroup, [MarshalAs(UnmanagedType.BStr)] string sMemo, [MarshalAs(UnmanagedType.BStr)] string sIDate, [MarshalAs(UnmanagedType.BStr)] string sUDate);
 
     [ComVisible(false)]
-    public delegate void _IPelbeTecXEvents_EventSyncRecodeEventHandler(int nMode, [MarshalAs(UnmanagedType.BStr)] string sDBID, int nID, [MarshalAs(UnmanagedType.BStr)] string sBeginTime, [MarshalAs(UnmanagedType.BStr)] string sEndTime, int nSource, [MarshalAs(UnmanagedType.BStr)] string sEventData);
+    public delegate void _IKTPCBizXEvents_EventSyncRecodeEventHandler(int nMode, [MarshalAs(UnmanagedType.BStr)] string sDBID, int nID, [MarshalAs(UnmanagedType.BStr)] string sBeginTime, [MarshalAs(UnmanagedType.BStr)] string sEndTime, int nSource, [MarshalAs(UnmanagedType.BStr)] string sEventData);
 }

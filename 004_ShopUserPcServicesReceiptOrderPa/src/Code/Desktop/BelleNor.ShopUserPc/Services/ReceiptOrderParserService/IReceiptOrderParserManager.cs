@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using BelleNor.ShopUserPc.Services.ReceiptOrderParserService.EventArgs;
 using BelleNor.ShopUserPc.Services.ReceiptOrderParserService.Interfaces;
-using BelleNor.ShopUserPc.Services.ReceiptOrderParserService.Logging;
 using BelleNor.ShopUserPc.Services.ReceiptOrderParserService.Models;
 using Microsoft.Win32;
 using BelleNor.ShopUserPc.Services.ReceiptOrderParserService.Configs;

@@ -84,14 +84,14 @@ namespace BelleNor.ShopUserPc.Parser
                 foreach(var packageItem in ParserJsonPackageList)
                 {
                     parsingResult = packageItem.Key.ExecuteParsing(receiptText);
-                    if (parsingResult.Results.ContainsKey(ReceiptData.ADDRESS))
+                    if (parsingResult.Results.ContainsKey(ReceiptData.Validate))
                     {
-                        string address = parsingResult.Results[ReceiptData.ADDRESS];
+                        string address = parsingResult.Results[ReceiptData.Validate];
                         parsingResult.IsSuccess = !string.IsNullOrEmpty(address);
 
                         if (parsingResult.IsSuccess)
                         {
-                            if (parsingResult.Results.TryGetValue(ReceiptData.TELNUBER, out string telnumber) &&
+                            if (parsingResult.Results.TryGetValue(ReceiptData.Contact, out string telnumber) &&
                                 !string.IsNullOrWhiteSpace(telnumber))
                             {
                                 appliedPack = packageItem.Key;
@@ -120,7 +120,7 @@ namespace BelleNor.ShopUserPc.Parser
             Dictionary<ReceiptData, string> pr = ParsingResult.Results;
             string parserTypeName = ParserOrderInputBase.GetParserTypeName(TargetParserType);
 
-            pr.TryGetValue(ReceiptData.ADDRESS, out string n_address);
+            pr.TryGetValue(ReceiptData.Validate, out string n_address);
 
             int bill_code = (int)TargetParserType;
             int packageId = -1;
@@ -141,25 +141,25 @@ namespace BelleNor.ShopUserPc.Parser
             string v_tk_customer_request_memo = "";
 
             // 입력
-            if (pr.TryGetValue(ReceiptData.TELNUBER, out string n_tel))
+            if (pr.TryGetValue(ReceiptData.Contact, out string n_tel))
                 v_tk_tel_num = n_tel;
 
-            if (pr.TryGetValue(ReceiptData.LOCATEADDRESS, out string n_add))
+            if (pr.TryGetValue(ReceiptData.AddressOld, out string n_add))
                 v_tk_locate_address = n_add;
 
-            if (pr.TryGetValue(ReceiptData.ALTERNATIVEADDRESS, out string n_altAdd))
+            if (pr.TryGetValue(ReceiptData.AddressNew, out string n_altAdd))
                 v_tk_locate_alternative_address = n_altAdd;
 
-            if (pr.TryGetValue(ReceiptData.FEE, out string n_fee))
+            if (pr.TryGetValue(ReceiptData.Price, out string n_fee))
                 v_tk_customer_cost = n_fee;
 
-            if (pr.TryGetValue(ReceiptData.CALLDATETIME, out string n_callTime))
+            if (pr.TryGetValue(ReceiptData.RequestDt, out string n_callTime))
                 v_tk_call_datetime = n_callTime;
 
-            if (pr.TryGetValue(ReceiptData.PAYTYPE, out string n_payType))
+            if (pr.TryGetValue(ReceiptData.Payment, out string n_payType))
                 v_tk_customer_pay_type_cd = n_payType;
 
-            if (pr.TryGetValue(ReceiptData.OTHERREQUEST, out string n_etc))
+            if (pr.TryGetValue(ReceiptData.Memo, out string n_etc))
                 v_tk_customer_request_memo = n_etc;
 
 

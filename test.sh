@@ -1,0 +1,20 @@
+#!/usr/bin/env bash
+# Builds everything and runs every test (installs the Debian packages it needs when missing).
+set -euo pipefail
+cd "$(dirname "$0")"
+
+need=()
+for pkg in mono-complete xvfb xauth socat gcc; do
+    dpkg -s "$pkg" >/dev/null 2>&1 || need+=("$pkg")
+done
+if [ ${#need[@]} -gt 0 ]; then
+    apt-get update -qq
+    DEBIAN_FRONTEND=noninteractive apt-get install -y -qq "${need[@]}" >/dev/null
+fi
+
+# the pty shim: answers the modem-control ioctls of socat ptys so that Mono's SerialPort opens them
+mkdir -p stubs/ptyshim/bin
+gcc -shared -fPIC -O2 -o stubs/ptyshim/bin/ptyshim.so stubs/ptyshim/ptyshim.c -ldl
+
+dotnet build BelleNor.ShopUserPc.csproj -nologo -v q
+LD_PRELOAD="$PWD/stubs/ptyshim/bin/ptyshim.so" xvfb-run -a dotnet test tests/ShopUserPc.Tests -nologo
