@@ -7,13 +7,7 @@ using System.Net;           // WebClient,WebRequest,WebResponse
 using System.IO;            // Stream StreamReader StreamWriter
 
 
-using ShopUserPc.Layouts;
-using ShopUserPc.Layouts.Goods;
-using ShopUserPc.Layouts.OrderSheet;
-using ShopUserPc.Utils;
 
-using ShopUserPc.Services.ReceiptOrderParserService;
-using ShopUserPc.Services.ReceiptOrderParserService.Models;
 
 using Newtonsoft.Json;          // 可以解析數組格式的JSON
 using Newtonsoft.Json.Linq;     // 可以解析 對象 格式的JSON

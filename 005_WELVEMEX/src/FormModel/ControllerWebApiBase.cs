@@ -2,7 +2,7 @@ using System;
 using System.Net;
 using Newtonsoft.Json.Linq;
 
-using Snc.Util;
+using Lanlabex.Utility;
 using Snc.PcLibrary;
 using BelleNor.ShopUserPc.AppMain;
 

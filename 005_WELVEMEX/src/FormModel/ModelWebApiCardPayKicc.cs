@@ -3,7 +3,6 @@ using System.Text;
 using System.Net;
 using Newtonsoft.Json.Linq;
 
-using Snc.Util;
 using Snc.PcLibrary;
 using Lanlabex.Utility;
 using BelleNor.ShopUserPc.AppMain;

@@ -6,7 +6,6 @@ namespace BelleNor.ShopUserPc.Controller
 	using System.IO;
 	using System.Text;
 	using Lanlabex.Utility;
-	using Snc.Util;
 	using DevExpress.XtraEditors;
 	using Snc.PcLibrary;
 	using BelleNor.ShopUserPc.AppMain;

@@ -4,7 +4,7 @@ using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Alerter;
 using Lanlabex.Utility;
-using Callalio.PcLibrary;
+using Snc.PcLibrary;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
@@ -332,7 +332,7 @@ namespace BelleNor.ShopUserPc
                 }
                 catch (Exception ex)
                 {
-                    Callalio.PcLibrary.KnLog.writeLog(String.Format("Error WM_COPYDATA USB: {0}", ex.Message));
+                    Snc.PcLibrary.KnLog.writeLog(String.Format("Error WM_COPYDATA USB: {0}", ex.Message));
                 }
             }
 
@@ -350,7 +350,7 @@ namespace BelleNor.ShopUserPc
                 catch (Exception ex)
                 {
                     objWMData = null;
-                    Callalio.PcLibrary.KnLog.writeLog(String.Format("Error WM_COPYDATA 2: {0}", ex.Message));
+                    Snc.PcLibrary.KnLog.writeLog(String.Format("Error WM_COPYDATA 2: {0}", ex.Message));
                 }
 
                 if (null != objWMData)

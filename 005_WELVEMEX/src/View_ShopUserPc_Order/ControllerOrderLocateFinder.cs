@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using Snc.Util;
 using Lanlabex.Utility;
 using Snc.PcLibrary;
 

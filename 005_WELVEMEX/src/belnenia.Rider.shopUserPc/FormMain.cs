@@ -33,6 +33,8 @@ namespace BelleNor.ShopUserPc
 {
     public partial class FormMain : RibbonForm
     {
+        private static readonly Encoding KscEncoding = Encoding.GetEncoding(949);
+
         private FormDlgCallOrderAdd getDlgCallOrderAddForm()
         {
             foreach(var dlg in m_list_dlg_call_order_add)

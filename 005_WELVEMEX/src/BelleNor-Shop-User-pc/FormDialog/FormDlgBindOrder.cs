@@ -2,7 +2,7 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using Lanlabex.Utility;
-using Callalio.PcLibrary;
+using Snc.PcLibrary;
 using BelleNor.ShopUserPc.Extension;
 using BelleNor.ShopUserPc.FormPopup;
 using BelleNor.ShopUserPc.Model;

@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using BelleNor.ShopUserPc.Object;
 using BelleNor.ShopUserPc.AppMain;
-using Callalio.PcLibrary;
+using Snc.PcLibrary;
 
 namespace BelleNor.ShopUserPc.Parser
 {

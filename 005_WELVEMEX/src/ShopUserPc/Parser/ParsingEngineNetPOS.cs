@@ -1,7 +1,7 @@
 using System;
 using BelleNor.ShopUserPc.Object;
 using BelleNor.ShopUserPc.AppMain;
-using Callalio.PcLibrary;
+using Snc.PcLibrary;
 
 namespace BelleNor.ShopUserPc.Parser
 {

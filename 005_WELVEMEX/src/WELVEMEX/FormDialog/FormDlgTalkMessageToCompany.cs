@@ -9,7 +9,7 @@ using Lanlabex.Map._146_16_1;
 using Lanlabex.Utility;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using Callalio.PcLibrary;
+using Snc.PcLibrary;
 using BelleNor.ShopUserPc.AppMain;
 using BelleNor.ShopUserPc.Code;
 using BelleNor.ShopUserPc.Extension;

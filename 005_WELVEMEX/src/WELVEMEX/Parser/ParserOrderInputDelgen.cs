@@ -1,7 +1,6 @@
 using System;
 using System.Globalization;
 using System.Text;
-using Snc.PcLibrary.Scanner.TypistKeyboard;
 using Lanlabex.Utility;
 using BelleNor.ShopUserPc.Object;
 using BelleNor.ShopUserPc.AppMain;

@@ -1,4 +1,3 @@
-using Snc.PcLibrary.Scanner.TypistKeyboard;
 using System;
 using System.Timers;
 

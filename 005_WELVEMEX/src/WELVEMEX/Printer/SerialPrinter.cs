@@ -1,5 +1,5 @@
 using Lanlabex.Utility;
-using Callalio.PcLibrary;
+using Snc.PcLibrary;
 using BelleNor.ShopUserPc.AppMain;
 using BelleNor.ShopUserPc.Model;
 using BelleNor.ShopUserPc.Object;

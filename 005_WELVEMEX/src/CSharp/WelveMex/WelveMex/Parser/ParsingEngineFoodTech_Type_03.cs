@@ -6,7 +6,7 @@ namespace BelleNor.ShopUserPc.Parser
     using System.Text;
     using List_t = System.Collections.Generic.List<String>;
     using Lanlabex.Utility;
-    using Callalio.PcLibrary;
+    using Snc.PcLibrary;
     using BelleNor.ShopUserPc.AppMain;
     using BelleNor.ShopUserPc.Object;
 

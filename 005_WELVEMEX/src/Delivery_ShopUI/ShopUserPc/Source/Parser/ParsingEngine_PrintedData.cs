@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using System.Text;
 using Lanlabex.Utility;
-using Callalio.PcLibrary;
+using Snc.PcLibrary;
 using BelleNor.ShopUserPc.AppMain;
 using BelleNor.ShopUserPc.Object;
 

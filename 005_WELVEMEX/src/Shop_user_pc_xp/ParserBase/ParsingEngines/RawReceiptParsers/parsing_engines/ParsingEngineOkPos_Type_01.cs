@@ -5,7 +5,7 @@ using System.Text;
 using BelleNor.ShopUserPc.Lib;
 using BelleNor.ShopUserPc.AppMain;
 using BelleNor.ShopUserPc.Object;
-using Callalio.PcLibrary;
+using Snc.PcLibrary;
 using Lanlabex.Utility;
 
 namespace BelleNor.ShopUserPc.Parser

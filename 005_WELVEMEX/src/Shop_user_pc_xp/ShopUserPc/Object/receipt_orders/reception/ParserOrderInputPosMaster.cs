@@ -1,6 +1,6 @@
 using System;
 
-using Callalio.PcLibrary;
+using Snc.PcLibrary;
 
 using BelleNor.ShopUserPc.AppMain;
 using BelleNor.ShopUserPc.Lib;

@@ -1,7 +1,7 @@
 using System;
 using System.Text;
 
-using Callalio.PcLibrary;
+using Snc.PcLibrary;
 
 using BelleNor.ShopUserPc.AppMain;
 using BelleNor.ShopUserPc.Lib;

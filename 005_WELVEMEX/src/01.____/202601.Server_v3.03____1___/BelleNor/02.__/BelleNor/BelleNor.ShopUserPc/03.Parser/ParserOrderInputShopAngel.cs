@@ -3,8 +3,7 @@ using System.Linq;
 using System.Text;
 
 using Lanlabex.Utility;
-using Callalio.PcLibrary;
-using Callalio.PcLibrary.Parser;
+using Snc.PcLibrary;
 
 using BelleNor.ShopUserPc.AppMain;
 using BelleNor.ShopUserPc.Object;

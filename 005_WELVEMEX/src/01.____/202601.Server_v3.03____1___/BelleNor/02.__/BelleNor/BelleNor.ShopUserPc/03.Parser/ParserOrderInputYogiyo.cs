@@ -1,7 +1,6 @@
 using Lanlabex.Utility;
 using Newtonsoft.Json.Linq;
-using Callalio.PcLibrary;
-using Callalio.PcLibrary.Parser;
+using Snc.PcLibrary;
 using BelleNor.ShopUserPc.AppMain;
 using BelleNor.ShopUserPc.Object;
 using BelleNor.ShopUserPc.Model;

@@ -6,7 +6,7 @@ using Lanlabex.Utility;
 
 using BelleNor.ShopUserPc.AppMain;
 using BelleNor.ShopUserPc.Object;
-using Callalio.PcLibrary;
+using Snc.PcLibrary;
 
 namespace BelleNor.ShopUserPc.Parser
 {
