@@ -1,0 +1,45 @@
+// Stand-in for the tlbimp interop of HHD Software's "Serial Port Monitoring Control" (COM type library hhdspmcLib),
+// a commercial Windows driver that ControllerOrderInputParsingEnvCheck (005_WELVEMEX/src/04._source_material_to_delivery/
+// src/WelveMex/ViewEngine/Control/Business/ControllerOrderInputParsingEnvCheck.cs) uses to learn which process holds
+// a COM port. The driver is not here: the monitor can be created, InstallLicense checks only that the license file
+// exists, and Devices lists no monitored serial device.
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+
+namespace Interop.hhdspmcLib
+{
+    /// <summary>One serial device the monitor sees.</summary>
+    public interface Device
+    {
+        /// <summary>Port name, e.g. "COM3".</summary>
+        string Port { get; }
+
+        /// <summary>The process that has the port open, empty when none.</summary>
+        string OpenedBy { get; }
+    }
+
+    public class SerialMonitorClass
+    {
+        private readonly List<Device> m_devices = new List<Device>();
+
+        public SerialMonitorClass()
+        {
+        }
+
+        /// <summary>Installs the monitor's license file; throws when the file is missing, as the control does.</summary>
+        public void InstallLicense(string LicenseFile)
+        {
+            if (string.IsNullOrEmpty(LicenseFile) || !File.Exists(LicenseFile))
+            {
+                throw new FileNotFoundException("License file not found", LicenseFile);
+            }
+        }
+
+        /// <summary>The monitored serial devices: none without the HHD driver.</summary>
+        public IEnumerable Devices
+        {
+            get { return m_devices.AsReadOnly(); }
+        }
+    }
+}
