@@ -17,4 +17,8 @@ mkdir -p stubs/ptyshim/bin
 gcc -shared -fPIC -O2 -o stubs/ptyshim/bin/ptyshim.so stubs/ptyshim/ptyshim.c -ldl
 
 dotnet build BelleNor.ShopUserPc.csproj -nologo -v q
+
+# the agency's backend stand-ins (MariaDB with the schema, procedures and seed; the REST/map/sync server)
+trap 'bash stubs/Backend/stop.sh >/dev/null' EXIT
+bash stubs/Backend/start.sh
 LD_PRELOAD="$PWD/stubs/ptyshim/bin/ptyshim.so" xvfb-run -a dotnet test tests/ShopUserPc.Tests -nologo

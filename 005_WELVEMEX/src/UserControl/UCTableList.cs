@@ -13,7 +13,7 @@ using Lanlabex.Utility;
 using BelleNor.ShopUserPc.AppMain;
 using BelleNor.ShopUserPc.Extension;
 using BelleNor.ShopUserPc.FormView;
-using BelleNor.ShopUserPc.Model.ModelDBServer;
+using BelleNor.ShopUserPc.Model; using static BelleNor.ShopUserPc.Model.ModelDBServer;
 
 namespace BelleNor.ShopUserPc.UserControl
 {

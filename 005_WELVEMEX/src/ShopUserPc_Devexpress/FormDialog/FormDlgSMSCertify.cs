@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using Lanlabex.Utility;
 
 using BelleNor.ShopUserPc.AppMain;
-using BelleNor.ShopUserPc.Model.ModelDBServer;
+using BelleNor.ShopUserPc.Model; using static BelleNor.ShopUserPc.Model.ModelDBServer;
 using BelleNor.ShopUserPc.Object;
 using BelleNor.ShopUserPc.Properties;
 

@@ -4,6 +4,18 @@ using BelleNor.ShopUserPc.Model;
 
 namespace BelleNor.ShopUserPc.Object {
     public class ObjShopCallProduct {
+        public const string db_col_display_index = "display_index";
+        public const string db_col_view_seq = "view_seq";
+        public const string db_col_shop_product_group_code = "shop_product_group_code";
+        public const string db_col_shop_product_group_name = "shop_product_group_name";
+        public const string db_col_shop_product_code = "shop_product_code";
+        public const string db_col_shop_product_name = "shop_product_name";
+        public const string db_col_shop_product_price = "shop_product_price";
+        public const string db_col_shop_product_qty = "shop_product_qty";
+        public const string db_col_shop_product_option_id = "shop_product_option_id";
+        public const string db_col_shop_product_option_name = "shop_product_option_name";
+        public const string db_col_shop_product_option_price = "shop_product_option_price";
+
         // 오브젝트 멤버 변수 선언 --Start
         public long call_id;
         public int view_seq;

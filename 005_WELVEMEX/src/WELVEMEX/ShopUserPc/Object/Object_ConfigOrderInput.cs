@@ -10,6 +10,14 @@ namespace BelleNor.ShopUserPc.Object
 {
     public class PoolConfigOrderInput
     {
+        public enum PORT_NUM
+        {
+            eGROUP_0 = 0,
+            eGROUP_1 = 1,
+            eGROUP_2 = 2,
+            eGROUP_3 = 3,
+        }
+
         //========================================================
         public ObjConfigOrderInput[] m_list;
         public int COUNT { get { return m_list == null ? 0 : m_list.Length; } }

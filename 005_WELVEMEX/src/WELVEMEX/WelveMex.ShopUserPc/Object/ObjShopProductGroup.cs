@@ -9,6 +9,9 @@ namespace BelleNor.ShopUserPc.Object
 {
     public class ObjShopProductGroup
     {
+        public const string db_product_group_id = "product_group_id";
+        public const string db_product_group_name = "product_group_name";
+
         public int m_product_group_id;
         public int m_shop_id;
         public int m_product_group_parent_id;
