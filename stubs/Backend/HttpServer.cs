@@ -91,6 +91,10 @@ public sealed class HttpServer
                     detail = req.QueryString["type"] ?? "";
                     body = await MapSearchAsync(req);
                     break;
+                case string p when p.StartsWith("/identity/"):
+                    detail = "identity";
+                    body = await IdentityRoutes.HandleAsync(m_db, req, p);
+                    break;
                 default:
                     status = 404;
                     body = ErrorJson("not found: " + path);

@@ -101,7 +101,7 @@ namespace BelleNor.ShopUserPc.AppMain
         {
             get
             {
-                return String.Format("{0}?nocache={1}", "http://rest.calvezo.example/rest/guide/cardchargeguide.html", LocalDateTime.ToString("yyyyMMddHHmmssfff"));
+                return String.Format("{0}?nocache={1}", _appSettings["cardChargeGuideUrl"] ?? "http://rest.calvezo.example/rest/guide/cardchargeguide.html", LocalDateTime.ToString("yyyyMMddHHmmssfff"));
             }
         }
         public FormMain Mainform { get; set; }
@@ -223,7 +223,7 @@ namespace BelleNor.ShopUserPc.AppMain
                 {
                     var httpClient = new HttpClient
                     {
-                        BaseAddress = new Uri("https://thirdparty-api.calvezo.example/"),
+                        BaseAddress = new Uri(_appSettings["identityApiUrl"] ?? "https://thirdparty-api.calvezo.example/"),
                         Timeout = TimeSpan.FromMilliseconds(DefaultApiTimeout)
                     };
 
@@ -434,7 +434,7 @@ namespace BelleNor.ShopUserPc.AppMain
 
         private AppCore()
         {
-            this._appSettings = ConfigurationManager.AppSettings;
+            this._appSettings = new NameValueCollection(ConfigurationManager.AppSettings); // 실행 중 apiUrl/downUrl 을 바꾸므로 사본 (원본은 읽기 전용)
             this._appDoc = new AppDoc();
             this.Mainform = null;
             InitParserJson();

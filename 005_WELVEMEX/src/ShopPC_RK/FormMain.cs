@@ -398,7 +398,7 @@ namespace BelleNor.ShopUserPc
         {
         }
 
-        public void sendBaeminOrderUpdateDeliveryStatus(String _AOrderNo, int _ADeliveryStatus, String _ARiderKey, String _ARiderName, int _ETA)
+        public void sendBaeminOrderUpdateDeliveryStatus(String _AOrderNo, int _ADeliveryStatus, String _ARiderKey = "", String _ARiderName = "", int _ETA = 0)
         {
             if (null == m_controller_extern_api_baemin || false == m_controller_extern_api_baemin.IsStart)
                 return;

@@ -1,4 +1,3 @@
-using ReceiptJsonReader.Service;
 using System;
 using System.Data;
 using System.Data.SqlClient;
@@ -15,17 +14,14 @@ using Lanlabex.Utility;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraBars.Docking;
-using IPAddressControlLib;
 using BelleNor.ShopUserPc.FormView;
 using BelleNor.ShopUserPc.Object;
 using BelleNor.ShopUserPc.Model;
 using BelleNor.ShopUserPc.AppMain;
-using BelleNor.ShopUserPc.UsbAccess;
 using BelleNor.ShopUserPc.FormDialog;
 using BelleNor.ShopUserPc.Manager;
 using DevExpress.XtraBars.Docking2010;
 using Newtonsoft.Json.Linq;
-using ShopUserPc.Services.ReceiptOrderParserService;
 using System.Device.Location;
 
 namespace BelleNor.ShopUserPc

@@ -39,6 +39,7 @@ INSERT INTO company_operating_state (company_id, call_state_flag, call_state_typ
 VALUES (1001, 31, 0, 0, '오늘도 안전운행 하겠습니다.', 10, 20);
 
 -- ---------------------------------------------------------------- shop and its user
+-- shop_config_flag 33554432 (bit 25, NO_USING_2FACTOR_AUTH): the shop logs in without the SMS check
 INSERT INTO shop (shop_id, company_id, state_cd, shop_type_cd, shop_name, tel_num, locate_name, locate_address,
                   locate_alternative_address, locate_memo, locate_crypt_x, locate_crypt_y, vaccount_num, vaccount_bank_name,
                   shop_card_charge_agency_cd, shop_config_flag, point_amount, shop_management_group_id, direct_management_agreed,
@@ -46,7 +47,7 @@ INSERT INTO shop (shop_id, company_id, state_cd, shop_type_cd, shop_name, tel_nu
                   account_owner, biz_name, biz_num, biz_ceo_name)
 VALUES (2001, 1001, 1, 0, '맛나치킨 역삼점', '02-561-2001', '맛나치킨 역삼점', '서울특별시 강남구 역삼동 736-1',
         '1층 맛나치킨', '역삼역 3번 출구 앞', 127.0365, 37.5006, '56201234567890', '기업은행',
-        51, 0, 150000, 0, 1, 0, 0, 0, 0, '국민은행', '123401-01-234567', '최사장', '맛나치킨 역삼점',
+        51, 33554432, 150000, 0, 1, 0, 0, 0, 0, '국민은행', '123401-01-234567', '최사장', '맛나치킨 역삼점',
         '120-12-34567', '최사장');
 
 INSERT INTO shop_user (user_id, shop_id, login_id, login_pw, user_name, state_cd, app_title, login_extra_flag,

@@ -180,6 +180,23 @@ namespace BelleNor.ShopUserPc
         /// <param name="_message_id"></param>
         private void OnRecieveMessage_FromSystem(long _message_id)
         {
+            ObjSystemMessageToClient message = new ObjSystemMessageToClient();
+            if (false == message.loadFromDB(_message_id))
+                return;
+
+            // 종료 요청이 있는 메세지 : 워치독 타이머에서 메세지를 보여준 뒤 프로그램을 종료한다.
+            if (message.getOptionFlag(ObjSystemMessageToClient.OPTION_FLAG.EXIT_CLIENT))
+            {
+                m_obj_system_message.setObj(message);
+                m_is_exit_app_with_system_message = true;
+                return;
+            }
+
+            string title = string.IsNullOrWhiteSpace(message.message_head) ? "시스템 메세지" : message.message_head;
+            string body = ("\r\n발신: " + message.reg_user_name +
+                           (DateTime.MinValue < message.reg_datetime ? " (" + message.reg_datetime.ToString("yyyy-MM-dd HH:mm") + ")" : "") +
+                           " \r\n\r\n" + message.message_body + " \r\n ");
+            showRecvMessageDetailPin(title, body);
         }
 
         private void showRecvMessage(MESSAGE_DIRECTION _message_direction, long _message_id)
@@ -235,7 +252,7 @@ namespace BelleNor.ShopUserPc
 
                         Task.Factory.StartNew(() =>
                         {
-                            FormMain.playSound(PLAY_SOUND_TYPE.Notice);
+                            playSound(PLAY_SOUND_TYPE.Notice);
                         });
 
                         FormDlgNoticeDetail dlgNoticeDetail = new FormDlgNoticeDetail(this, _message_id);

@@ -2,11 +2,8 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using DevExpress.LookAndFeel;
-using Lanlabex.Common;
-using Lanlabex.Forms;
 using Lanlabex.Utility;
 using BelleNor.ShopUserPc.AppMain;
-using BelleNor.ShopUserPc.Enum;
 using BelleNor.ShopUserPc.Model;
 using BelleNor.ShopUserPc.Object;
 

@@ -5,17 +5,11 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using System.Collections.Generic;
 
-using BelleNor.ShopUserPc.Util;
 using BelleNor.ShopUserPc.Model;
-using BelleNor.ShopUserPc.View;
 using BelleNor.ShopUserPc.FormView;
 using BelleNor.ShopUserPc.FormPopup;
-using BelleNor.ShopUserPc.SubForm;
 using BelleNor.ShopUserPc.Protocol;
-using BelleNor.ShopUserPc.Protocol.ServerObject;
 using BelleNor.ShopUserPc.Object;
-using BelleNor.ShopUserPc.InputParsing;
-using BelleNor.ShopUserPc.Dialog;
 using BelleNor.ShopUserPc.AppMain;
 using BelleNor.ShopUserPc.Controller;
 
@@ -33,56 +27,16 @@ namespace BelleNor.ShopUserPc
 {
     public partial class FormMain : DevExpress.XtraBars.Ribbon.RibbonForm
     {
-        const int TIMER_TICK_INTERVAL = 1000;
-        const int TIMER_TICK_15_SECONDS = 15;
-        const int TIMER_TICK_30_SECONDS = 30;
 
-        FORM_MODE _currentFormMode;
-        Boolean m_is_wait_parsing_event;
-        FormViewDeliveryList m_form_delivery_list;
 
-        Boolean m_is_exit_app_with_system_message;
 
-        int m_tick_update_extern_api_state;
-        int m_tick_check_order_state;
 
-        Boolean m_is_use_input_order_parsing;
-        int m_input_order_parsing_reg_type;
-        Boolean m_is_shop_order_setup_processing;
 
-        Boolean m_is_use_extern_api_baemin;
 
-        Boolean m_delay_message_flag;
 
-        private DevExpress.XtraBars.Ribbon.RibbonStatusBar ribbonStatusBar;
-        private System.Windows.Forms.Label ctr_label_loading_message;
-        private DevExpress.XtraBars.BarStaticItem status_sync_server;
-        private DevExpress.XtraBars.BarEditItem textedit_delay_message;
-        private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroupDelayMessage;
-        private DevExpress.Utils.FlyoutPanel ctr_panel_shop_cash_alert;
-        private DevExpress.XtraBars.BarEditItem textedit_delay_upd_datetime;
-        private BarStaticItem barStaticItem_weekday_extra_cost;
-        private BarStaticItem barStaticItem_time_extra_cost;
-        private BarStaticItem barStaticItem_weather_extra_cost;
-        private BarStaticItem barStaticItem_pickup_extra_cost;
-        private BarStaticItem barStaticItem_something_extra_cost;
-        private RibbonPageGroup ribbonPageGroupAdditionalCostInfo;
-        private DevExpress.Utils.FlyoutPanel ctr_panel_delay_message_alert;
-        private DevExpress.XtraEditors.LabelControl labelControl_delay_message;
-        private DevExpress.XtraEditors.LabelControl labelControl_delay_upd_datetime;
-        Model.ModelSyncServer m_sync_server { get; set; }
-        int m_sync_server_disconnect_count { get; set; }
-        Boolean m_sync_server_alram_disconnect_flag { get; set; }
-        public ControllerKtOpenApi KtOpenApiController { get; }
 
-        KnPooledQueue<ObjPacketEvent> m_pool_event;
-        Object m_lock_event;
-        ObjPacketEvent m_read_event;
-        ObjSystemMessageToClient m_obj_system_message;
 
-        string m_baemin_dll_link_key;
 
-        readonly ObjShopOrderSetup _shopOrderSetup;
 
         void setControlShopOrderSetup()
         {
@@ -553,7 +507,7 @@ namespace BelleNor.ShopUserPc
             m_sync_server.Notify -= onNotifySyncServer;
         }
 
-        void onNotifySyncServer(Object _sender, Object _what, Object _obj)
+        void onNotifySyncServer(object _sender, object _what, object _obj)
         {
             if (IsHandleCreated == false)
             {
@@ -565,7 +519,7 @@ namespace BelleNor.ShopUserPc
             });
         }
 
-        void onReceiveSyncServerPacket(UInt16 _cmd, Object _obj)
+        void onReceiveSyncServerPacket(UInt16 _cmd, object _obj)
         {
             lock (m_lock_event)
             {
