@@ -72,6 +72,8 @@ public sealed class HttpServer
         var watch = Stopwatch.StartNew();
         HttpListenerRequest req = _ctx.Request;
         string path = req.Url?.AbsolutePath.TrimEnd('/') ?? "";
+        if (path.StartsWith("/billing/", StringComparison.OrdinalIgnoreCase)) { await BillingRoutes.HandleAsync(m_db, _ctx, path); return; }
+        if (path.StartsWith("/files/", StringComparison.OrdinalIgnoreCase)) { await ServeFileAsync(_ctx, path); return; }
         string detail = "";
         int status = 200;
         byte[] body;
@@ -90,6 +92,10 @@ public sealed class HttpServer
                 case "/map/search":
                     detail = req.QueryString["type"] ?? "";
                     body = await MapSearchAsync(req);
+                    break;
+                case string p when p.StartsWith("/baemin/"):
+                    detail = "baemin";
+                    body = await BaeminRoutes.HandleAsync(m_db, req, p);
                     break;
                 case string p when p.StartsWith("/identity/"):
                     detail = "identity";
@@ -123,6 +129,30 @@ public sealed class HttpServer
         }
         // the query string is left out of the log: it may carry a password
         Log.Line($"HTTP {req.HttpMethod} {path} {detail} -> {status} ({watch.ElapsedMilliseconds} ms)");
+    }
+
+    // ---- /files/... (b_files: the update's setup program) : files under stubs/Backend/files ---------------------------
+
+    static readonly string FilesRoot = Path.GetFullPath(Environment.GetEnvironmentVariable("BACKEND_FILES")
+        ?? Path.Combine(AppContext.BaseDirectory, "..", "..", "files"));
+
+    static async Task ServeFileAsync(HttpListenerContext _ctx, string _path)
+    {
+        string file = Path.GetFullPath(Path.Combine(FilesRoot, Uri.UnescapeDataString(_path.Substring("/files/".Length))));
+        HttpListenerResponse res = _ctx.Response;
+        if (file.StartsWith(FilesRoot + Path.DirectorySeparatorChar) && File.Exists(file))
+        {
+            byte[] data = await File.ReadAllBytesAsync(file);
+            res.ContentType = "application/octet-stream";
+            res.ContentLength64 = data.Length;
+            await res.OutputStream.WriteAsync(data);
+        }
+        else
+        {
+            res.StatusCode = 404;
+        }
+        res.Close();
+        Log.Line($"HTTP {_ctx.Request.HttpMethod} {_path} -> {res.StatusCode}");
     }
 
     // ---- /rest/where -------------------------------------------------------------------------------------------------

@@ -13,6 +13,8 @@ namespace BelleNor.ShopUserPc.Controller
     {
         private String getKiccCardPayReqUrl()
         {
+            string configured = System.Configuration.ConfigurationManager.AppSettings["cardPayKiccUrl"];
+            if (!string.IsNullOrWhiteSpace(configured)) return configured.Trim();
             if (!string.IsNullOrEmpty(AppCore.Instance.CurrentProcess))
             {
                 return $"http://{AppCore.Instance.CurrentProcess}-kicccard.delivery-shop.example/easypay_request.aspx";

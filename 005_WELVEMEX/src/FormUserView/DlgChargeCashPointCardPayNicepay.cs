@@ -34,6 +34,8 @@ namespace BelleNor.ShopUserPc.FormDialog
 
         private string getChargeCashReqUrl()
         {
+            string configured = System.Configuration.ConfigurationManager.AppSettings["cardPayNicepayUrl"];
+            if (!string.IsNullOrWhiteSpace(configured)) return configured.Trim();
             var current_process = AppCore.Instance.CurrentProcess;
             if (current_process == "dev" || current_process == "qa" || current_process == "stage")
             {

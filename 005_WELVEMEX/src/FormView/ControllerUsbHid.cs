@@ -82,7 +82,7 @@ namespace BelleNor.ShopUserPc.Controller
 			m_usb_hid_port.ParseMessages(ref m);
 		}
 
-		public bool tryConnectToDevice(int _pid, int _vid)
+		public bool tryConnectToDevice(int _vid, int _pid)
 		{
 			try {
 				m_usb_hid_port.ProductId = _pid;

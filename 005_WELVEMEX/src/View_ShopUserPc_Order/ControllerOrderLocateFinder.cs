@@ -4,6 +4,7 @@ using System.Linq;
 
 using Lanlabex.Utility;
 using Snc.PcLibrary;
+using Constants = Lanlabex.Utility.Constants;
 
 using BelleNor.ShopUserPc.AppMain;
 using BelleNor.ShopUserPc.Model;

@@ -148,6 +148,18 @@ BEGIN
      WHERE t.app_key = app_key;
 END$$
 
+-- ---------------------------------------------------------------- update download (FormDlgUpdate)
+DROP PROCEDURE IF EXISTS csp_Application_Download$$
+CREATE PROCEDURE csp_Application_Download(IN app_key VARCHAR(100), IN app_version VARCHAR(30))
+    READS SQL DATA
+BEGIN
+    SELECT IF(t.app_setup_file = '', 0, 1) AS ret_cd,
+           IF(t.app_setup_file = '', '설치 파일이 등록되지 않았습니다.', '') AS ret_msg,
+           '' AS down_url, 'setup' AS down_relative_path, t.app_setup_file AS down_file_name
+      FROM tenant t
+     WHERE t.app_key = app_key AND t.app_version_new = app_version;
+END$$
+
 -- ---------------------------------------------------------------- login
 DROP PROCEDURE IF EXISTS csp_ShopUser_Login$$
 CREATE PROCEDURE csp_ShopUser_Login(IN login_id VARCHAR(50), IN login_pw VARCHAR(100), IN app_key VARCHAR(100),

@@ -16,7 +16,8 @@ CREATE TABLE tenant (
     b_remote                VARCHAR(200) NOT NULL DEFAULT '',
     b_notify                VARCHAR(500) NOT NULL DEFAULT '',
     app_version_new         VARCHAR(30)  NOT NULL DEFAULT '',
-    is_allow_low_version    INT          NOT NULL DEFAULT 0
+    is_allow_low_version    INT          NOT NULL DEFAULT 0,
+    app_setup_file          VARCHAR(200) NOT NULL DEFAULT ''    -- setup program of app_version_new under {b_files}/setup/
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
 
 CREATE TABLE server_config (

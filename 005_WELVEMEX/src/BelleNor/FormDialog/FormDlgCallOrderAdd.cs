@@ -8,18 +8,12 @@ namespace BelleNor.ShopUserPc.FormDialog
     using DevExpress.XtraGrid.Views.Grid;
     using DevExpress.XtraPrinting;
     using DevExpress.XtraTab;
-    using IPAddressControlLib;
     using Lanlabex.Utility;
     using Newtonsoft.Json;
     using BelleNor.ShopUserPc.AppMain;
-    using BelleNor.ShopUserPc.AppMain.User;
-    using BelleNor.ShopUserPc.Context;
-    using BelleNor.ShopUserPc.DBManager;
-    using BelleNor.ShopUserPc.Device;
     using BelleNor.ShopUserPc.FormPopup;
     using BelleNor.ShopUserPc.Model;
     using BelleNor.ShopUserPc.Object;
-    using BelleNor.ShopUserPc.Service;
     using BelleNor.ShopUserPc.UserControl;
     using System;
     using System.Collections.Generic;

@@ -11,8 +11,6 @@ using DevExpress.XtraLayout;
 
 using BelleNor.ShopUserPc.Controller;
 using BelleNor.ShopUserPc.AppMain;
-using BelleNor.ShopUserPc.Control;
-using BelleNor.ShopUserPc.View.TabPageCustom;
 using BelleNor.ShopUserPc.Object;
 
 namespace BelleNor.ShopUserPc.FormDialog

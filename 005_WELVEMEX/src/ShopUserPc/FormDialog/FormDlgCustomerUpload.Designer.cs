@@ -93,8 +93,8 @@ namespace BelleNor.ShopUserPc.FormDialog
             this.spreadsheetControl.Dock = System.Windows.Forms.DockStyle.Fill;
             this.spreadsheetControl.Location = new System.Drawing.Point(0, 0);
             this.spreadsheetControl.Name = "spreadsheetControl";
-            this.spreadsheetControl.Options.Import.Csv.Encoding = ((System.Text.Encoding)(resources.GetObject("spreadsheetControl.Options.Import.Csv.Encoding")));
-            this.spreadsheetControl.Options.Import.Txt.Encoding = ((System.Text.Encoding)(resources.GetObject("spreadsheetControl.Options.Import.Txt.Encoding")));
+            this.spreadsheetControl.Options.Import.Csv.Encoding = System.Text.Encoding.Default;
+            this.spreadsheetControl.Options.Import.Txt.Encoding = System.Text.Encoding.Default;
             this.spreadsheetControl.Size = new System.Drawing.Size(804, 393);
             this.spreadsheetControl.TabIndex = 0;
             this.spreadsheetControl.Text = "spreadsheetControl";

@@ -8,7 +8,6 @@ using Lanlabex.Utility;
 using Snc.PcLibrary;
 
 
-using BelleNor.ShopUserPc.Memorys;
 using BelleNor.ShopUserPc.AppMain;
 
 

@@ -5,8 +5,6 @@ using BelleNor.ShopUserPc.AppMain;
 using BelleNor.ShopUserPc.Model;
 using BelleNor.ShopUserPc.Services.ReceiptOrderParserService;
 using BelleNor.ShopUserPc.Services.ReceiptOrderParserService.Configs;
-using BelleNor.ShopUserPc.Services.ReceiptOrderParserService.ParserSelector;
-using BelleNor.ShopUserPc.Services.ReceiptOrderParserService.Pipelines;
 using BelleNor.ShopUserPc.Support.Functions;
 using System;
 using System.Collections.Generic;

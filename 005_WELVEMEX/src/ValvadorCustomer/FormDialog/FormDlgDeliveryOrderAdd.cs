@@ -1,16 +1,8 @@
 using DevExpress.XtraEditors;
-using Lanlabex.Library;
-using Lanlabex.SystemBase;
 using Lanlabex.Utility.Constants;
 using Lanlabex.Utility;
-using Lanlabex.XtraEditors;
-using Lanlabex.XtraGrid;
-using Lanlabex.XtraGrid.Columns;
-using Lanlabex.XtraGrid.Rows;
 using BelleNor.ShopUserPc.AppMain;
-using BelleNor.ShopUserPc.Function;
 using BelleNor.ShopUserPc.Object;
-using BelleNor.ShopUserPc.Rpc;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -19,7 +11,6 @@ using Microsoft.CSharp;
 using System.Runtime.InteropServices;
 using System.Security.Permissions;
 using System.Security.Policy;
-using BelleNor.ShopUserPc.Function.Auth;
 using BelleNor.ShopUserPc.Model;
 using BelleNor.ShopUserPc.Services;
 using System.Device.Location;
@@ -27,7 +18,6 @@ using BelleNor.ShopUserPc.Utility;
 
 namespace BelleNor.ShopUserPc.FormDialog
 {
-    [ComVisible(true)]
     [PermissionSet(SecurityAction.Demand, Name = "FullTrust")]
     public partial class FormDlgDeliveryOrderAdd : FormDlgBase
     {

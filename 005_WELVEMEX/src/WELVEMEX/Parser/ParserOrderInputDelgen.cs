@@ -60,7 +60,7 @@ namespace BelleNor.ShopUserPc.Parser
                     return false;
                 }
 
-                string[] split_string_array = _recv_data_string.Split(new string[] { "\x1Bd" }, System.StringSplitOptions.None);
+                string[] split_string_array = _recv_data_string.Split(new string[] { "\u001Bd" }, System.StringSplitOptions.None);
                 int line_offset = 0;
 
                 _des_obj.setOrderFlagWithLinkMask(BelleNor.ShopUserPc.Object.ObjOrder.ORDER_FLAG.LINK_ETC);

@@ -1259,7 +1259,7 @@ namespace BelleNor.ShopUserPc.FormDialog
         private void sortMenuByCondition()
         {
             DataView _dv = m_dt_menu.DefaultView;
-            if (_dv == null)
+            if (_dv == null || !m_dt_menu.Columns.Contains("view_seq"))
             {
                 return;
             }

@@ -18,13 +18,7 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using KT;
-using KT.Topcat.Interface;
 using System.Runtime.Remoting.Contexts;
-using AxKTPCBIZ2Lib;
-using BelleNor.ShopUserPc.ModelExternalDevice;
-using i_house.device_commander.device_commander;
-using BelleNor.ShopUserPc.FormParent;
 
 namespace BelleNor.ShopUserPc.FormDialog
 {

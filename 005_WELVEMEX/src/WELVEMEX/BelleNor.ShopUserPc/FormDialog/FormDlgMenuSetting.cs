@@ -713,7 +713,7 @@ namespace BelleNor.ShopUserPc.FormDialog
             DataRow sel_row = gridView.GetDataRow(sel_rowHandle);
             DataRow next_row = gridView.GetDataRow(sel_rowHandle - 1);
 
-            Object temp = sel_row[11];
+            object temp = sel_row[11];
 
             sel_row[11] = next_row[11];
             next_row[11] = temp;
@@ -756,7 +756,7 @@ namespace BelleNor.ShopUserPc.FormDialog
             DataRow sel_row = gridView.GetDataRow(sel_rowHandle);
             DataRow next_row = gridView.GetDataRow(sel_rowHandle + 1);
 
-            Object temp = sel_row[11];
+            object temp = sel_row[11];
 
             sel_row[11] = next_row[11];
             next_row[11] = temp;

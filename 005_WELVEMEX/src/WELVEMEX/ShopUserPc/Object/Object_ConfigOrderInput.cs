@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 
 using BelleNor.ShopUserPc.AppMain;
-using BelleNor.ShopUserPc.Forms;
 using BelleNor.ShopUserPc.Model;
 
 namespace BelleNor.ShopUserPc.Object

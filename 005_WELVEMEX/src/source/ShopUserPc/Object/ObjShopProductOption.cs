@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using Snc.PcLibrary;
 using Lanlabex.Utility;
-using BelleNor.Utility;
 using BelleNor.ShopUserPc.AppMain;
 using BelleNor.ShopUserPc.Model;
 

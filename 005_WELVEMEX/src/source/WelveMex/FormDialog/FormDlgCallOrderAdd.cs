@@ -1,4 +1,3 @@
-using ShopUserPc.Services.ReceiptOrderParserService;
 using Lanlabex.Utility;
 using BelleNor.ShopUserPc.AppMain;
 using BelleNor.ShopUserPc.Model;
@@ -10,7 +9,6 @@ namespace BelleNor.ShopUserPc.FormDialog
 	/// <summary>
 	/// 콜입력
 	/// </summary>
-	[System.Runtime.InteropServices.ComVisible(true)]
 	[System.Security.Permissions.PermissionSet(System.Security.Permissions.SecurityAction.Demand, Name = "FullTrust")]
 	public partial class FormDlgCallOrderAdd : FormDlgBase
 	{

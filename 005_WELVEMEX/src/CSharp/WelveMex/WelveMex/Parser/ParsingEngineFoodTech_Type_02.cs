@@ -4,7 +4,7 @@ namespace BelleNor.ShopUserPc.Parser
     using System.Collections.Generic;
     using System.Linq;
     using System.Text;
-    using List_t = System.Collections.Generic.List<String>;
+    using List_t = System.Collections.Generic.List<string>;
     using Lanlabex.Utility;
     using Snc.PcLibrary;
     using BelleNor.ShopUserPc.AppMain;

@@ -83,7 +83,7 @@ namespace BelleNor.ShopUserPc.Parser
             }
 
             var parseLen = _recv_len >= 2048 ? 2048 : _recv_len;
-            string parse_data = Encoding.Default.GetString(_recv_buf, 0, parseLen);
+            string parse_data = ParserOrderInputBase.ReceiptEncoding.GetString(_recv_buf, 0, parseLen);
             if (string.IsNullOrEmpty(parse_data)
                 || parse_data.Length <= 10)
             {

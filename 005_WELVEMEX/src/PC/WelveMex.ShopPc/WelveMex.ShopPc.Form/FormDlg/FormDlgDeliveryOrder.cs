@@ -1,4 +1,3 @@
-using Lanlabex.Microsoft.HangulConverter;
 using Lanlabex.Utility;
 using System;
 using System.Collections;
@@ -7,7 +6,6 @@ using System.Windows.Forms;
 
 using BelleNor.ShopUserPc.AppMain;
 using BelleNor.ShopUserPc.Controller;
-using BelleNor.ShopUserPc.FormControl;
 using BelleNor.ShopUserPc.FormDialog;
 using BelleNor.ShopUserPc.FormPopup;
 using BelleNor.ShopUserPc.Model;
@@ -18,7 +16,6 @@ using Newtonsoft.Json;
 using DevExpress.XtraPrinting.BarCode.Native;
 using System.Device;
 using System.Security.Cryptography;
-using BelleNor.ShopUserPc.Controller.FormDlgDeliveryOrderControllers;
 using BelleNor.ShopUserPc.Manager;
 using BelleNor.ShopUserPc.UserControl;
 

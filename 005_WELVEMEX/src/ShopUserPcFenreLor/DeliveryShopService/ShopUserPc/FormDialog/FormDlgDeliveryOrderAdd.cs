@@ -11,14 +11,12 @@ using DevExpress.XtraEditors.Mask;
 using DevExpress.XtraBars.Docking;
 using DevExpress.Utils;
 using BelleNor.ShopUserPc.AppMain;
-using BelleNor.ShopUserPc.BaseInfo;
 using BelleNor.ShopUserPc.Model;
 using BelleNor.ShopUserPc.Object;
 using Lanlabex.Utility;
 
 namespace BelleNor.ShopUserPc.FormDialog
 {
-	[System.Runtime.InteropServices.ComVisible(true)]
 	[System.Security.Permissions.PermissionSetAttribute(System.Security.Permissions.SecurityAction.Demand, Name="FullTrust")]
 	public partial class FormDlgDeliveryOrderAdd : FormDlgBase
 	{

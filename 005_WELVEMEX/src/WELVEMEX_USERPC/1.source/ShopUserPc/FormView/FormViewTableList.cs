@@ -25,12 +25,8 @@ using System.Security;
 
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using BelleNor.ShopUserPc.MsgProc;
-using BelleNor.ShopUserPc.AppMain.FileProc;
 
 using System.Net.NetworkInformation;
-using BelleNor.ShopUserPc.FormMsgBox;
-using BelleNor.ShopUserPc.Msg.List;
 using BelleNor.ShopUserPc.FormPopup;
 namespace BelleNor.ShopUserPc.FormView {
     public class FormViewTableList : FormViewBase {

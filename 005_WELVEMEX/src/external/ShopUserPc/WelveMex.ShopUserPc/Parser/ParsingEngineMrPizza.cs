@@ -1,4 +1,3 @@
-using KTPC.BizRule;
 using Lanlabex.Utility;
 using Snc.PcLibrary;
 using BelleNor.ShopUserPc.Object;

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Text;
 
-using BelleNor.ShopUserPc.Lib;
 using BelleNor.ShopUserPc.AppMain;
 using BelleNor.ShopUserPc.Object;
 using Snc.PcLibrary;

@@ -3,7 +3,6 @@ using System;
 using Snc.PcLibrary;
 
 using BelleNor.ShopUserPc.AppMain;
-using BelleNor.ShopUserPc.Lib;
 using BelleNor.ShopUserPc.Object;
 
 namespace BelleNor.ShopUserPc.Parser

@@ -4,7 +4,6 @@ using System.Text;
 using Snc.PcLibrary;
 
 using BelleNor.ShopUserPc.AppMain;
-using BelleNor.ShopUserPc.Lib;
 using BelleNor.ShopUserPc.Object;
 using Lanlabex.Utility;
 

@@ -4,7 +4,6 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Interop.hhdspmcLib;
-using BelleNor.ShopUserPc.Device;
 using BelleNor.ShopUserPc.Model;
 using Snc.PcLibrary;
 using BelleNor.ShopUserPc.Object;

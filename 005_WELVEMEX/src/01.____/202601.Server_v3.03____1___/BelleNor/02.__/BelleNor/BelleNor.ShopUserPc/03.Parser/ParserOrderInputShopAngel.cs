@@ -151,7 +151,7 @@ namespace BelleNor.ShopUserPc.Parser
             for (int idx = _line_offset; idx < _recv_data.Length; idx++)
             {
                 string sz_line = _recv_data[idx];
-                int str_index = sz_line.IndexOf("\x1Ba0");
+                int str_index = sz_line.IndexOf("\u001Ba0");
                 if (str_index == -1)
                 {
                     if (sz_line.IndexOf("고객명") > -1)
@@ -161,7 +161,7 @@ namespace BelleNor.ShopUserPc.Parser
                 }
                 else
                 {
-                    str_index += "\x1Ba0".Length;
+                    str_index += "\u001Ba0".Length;
                     int len = sz_line.Length;
                     if (len > -1)
                     {
@@ -183,14 +183,14 @@ namespace BelleNor.ShopUserPc.Parser
                 int str_index = 0;
                 if (parse_start_line == true)
                 {
-                    if (sz_line.IndexOf("\x1Ba0") > -1 || sz_line.IndexOf( "------------------------") > -1)
+                    if (sz_line.IndexOf("\u001Ba0") > -1 || sz_line.IndexOf( "------------------------") > -1)
                     {   // 끝
                         _line_offset = idx;
                         return sb.ToString().Trim().Replace( "\0", "");
                     }
                 }
                 string filtered_data = sz_line.Replace("\x1B!", "").Replace("\x10", "").Replace("\n", "").Replace("\r", "");
-                str_index = filtered_data.IndexOf("\x1Ba0");
+                str_index = filtered_data.IndexOf("\u001Ba0");
                 if (str_index == -1)
                 { 
                     str_index = 0;
@@ -200,7 +200,7 @@ namespace BelleNor.ShopUserPc.Parser
                 else
                 {
                     parse_start_line = true;
-                    str_index += "\x1Ba0".Length;
+                    str_index += "\u001Ba0".Length;
                 }
                 int len = filtered_data.Length;
                 if (len > -1)
@@ -222,7 +222,7 @@ namespace BelleNor.ShopUserPc.Parser
                 int str_index = 0;
                 if (parse_start_line == true)
                 {
-                    if (sz_line.IndexOf("\x1Ba0") > -1)
+                    if (sz_line.IndexOf("\u001Ba0") > -1)
                     {   // 끝
                         _line_offset = idx;
                         return sb.ToString().Trim().Replace("\0", "");
@@ -236,7 +236,7 @@ namespace BelleNor.ShopUserPc.Parser
                 }
                 
                 string filtered_data = sz_line.Replace("\x1B!", "").Replace("\x10", "").Replace("\n", "").Replace("\r", "");
-                str_index = filtered_data.IndexOf("\x1Ba0");
+                str_index = filtered_data.IndexOf("\u001Ba0");
                 if (str_index == -1)
                 {
                     str_index = 0;
@@ -246,7 +246,7 @@ namespace BelleNor.ShopUserPc.Parser
                 else
                 {
                     parse_start_line = true;
-                    str_index += "\x1Ba0".Length;
+                    str_index += "\u001Ba0".Length;
                 }
 
                 int len = filtered_data.Length;
@@ -337,7 +337,7 @@ namespace BelleNor.ShopUserPc.Parser
                 }
                 else
                 {
-                    string filtered_data = sz_line.Replace("\x1B!", "").Replace("\x10", "").Replace("\x1Ba0", "").Replace("\n", "").Replace("\r", "");
+                    string filtered_data = sz_line.Replace("\x1B!", "").Replace("\x10", "").Replace("\u001Ba0", "").Replace("\n", "").Replace("\r", "");
                     int len = filtered_data.Length;
                     if (len > -1)
                     {

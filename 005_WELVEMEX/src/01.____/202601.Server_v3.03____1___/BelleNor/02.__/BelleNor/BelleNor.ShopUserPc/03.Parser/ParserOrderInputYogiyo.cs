@@ -20,10 +20,10 @@ namespace BelleNor.ShopUserPc.Parser
         public override byte[] InputData_EOD => null;
         protected override ObjOrder parsingInputOrderRawData(byte[] _raw_data_buf, int _raw_data_len)
         {
+            AppCore.YogiyoOrder prev_order = AppCore.Instance.PreviousYogiyoOrder;   // 엔진(ParsingEngineCommonYogiyo)이 이번 주문을 먼저 기록하므로 그 전 값과 비교한다
             ObjOrder new_order = base.parsingInputOrderRawData(_raw_data_buf, _raw_data_len);
             if (new_order != null && string.IsNullOrWhiteSpace(new_order.arv_person_tel_num) == false)
             {
-                AppCore.YogiyoOrder prev_order = AppCore.Instance.PreviousYogiyoOrder;
                 if (prev_order == null || prev_order.PhoneNum != new_order.arv_person_tel_num || prev_order.Address != new_order.arv_locate_address)
                     AppCore.Instance.PreviousYogiyoOrder = new AppCore.YogiyoOrder(new_order.arv_person_tel_num, new_order.arv_locate_address);
                 else
