@@ -247,6 +247,8 @@ INSERT INTO terms (terms_nid, term_user_type_flag, extra_flag, terms_type_cd, te
  (1, 2, 0, 1, 'http://127.0.0.1:18080/terms/service.html',   '서비스 이용약관',               3, '2024-01-01 00:00:00'),
  (2, 2, 0, 1, 'http://127.0.0.1:18080/terms/privacy.html',   '개인정보 수집 및 이용 동의',     2, '2024-01-01 00:00:00'),
  (3, 2, 0, 0, 'http://127.0.0.1:18080/terms/marketing.html', '마케팅 정보 수신 동의(선택)',    1, '2024-01-01 00:00:00');
+-- shop01 has agreed to the terms in force (a new term, or a new version, is shown again at login)
+INSERT INTO terms_agreement (terms_nid, shop_id, user_id) VALUES (1, 2001, 3001), (2, 2001, 3001), (3, 2001, 3001);
 
 -- ---------------------------------------------------------------- receipt bill 11 and its rule package (ReceiptJsonReader format)
 INSERT INTO bill (bill_code, bill_name, min_app_version, is_use) VALUES (11, '배달전표(기본 POS)', '1.0.0.0', 1);

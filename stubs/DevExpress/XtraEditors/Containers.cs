@@ -32,6 +32,21 @@ namespace DevExpress.XtraEditors
                 ControlBox = value;
             }
         }
+
+        /// <summary>
+        /// A form shown with Opacity 0 is invisible. Mono on X11 can't draw a window transparent, so such a form keeps its
+        /// handle but stays unshown until its Opacity rises and it is shown again.
+        /// </summary>
+        protected override void SetVisibleCore(bool value)
+        {
+            if (value && Opacity == 0)
+            {
+                if (!IsHandleCreated)
+                    CreateHandle();
+                value = false;
+            }
+            base.SetVisibleCore(value);
+        }
     }
 
     public partial class XtraUserControl : UserControl
