@@ -1,0 +1,106 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BelleNor.ShopUserPc.AppMain;
+using BelleNor.ShopUserPc.FormDialog;
+using BelleNor.ShopUserPc.Object;
+using Xunit;
+
+// one test at a time: the program's code shares one AppCore, and serial-port start-up reads are timing-sensitive
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace ShopUserPc.Tests
+{
+    /// <summary>
+    /// The program as it runs after the start: AppCore initialised from the tenant file and the stand-in server
+    /// (the test command starts MariaDB and the server), logged in as the seeded shop through FormDlgLogin's login call.
+    /// Tests of this collection share AppCore's one instance and run one after another.
+    /// </summary>
+    public sealed class ProgramFixture : IDisposable
+    {
+        public const string LoginId = "shop01";
+        public const string LoginPw = "shop01!";
+
+        public ProgramFixture()
+        {
+            // InitializeInstance reads the tenant file beside the running program, which here is the test host:
+            // its steps after that, with the tenant file of the program's build beside the tests.
+            AppCore app = AppCore.Instance;
+            typeof(AppCore).GetProperty("ApplicationBrandCode").SetValue(app, File.ReadAllText(Path.Combine(TestFolder, "DevExtraEnviroment.XData.bin")).Trim());
+            typeof(AppCore).GetMethod("RefreshTenantUrlInfo", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(app, null);
+            LoginForm = (FormDlgLogin)app.SetAppMode(AppCore.ApplicationLaunchMode.Login).MainForm;
+            LoginForm.Hide();
+            DataRow row = RequestLogin(LoginId, LoginPw);
+            ObjLoginUser user = AppCore.Instance.LoginUserObj;
+            user.setObj(row);
+            AppCore.Instance.SetDbConnectionString(user.m_db_ip, user.m_db_port, user.m_db_name, user.m_db_user, user.m_db_pwd);
+        }
+
+        public FormDlgLogin LoginForm { get; }
+
+        public static string TestFolder => AppDomain.CurrentDomain.BaseDirectory;
+
+        /// <summary>FormDlgLogin's own login request (REST /legacy/object, csp_ShopUser_Login): the result row.</summary>
+        public DataRow RequestLogin(string _id, string _pw)
+        {
+            return (DataRow)typeof(FormDlgLogin).GetMethod("requestLogin", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(LoginForm, new object[] { _id, _pw });
+        }
+
+        public void Dispose()
+        {
+            LoginForm.Close();
+        }
+    }
+
+    [CollectionDefinition("program")]
+    public class ProgramCollection : ICollectionFixture<ProgramFixture>
+    {
+    }
+
+    /// <summary>
+    /// Closes every message box the code under test shows (on the thread that shows it) and keeps their texts.
+    /// </summary>
+    public sealed class MessageBoxCatcher : IDisposable
+    {
+        private readonly Timer m_timer = new Timer { Interval = 100 };
+
+        public List<string> Messages { get; } = new List<string>();
+
+        public MessageBoxCatcher()
+        {
+            m_timer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+                {
+                    // the text of Mono's message box is drawn, not a control: read it from the form's string fields
+                    var texts = form.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(form))
+                        .Concat(AllControls(form).Select(c => c.Text));
+                    Messages.Add(string.Join("\n", texts.Where(t => !string.IsNullOrEmpty(t))));
+                    form.Close();
+                }
+            };
+            m_timer.Start();
+        }
+
+        private static IEnumerable<Control> AllControls(Control _parent)
+        {
+            foreach (Control child in _parent.Controls)
+            {
+                yield return child;
+                foreach (Control grandchild in AllControls(child))
+                    yield return grandchild;
+            }
+        }
+
+        public void Dispose()
+        {
+            m_timer.Dispose();
+        }
+    }
+}
