@@ -196,6 +196,8 @@ namespace BelleNor.ShopUserPc.Controller
 				try
 				{
 					read_len = port.Read(read_buf, 0, read_buf.Length);
+					if (0 == read_len)
+						throw new System.IO.IOException("포트 연결이 끊어졌습니다."); // 읽기 제한시간 전에 0 바이트 : 상대편이 없어짐
 				}
 				catch (TimeoutException)
 				{

@@ -52,7 +52,7 @@ VALUES (2001, 1001, 1, 0, '맛나치킨 역삼점', '02-561-2001', '맛나치킨
 
 INSERT INTO shop_user (user_id, shop_id, login_id, login_pw, user_name, state_cd, app_title, login_extra_flag,
                        verification_type, baemin_authcode, baemin_dll_link_key)
-VALUES (3001, 2001, 'shop01', 'shop01!', '최사장', 1, '맛나치킨 역삼점', 0, 0, '', '');
+VALUES (3001, 2001, 'shop01', 'shop01!', '최사장', 1, '맛나치킨 역삼점', 0, 0, '', 'BM-LINK-2001');
 
 INSERT INTO shop_cash_ledger (shop_id, amount, balance_after, reason, ref_id, reg_datetime) VALUES
  (2001, 200000, 200000, '카드충전', 0, NOW() - INTERVAL 10 DAY),

@@ -91,6 +91,18 @@ namespace DevExpress.XtraEditors
             }
         }
 
+        /// <summary>Setting Text sets EditValue, as for every DevExpress text editor (an empty one gets "").</summary>
+        public override string Text
+        {
+            get => base.Text;
+            set
+            {
+                base.Text = value;
+                if (!m_silent && m_value.Value == null)
+                    m_value.Commit(base.Text);
+            }
+        }
+
         /// <summary>Null: the stand-in's combo box has no separate mask box (its edit part is the native one).</summary>
         protected TextBoxMaskBox MaskBox => null;
 

@@ -65,6 +65,18 @@ namespace DevExpress.XtraEditors
 
         internal object OldEditValue => m_value.OldValue;
 
+        /// <summary>Setting Text sets EditValue, also when the text stays the same (an empty editor gets "").</summary>
+        public override string Text
+        {
+            get => base.Text;
+            set
+            {
+                base.Text = value;
+                if (m_value.Value == null && !m_silent)
+                    m_value.Commit(ParseText(base.Text));
+            }
+        }
+
         protected virtual void OnEditValueChanged()
         {
             EditValueChanged?.Invoke(this, EventArgs.Empty);

@@ -443,7 +443,7 @@ namespace BelleNor.ShopUserPc.FormDialog
             this.ucAddressJiBun.initViewControl();
             this.setDlgCidData();
 
-            SetForegroundWindow(this.Handle);
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT) SetForegroundWindow(this.Handle); else this.Activate();
         }
 
 

@@ -143,6 +143,32 @@ namespace BelleNor.ShopUserPc.FormDialog
             }
         }
 
+        //-------------------------------------------------------------
+        // 기능 : 제목줄 컨트롤(_caption)을 끌어서 다이얼로그를 이동한다.
+        //-------------------------------------------------------------
+        protected void dragFormByCaption(Control _caption)
+        {
+            if (_caption == null)
+                return;
+
+            m_is_dragging = true;
+            m_drag_start_cursor = Cursor.Position;
+            m_drag_start_location = this.Location;
+            MouseEventHandler on_move = null;
+            MouseEventHandler on_up = null;
+            on_move = (s, e) => OnMouseMove(e);
+            on_up = (s, e) =>
+            {
+                m_is_dragging = false;
+                _caption.Capture = false;
+                _caption.MouseMove -= on_move;
+                _caption.MouseUp -= on_up;
+            };
+            _caption.MouseMove += on_move;
+            _caption.MouseUp += on_up;
+            _caption.Capture = true;
+        }
+
         protected override void OnMouseMove(MouseEventArgs e)
         {
             base.OnMouseMove(e);

@@ -27,9 +27,6 @@ namespace BelleNor.ShopUserPc.FormDialog
         private string m_cid_signal = "";
 
         // 캡션 끌기 (Win32 메시지를 쓸 수 없는 환경)
-        private bool m_caption_dragging = false;
-        private Point m_caption_drag_cursor;
-        private Point m_caption_drag_location;
 
         #region CID
         /// <summary>
@@ -394,42 +391,7 @@ namespace BelleNor.ShopUserPc.FormDialog
                 }
             }
 
-            Control caption = sender as Control;
-            if (caption == null)
-            {
-                return;
-            }
-            m_caption_dragging = true;
-            m_caption_drag_cursor = Cursor.Position;
-            m_caption_drag_location = this.Location;
-            caption.MouseMove -= panel_caption_drag_MouseMove;
-            caption.MouseUp -= panel_caption_drag_MouseUp;
-            caption.MouseMove += panel_caption_drag_MouseMove;
-            caption.MouseUp += panel_caption_drag_MouseUp;
-            caption.Capture = true;
-        }
-
-        private void panel_caption_drag_MouseMove(object sender, MouseEventArgs e)
-        {
-            if (!m_caption_dragging)
-            {
-                return;
-            }
-            Point cur = Cursor.Position;
-            this.Location = new Point(m_caption_drag_location.X + cur.X - m_caption_drag_cursor.X,
-                                      m_caption_drag_location.Y + cur.Y - m_caption_drag_cursor.Y);
-        }
-
-        private void panel_caption_drag_MouseUp(object sender, MouseEventArgs e)
-        {
-            m_caption_dragging = false;
-            Control caption = sender as Control;
-            if (caption != null)
-            {
-                caption.Capture = false;
-                caption.MouseMove -= panel_caption_drag_MouseMove;
-                caption.MouseUp -= panel_caption_drag_MouseUp;
-            }
+            dragFormByCaption(sender as Control);
         }
         #endregion
     }

@@ -40,9 +40,9 @@ namespace BelleNor.ShopUserPc.Object
 
 		/// <summary>
 		/// 출력 문자열을 바이트로 바꿀 때 쓰는 인코딩
-		/// (SerialPrinter 와 같은 Encoding.Default : 한글 윈도우에서 CP949)
+		/// (SerialPrinter 와 같은 CP949 : 영수증 프린터의 한글)
 		/// </summary>
-		public Encoding PrintEncoding { get; set; } = Encoding.Default;
+		public Encoding PrintEncoding { get; set; } = Encoding.GetEncoding(949);
 
 
 		public ObjPrint()

@@ -12,6 +12,8 @@ namespace BelleNor.ShopUserPc.Printer
 {
     public class SerialPrinter
     {
+        private static readonly Encoding KscEncoding = Encoding.GetEncoding(949);
+
         public ObjPrint m_objprint = new ObjPrint();
 
         public bool printToSerialPort(ref ObjShopCall _call_obj, DataTable _item_dt)
@@ -112,36 +114,36 @@ namespace BelleNor.ShopUserPc.Printer
                         int total_price = KnUtil.parseInt32(_item_dt.Rows[i]["shop_product_price"].ToString());
                         string product_price = KnUtil.formatMoney(total_price);
 
-                        if (name_size <= Encoding.Default.GetBytes(product_name).Length)
+                        if (name_size <= KscEncoding.GetBytes(product_name).Length)
                         {
                             product_name = m_objprint.TrimStringWithLengthOfByte(product_name, name_size);
                         }
 
-                        if (price_size <= Encoding.Default.GetBytes(product_ea_price).Length)
+                        if (price_size <= KscEncoding.GetBytes(product_ea_price).Length)
                         {
                             product_ea_price = m_objprint.TrimStringWithLengthOfByte(product_ea_price, price_size);
                         }
 
-                        if (cnt_size <= Encoding.Default.GetBytes(product_qty).Length)
+                        if (cnt_size <= KscEncoding.GetBytes(product_qty).Length)
                         {
                             product_qty = m_objprint.TrimStringWithLengthOfByte(product_qty, cnt_size);
                         }
 
-                        if (sum_size <= Encoding.Default.GetBytes(product_price).Length)
+                        if (sum_size <= KscEncoding.GetBytes(product_price).Length)
                         {
                             product_price = m_objprint.TrimStringWithLengthOfByte(product_price, sum_size);
                         }
 
-                        product_name_len = name_size - Encoding.Default.GetBytes(product_name).Length;
+                        product_name_len = name_size - KscEncoding.GetBytes(product_name).Length;
                         product_name += "".PadLeft(product_name_len);
 
-                        ea_price_len = price_size - Encoding.Default.GetBytes(product_ea_price).Length;
+                        ea_price_len = price_size - KscEncoding.GetBytes(product_ea_price).Length;
                         product_ea_price = "".PadLeft(ea_price_len) + product_ea_price;
 
-                        product_cnt_len = cnt_size - Encoding.Default.GetBytes(product_qty).Length;
+                        product_cnt_len = cnt_size - KscEncoding.GetBytes(product_qty).Length;
                         product_qty = "".PadLeft(product_cnt_len) + product_qty;
 
-                        product_sum_len = sum_size - Encoding.Default.GetBytes(product_price).Length;
+                        product_sum_len = sum_size - KscEncoding.GetBytes(product_price).Length;
                         product_price = "".PadLeft(product_sum_len) + product_price;
 
                         strData += product_name + product_ea_price + product_qty + product_price + "\n\r";
@@ -212,20 +214,20 @@ namespace BelleNor.ShopUserPc.Printer
 
                         name_size = 34;
 
-                        if (name_size <= Encoding.Default.GetBytes(product_name).Length)
+                        if (name_size <= KscEncoding.GetBytes(product_name).Length)
                         {
                             product_name = m_objprint.TrimStringWithLengthOfByte(product_name, name_size);
                         }
 
-                        if (cnt_size <= Encoding.Default.GetBytes(product_qty).Length)
+                        if (cnt_size <= KscEncoding.GetBytes(product_qty).Length)
                         {
                             product_qty = m_objprint.TrimStringWithLengthOfByte(product_qty, cnt_size);
                         }
 
-                        product_name_len = name_size - Encoding.Default.GetBytes(product_name).Length;
+                        product_name_len = name_size - KscEncoding.GetBytes(product_name).Length;
                         product_name += "".PadLeft(product_name_len);
 
-                        product_cnt_len = cnt_size - Encoding.Default.GetBytes(product_qty).Length;
+                        product_cnt_len = cnt_size - KscEncoding.GetBytes(product_qty).Length;
                         product_qty = "".PadLeft(product_cnt_len) + product_qty;
                         strData += ObjPrint.BoldOn + boldFontSize + product_name + product_qty + normalFontSize + ObjPrint.BoldOff + "\n\r";
 
@@ -246,7 +248,7 @@ namespace BelleNor.ShopUserPc.Printer
                     strData += ObjPrint.Cut;
                 }
 
-                byte[] szData = KnUtil.HexStringToByteArray(BitConverter.ToString(Encoding.Default.GetBytes(strData)).Replace("-", string.Empty));
+                byte[] szData = KnUtil.HexStringToByteArray(BitConverter.ToString(KscEncoding.GetBytes(strData)).Replace("-", string.Empty));
 
                 FormMain fm = AppMain.AppCore.Instance.Mainform;
                 if (null != fm)
@@ -360,36 +362,36 @@ namespace BelleNor.ShopUserPc.Printer
                         int total_price = KnUtil.parseInt32(_item_dt.Rows[i]["shop_product_price"].ToString());
                         string product_price = KnUtil.formatMoney(total_price);
 
-                        if (name_size <= Encoding.Default.GetBytes(product_name).Length)
+                        if (name_size <= KscEncoding.GetBytes(product_name).Length)
                         {
                             product_name = m_objprint.TrimStringWithLengthOfByte(product_name, name_size);
                         }
 
-                        if (price_size <= Encoding.Default.GetBytes(product_ea_price).Length)
+                        if (price_size <= KscEncoding.GetBytes(product_ea_price).Length)
                         {
                             product_ea_price = m_objprint.TrimStringWithLengthOfByte(product_ea_price, price_size);
                         }
 
-                        if (cnt_size <= Encoding.Default.GetBytes(product_qty).Length)
+                        if (cnt_size <= KscEncoding.GetBytes(product_qty).Length)
                         {
                             product_qty = m_objprint.TrimStringWithLengthOfByte(product_qty, cnt_size);
                         }
 
-                        if (sum_size <= Encoding.Default.GetBytes(product_price).Length)
+                        if (sum_size <= KscEncoding.GetBytes(product_price).Length)
                         {
                             product_price = m_objprint.TrimStringWithLengthOfByte(product_price, sum_size);
                         }
 
-                        product_name_len = name_size - Encoding.Default.GetBytes(product_name).Length;
+                        product_name_len = name_size - KscEncoding.GetBytes(product_name).Length;
                         product_name += "".PadLeft(product_name_len);
 
-                        ea_price_len = price_size - Encoding.Default.GetBytes(product_ea_price).Length;
+                        ea_price_len = price_size - KscEncoding.GetBytes(product_ea_price).Length;
                         product_ea_price = "".PadLeft(ea_price_len) + product_ea_price;
 
-                        product_cnt_len = cnt_size - Encoding.Default.GetBytes(product_qty).Length;
+                        product_cnt_len = cnt_size - KscEncoding.GetBytes(product_qty).Length;
                         product_qty = "".PadLeft(product_cnt_len) + product_qty;
 
-                        product_sum_len = sum_size - Encoding.Default.GetBytes(product_price).Length;
+                        product_sum_len = sum_size - KscEncoding.GetBytes(product_price).Length;
                         product_price = "".PadLeft(product_sum_len) + product_price;
 
                         strData += product_name + product_ea_price + product_qty + product_price + "\n\r";
@@ -462,28 +464,28 @@ namespace BelleNor.ShopUserPc.Printer
 
                         name_size = 34;
 
-                        if (name_size <= Encoding.Default.GetBytes(product_name).Length)
+                        if (name_size <= KscEncoding.GetBytes(product_name).Length)
                         {
                             product_name = m_objprint.TrimStringWithLengthOfByte(product_name, name_size);
                         }
 
-                        if (cnt_size <= Encoding.Default.GetBytes(product_qty).Length)
+                        if (cnt_size <= KscEncoding.GetBytes(product_qty).Length)
                         {
                             product_qty = m_objprint.TrimStringWithLengthOfByte(product_qty, cnt_size);
                         }
 
-                        if (sum_size <= Encoding.Default.GetBytes(product_price).Length)
+                        if (sum_size <= KscEncoding.GetBytes(product_price).Length)
                         {
                             product_price = m_objprint.TrimStringWithLengthOfByte(product_price, sum_size);
                         }
 
-                        product_name_len = name_size - Encoding.Default.GetBytes(product_name).Length;
+                        product_name_len = name_size - KscEncoding.GetBytes(product_name).Length;
                         product_name += "".PadLeft(product_name_len);
 
-                        product_cnt_len = cnt_size - Encoding.Default.GetBytes(product_qty).Length;
+                        product_cnt_len = cnt_size - KscEncoding.GetBytes(product_qty).Length;
                         product_qty = "".PadLeft(product_cnt_len) + product_qty;
 
-                        product_sum_len = sum_size - Encoding.Default.GetBytes(product_price).Length;
+                        product_sum_len = sum_size - KscEncoding.GetBytes(product_price).Length;
                         product_price = "".PadLeft(product_sum_len) + product_price;
                         strData += ObjPrint.BoldOn + boldFontSize + product_name + product_qty + normalFontSize + ObjPrint.BoldOff + "\n\r";
 
@@ -504,7 +506,7 @@ namespace BelleNor.ShopUserPc.Printer
                     strData += ObjPrint.Cut;
                 }
 
-                byte[] szData = KnUtil.HexStringToByteArray(BitConverter.ToString(Encoding.Default.GetBytes(strData)).Replace("-", string.Empty));
+                byte[] szData = KnUtil.HexStringToByteArray(BitConverter.ToString(KscEncoding.GetBytes(strData)).Replace("-", string.Empty));
 
                 FormMain fm = AppMain.AppCore.Instance.Mainform;
                 if (null != fm)

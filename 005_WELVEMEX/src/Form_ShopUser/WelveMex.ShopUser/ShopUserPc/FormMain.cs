@@ -302,7 +302,7 @@ namespace BelleNor.ShopUserPc
 
                 loadNoticeBoardPopup();
 
-                checkShopPaymentVanCompanyAgreement();
+                BeginInvoke((MethodInvoker)checkShopPaymentVanCompanyAgreement); // its dialog is modal: after this tick, so the timer goes on
             }
             else if (_currentFormMode == FORM_MODE.Running)
             {

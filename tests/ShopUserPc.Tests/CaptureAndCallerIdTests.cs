@@ -1,0 +1,961 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Diagnostics;
+using System.IO;
+using System.IO.Ports;
+using System.Linq;
+using System.Net;
+using System.Reflection;
+using System.Runtime.InteropServices;
+using System.Runtime.Serialization;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using BelleNor.ShopUserPc;
+using BelleNor.ShopUserPc.AppMain;
+using BelleNor.ShopUserPc.Controller;
+using BelleNor.ShopUserPc.FormDialog;
+using BelleNor.ShopUserPc.Model;
+using BelleNor.ShopUserPc.Object;
+using BelleNor.ShopUserPc.Parser;
+using BelleNor.ShopUserPc.Services.ReceiptOrderParserService;
+using BelleNor.ShopUserPc.Services.ReceiptOrderParserService.Configs;
+using BelleNor.ShopUserPc.Services.ReceiptOrderParserService.EventArgs;
+using BelleNor.ShopUserPc.Services.ReceiptOrderParserService.Interfaces;
+using BelleNor.ShopUserPc.Services.ReceiptOrderParserService.Models;
+using DevExpress.XtraEditors;
+using Lanlabex.Utility;
+using Newtonsoft.Json;
+using Xunit;
+
+namespace ShopUserPc.Tests
+{
+    // Jobs 32-40, 42-47, 56: caller ID (serial box, USB HID, KT phone), order linking (settings, V1 port connect, V2 port
+    // monitoring, V3 pipelines, start/stop/reconnect, ShopAngel, Baemin, server link list, function test, printer pass-through)
+    // and saving linked orders. Serial devices are socat pty pairs; FormMain is created (not shown) where the program
+    // joins a job through it. Every test keeps the local settings file (ShopUserPc.ini) as it found it.
+    [Collection("program")]
+    public class CaptureAndCallerIdTests
+    {
+        private const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+        private static readonly Encoding Cp949 = Encoding.GetEncoding(949);
+
+        // a Baemin order sheet ("배달 주문전표", ParsingEngineCommonBaemin_Type_02) between the parser's SOD (ESC @) and EOD (ESC i)
+        private static byte[] BaeminReceipt(string _phone)
+        {
+            string text = "배달 주문전표\n결제방식: 카드\n배달주소:\n서울특별시 강남구 역삼동 736-1\n1층\n연락처:\n" + _phone
+                          + "\n--------------------\n합계: 23,000원\n";
+            return new byte[] { 0x1B, 0x40 }.Concat(Cp949.GetBytes(text)).Concat(new byte[] { 0x1B, 0x69 }).ToArray();
+        }
+
+        public CaptureAndCallerIdTests(ProgramFixture _program)
+        {
+        }
+
+        #region 32-35 caller ID
+
+        [Fact]
+        public void SerialCidBoxCallOpensTheCallOrderWindowWithTheNumber()
+        {
+            using (var pair = new PtyPair())
+            using (new LocalSettings())
+            {
+                string login_id = AppCore.Instance.LoginUserObj.m_login_id;
+                new ModelDevice().writeConfigLong("CID", login_id, "cid", 9600);
+                new ModelDevice().writeConfigString("CID", login_id, "port", pair.A);
+
+                using (var main = new MainWindow())
+                {
+                    IntPtr handle = main.Form.Handle; // as when shown: the reader thread's call comes over to the window's thread
+                    pair.WriteToB(Encoding.ASCII.GetBytes("RING\r\nNumber:01098765432\r\n"));
+
+                    Assert.True(WaitUntil(() => main.ShownCallers().Any(), 5000));
+                    Assert.Equal(new[] { "01098765432" }, main.ShownCallers());
+                    // the pooled window waits hidden (Opacity 0) until showDlgCallOrder has filled it in
+                    Assert.True(WaitUntil(() => main.ShownCallWindows().All(d => d.Opacity > 0), 2000), "the call-order window stays transparent");
+                }
+            }
+        }
+
+        [Fact]
+        public void UsbHidCidReportsRaiseTheCallerNumber()
+        {
+            var numbers = new List<string>();
+            var usb = new ControllerUsbHid(null, IntPtr.Zero, _cid => numbers.Add(_cid));
+            Assert.True(usb.tryConnectToDevice(0xD001, 0xD001));
+            var port = (UsbLibrary.UsbHidPort)typeof(ControllerUsbHid).GetField("m_usb_hid_port", Any).GetValue(usb);
+
+            // first report: id, STX, length, the first 6 digits; second report: id, the rest
+            port.SimulateDataReceived(new byte[] { 0, 0x02, 11 }.Concat(Encoding.ASCII.GetBytes("010123")).ToArray());
+            port.SimulateDataReceived(new byte[] { 0 }.Concat(Encoding.ASCII.GetBytes("45678")).ToArray());
+
+            Assert.Equal(new[] { "01012345678" }, numbers);
+            usb.Disconect();
+        }
+
+        [Fact]
+        public void KtPhoneIsNotConnectedUnderMonoAndLoginFailsWithItsReason()
+        {
+            using (var kt = new ControllerKtOpenApi())
+            {
+                Assert.False(kt.IsAvailable);
+                Assert.False(kt.TryLogin("kt_shop01", "kt_pw", out string reason));
+                Assert.StartsWith("KT 통화매니저 모듈을 사용할 수 없습니다.", reason);
+                Assert.False(kt.IsLogined);
+                Assert.Equal(ControllerKtOpenApi.KT_API_RESULT.NOT_LOGIN, kt.SendSMS("0212345678", "0212345678", "테스트"));
+
+                Assert.False(kt.TryLogin("", "kt_pw", out reason));
+                Assert.Equal("아이디와 비밀번호를 입력해 주십시오.", reason);
+            }
+        }
+
+        [Fact]
+        public void KtSettingsLoginShowsTheFailureAndKeepsNoCredentials()
+        {
+            using (new LocalSettings())
+            using (var main = new MainWindow())
+            using (var dlg = new FormDlgKtOpenApiSetting(main.Form))
+            {
+                Field<TextEdit>(dlg, "ctrTxt_UserID").Text = "kt_shop01";
+                Field<TextEdit>(dlg, "ctrTxt_UserPW").Text = "kt_pw";
+
+                Call(dlg, "ctrBtn_Login_Click", null, EventArgs.Empty);
+
+                Assert.StartsWith("로그인 실패: KT 통화매니저 모듈을 사용할 수 없습니다.", Field<Control>(dlg, "ctrTxt_ConnectionStatus").Text);
+                Assert.Equal("", new ModelDevice().readConfigString("KtOpenApi", AppCore.Instance.LoginUserObj.m_login_id, "id", ""));
+            }
+        }
+
+        #endregion
+
+        #region 36-40 order-link settings and V1 / V2 capture
+
+        [Fact]
+        public void OrderLinkSettingsAreSavedAndReadBack()
+        {
+            using (new LocalSettings())
+            {
+                using (var dlg = new FormDlgExternOrderInputSetting(null))
+                {
+                    Field<CheckEdit>(dlg, "CtrlChk_order_parsing_is_use").Checked = true;
+                    Field<ComboBoxEdit>(dlg, "CtrlCbx_OrderParsingVersion").ComboBoxSetSelectByKey("3");
+                    Field<RadioButton>(dlg, "CtrlRdo_order_parsing_reg_type_2").Checked = true;
+                    Field<ComboBoxEdit>(dlg, "CtrlCbx_BufferSize").ComboBoxSetSelectByKey("8192");
+                    Call(dlg, "SaveSettings");
+                }
+
+                Assert.True(ObjConfigOrderInput.loadIsUseOrderInputParsing());
+                Assert.Equal(3, ObjConfigOrderInput.loadOrderInputParsingVersion());
+                Assert.Equal(2, ObjConfigOrderInput.loadIsUseOrderInputShowPopupWindow());
+                using (var dlg = new FormDlgExternOrderInputSetting(null))
+                {
+                    Assert.True(Field<CheckEdit>(dlg, "CtrlChk_order_parsing_is_use").Checked);
+                    Assert.Equal("3", Field<ComboBoxEdit>(dlg, "CtrlCbx_OrderParsingVersion").ComboBoxGetSelectedItemKey());
+                    Assert.True(Field<RadioButton>(dlg, "CtrlRdo_order_parsing_reg_type_2").Checked);
+                    Assert.Equal("8192", Field<ComboBoxEdit>(dlg, "CtrlCbx_BufferSize").ComboBoxGetSelectedItemKey());
+                }
+            }
+        }
+
+        [Fact]
+        public void PortConnectTurnsAReceiptIntoAnOrderAndRawData()
+        {
+            using (var pair = new PtyPair())
+            using (new LocalSettings())
+            {
+                // V1: the POS prints into the input port (A), the program reads its twin (B)
+                var config = new ObjConfigOrderInput();
+                config.loadFromDevice(0);
+                config.input_type = "11";
+                config.connect_is_use = 1;
+                config.input_port_num = pair.A;
+                config.listen_port_num = pair.B;
+                config.saveToDevice();
+                ObjConfigOrderInput.saveOrderInputParsingVersion(1);
+
+                var notes = new Notes();
+                var controller = new ControllerOrderInput();
+                controller.Notify += notes.Add;
+                controller.startListen();
+                try
+                {
+                    Assert.True(controller.IS_RUNNING);
+                    pair.WriteToA(BaeminReceipt("010-2345-6789"));
+
+                    Assert.True(WaitUntil(() => notes.Orders.Any(), 5000), string.Join(" / ", notes.Texts));
+                    ObjOrder order = notes.Orders.Single();
+                    Assert.Equal("01023456789", order.arv_person_tel_num);
+                    Assert.Equal("서울특별시 강남구 역삼동 736-1", order.arv_locate_address);
+                    Assert.StartsWith("BM-", order.extern_data_string);
+                    Assert.Equal(BaeminReceipt("010-2345-6789"), notes.RawBytes());
+                }
+                finally
+                {
+                    controller.stopListen();
+                }
+            }
+        }
+
+        [Fact]
+        public void PortMonitoringReadsTheMonitoredPortSetInItsDialog()
+        {
+            // the monitoring dialog offers COM1 … COM29: COM27 is a pty link in the working folder, where Mono opens "COM27"
+            using (var pair = new PtyPair(Path.Combine(Environment.CurrentDirectory, "COM27")))
+            using (new LocalSettings())
+            {
+                using (var dlg = new FormDlgConfigOrderInputMonitor(null))
+                {
+                    Call(dlg, "FormDlg_Load", null, EventArgs.Empty);
+                    Field<CheckEdit>(dlg, "ctr_chk_monitor_is_use_0").Checked = true;
+                    Field<ComboBoxEdit>(dlg, "ctr_cbx_order_input_type_0").ComboBoxSetSelectByKey("11");
+                    Field<ComboBoxEdit>(dlg, "ctr_cbx_order_monitor_port_num_0").ComboBoxSetSelectByKey("COM27");
+                    Assert.True(dlg.saveDlgObjectData());
+                }
+                ObjConfigOrderInput.saveOrderInputParsingVersion(2);
+
+                var notes = new Notes();
+                var controller = new ControllerOrderInput();
+                controller.Notify += notes.Add;
+                controller.startListen();
+                try
+                {
+                    Assert.Equal(1, controller.CONNECTED_INPUT_PORT_COUNT);
+                    pair.WriteToB(BaeminReceipt("010-3456-7890"));
+
+                    Assert.True(WaitUntil(() => notes.Orders.Any(), 5000), string.Join(" / ", notes.Texts));
+                    Assert.Equal("01034567890", notes.Orders.Single().arv_person_tel_num);
+                }
+                finally
+                {
+                    controller.stopListen();
+                }
+            }
+        }
+
+        [Fact]
+        public void V3SettingsKeepTheBillAndPortsOfEachPipeline()
+        {
+            using (new LocalSettings())
+            using (new OrderParserConfigFile())
+            {
+                try
+                {
+                    using (var dlg = new FormDlgConfigOrderInputV3(null))
+                    {
+                        var bills = Field<ComboBoxEdit>(dlg, "CtrlCbx_BillParser_1");
+                        Assert.Contains(bills.Properties.Items.Cast<object>(), i => i.ToString().Contains("배달전표(기본 POS)"));
+                        Field<CheckEdit>(dlg, "CtrlChk_PipeLineEnabled_1").Checked = true;
+                        bills.ComboBoxSetSelectByKey("11");
+                        Field<ComboBoxEdit>(dlg, "CtrlCbx_ListenWritePort_1").ComboBoxSetSelectByKey("COM5");
+                        Field<ComboBoxEdit>(dlg, "CtrlCbx_ListenReadPort_1").ComboBoxSetSelectByKey("COM6");
+                        Field<ComboBoxEdit>(dlg, "CtrlCbx_ListenBaudRate_1").ComboBoxSetSelectByKey("19200");
+                        Field<ComboBoxEdit>(dlg, "CtrlCbx_PrintWritePort_1").ComboBoxSetSelectByKey("COM7");
+                        Call(dlg, "SaveConfiguration");
+                    }
+
+                    using (var dlg = new FormDlgConfigOrderInputV3(null))
+                    {
+                        Call(dlg, "OnLoad", EventArgs.Empty);
+                        Assert.True(Field<CheckEdit>(dlg, "CtrlChk_PipeLineEnabled_1").Checked);
+                        Assert.Equal("11", Field<ComboBoxEdit>(dlg, "CtrlCbx_BillParser_1").ComboBoxGetSelectedItemKey());
+                        Assert.Equal("COM5", Field<ComboBoxEdit>(dlg, "CtrlCbx_ListenWritePort_1").ComboBoxGetSelectedItemKey());
+                        Assert.Equal("COM6", Field<ComboBoxEdit>(dlg, "CtrlCbx_ListenReadPort_1").ComboBoxGetSelectedItemKey());
+                        Assert.Equal("19200", Field<ComboBoxEdit>(dlg, "CtrlCbx_ListenBaudRate_1").ComboBoxGetSelectedItemKey());
+                        Assert.Equal("COM7", Field<ComboBoxEdit>(dlg, "CtrlCbx_PrintWritePort_1").ComboBoxGetSelectedItemKey());
+                        Assert.False(Field<CheckEdit>(dlg, "CtrlChk_PipeLineEnabled_2").Checked);
+                    }
+                }
+                finally
+                {
+                    AppCore.Instance.ReceiptOrderParserManager.Stop();
+                    AppCore.Instance.ReceiptOrderParserManager.ClearPipelineConfigs();
+                }
+            }
+        }
+
+        [Fact]
+        public void V3SettingsRefuseAPipelineWithoutBillOrWithOnePortTwice()
+        {
+            using (var dlg = new FormDlgConfigOrderInputV3(null))
+            {
+                Field<CheckEdit>(dlg, "CtrlChk_PipeLineEnabled_1").Checked = true;
+                Field<ComboBoxEdit>(dlg, "CtrlCbx_ListenWritePort_1").ComboBoxSetSelectByKey("COM5");
+                Field<ComboBoxEdit>(dlg, "CtrlCbx_ListenReadPort_1").ComboBoxSetSelectByKey("COM5");
+
+                var error = Assert.Throws<ArgumentException>(() => Call(dlg, "SaveConfiguration"));
+                Assert.Contains("연동 대상을 지정해주세요.", error.Message);
+                Assert.Contains("중복된 포트가 있습니다.", error.Message);
+            }
+        }
+
+        [Fact]
+        public void CaptureStopsStartsAndReconnectsWhenThePortComesBack()
+        {
+            using (var pair = new PtyPair())
+            using (new LocalSettings())
+            {
+                ConfigureV1(pair);
+                using (var main = new MainWindow())
+                {
+                    string Caption()
+                    {
+                        main.Call("setControlOrderInputParsing");
+                        return main.Field<DevExpress.XtraBars.BarItem>("button_order_parsing_state").Caption;
+                    }
+
+                    Assert.Equal("출력연동 V1", Caption());
+                    main.Call("barButtonItem_order_parsing_stop_ItemClick", null, null);
+                    Assert.Equal("사용안함", Caption());
+                    main.Call("barButtonItem_order_parsing_start_ItemClick", null, null);
+                    Assert.Equal("출력연동 V1", Caption());
+
+                    pair.Kill(); // the virtual port disappears
+                    var controller = main.Field<ControllerOrderInput>("m_controller_input_order_parsing");
+                    Assert.True(WaitUntil(() => !controller.IS_RUNNING, 5000));
+                    Assert.Equal("연동끊김", Caption());
+
+                    pair.Start();
+                    main.Call("checkOrderParsingConnection"); // the watch-dog's reconnect
+                    Assert.True(main.Field<ControllerOrderInput>("m_controller_input_order_parsing").IS_RUNNING);
+                    Assert.Equal("출력연동 V1", Caption());
+                }
+            }
+        }
+
+        #endregion
+
+        #region 42, 46 V3 capture in the running program
+
+        [Fact]
+        public void V3StartLoadsTheBillPackagesIntoTheManager()
+        {
+            using (var pair = new PtyPair())
+            using (new LocalSettings())
+            using (new OrderParserConfigFile())
+            {
+                ConfigureV3(pair);
+                using (new MainWindow())
+                {
+                    Thread.Sleep(500); // the pipeline's start-up read waits out its read timeout
+                    ISerialPipeline pipeline = Assert.Single(AppCore.Instance.ReceiptOrderParserManager.SerialPipelines);
+                    Assert.Equal(11, pipeline.ParserComposite.BillCode);
+                    Assert.Equal(pair.B, pipeline.ListenWriteSerialPortName);
+
+                    var orders = new List<ReceiptParsedOrderEventArgs>();
+                    AppCore.Instance.ReceiptOrderParserManager.OnReceiptParsedOrderReceived += (s, e) => orders.Add(e);
+                    AppCore.Instance.ReceiptOrderParserManager.WriteTestData(pair.B, Cp949.GetBytes("[배달주문]\r\n연락처: 010-4567-8901\r\n주소: 서울특별시 강남구 역삼동 736-1\r\n합계: 15,000원\r\n"));
+                    PortDataArrived(pipeline);
+
+                    ReceiptParsedOrderEventArgs order = Assert.Single(orders, o => o.IsValid);
+                    Assert.Equal("010-4567-8901", order.PhoneNumber);
+                    Assert.Equal("POS11", order.ExternCode);
+                }
+            }
+        }
+
+        [Fact]
+        public void FunctionTestSendsTheSampleReceiptThroughTheRunningV3Capture()
+        {
+            using (var pair = new PtyPair())
+            using (new LocalSettings())
+            using (new OrderParserConfigFile())
+            {
+                ConfigureV3(pair);
+                using (var main = new MainWindow())
+                using (var dlg = new FormDlgTestOrderInput(main.Form))
+                {
+                    Thread.Sleep(500); // the pipeline's start-up read waits out its read timeout
+                    var orders = new List<ReceiptParsedOrderEventArgs>();
+                    AppCore.Instance.ReceiptOrderParserManager.OnReceiptParsedOrderReceived += (s, e) => orders.Add(e);
+
+                    Call(dlg, "FormDlgTestOrderInput_Load", null, EventArgs.Empty);
+                    Assert.Equal("V3|" + pair.B, Field<ComboBoxEdit>(dlg, "ctr_cbx_target").ComboBoxGetSelectedItemKey());
+                    Call(dlg, "ctr_btn_send_Click", null, EventArgs.Empty);
+                    Assert.Contains("전송했습니다.", Field<Control>(dlg, "ctr_lbl_result").Text);
+                    PortDataArrived(AppCore.Instance.ReceiptOrderParserManager.SerialPipelines.Single());
+
+                    ReceiptParsedOrderEventArgs order = Assert.Single(orders, o => o.IsValid);
+                    Assert.Equal("010-1234-5678", order.PhoneNumber);
+                    Assert.Equal(20000, order.Cost);
+                }
+            }
+        }
+
+        #endregion
+
+        #region 43-45 ShopAngel, Baemin, server link list; saving linked orders
+
+        [Fact]
+        public void ShopAngelCopyDataMessageRegistersTheOrder()
+        {
+            string phone = UniquePhone();
+            using (new LocalSettings())
+            {
+                ObjConfigOrderInput.saveIsUseOrderInputShowPopupWindow(2); // save straight as accepted
+                using (var main = new MainWindow())
+                {
+                    IntPtr handle = main.Form.Handle;
+                    string json = "{\"comp_name\":\"엔젤소프트_매장천사\",\"target_phone\":\"" + phone + "\",\"target_addr\":\"서울특별시 강남구 역삼동 736-1\","
+                                  + "\"target_doro_addr\":\"\",\"target_detail_addr\":\"2층\",\"target_gps_x\":\"\",\"target_gps_y\":\"\","
+                                  + "\"order_amt\":\"21000\",\"order_payment\":\"카드\",\"order_memo\":\"벨 누르지 마세요\"}";
+                    main.SendCopyData(json);
+
+                    DataRow row = main.Field<Form>("m_form_delivery_list").GetType().GetMethod("getGridViewDataSource")
+                        .Invoke(main.Field<Form>("m_form_delivery_list"), null) is DataTable table
+                        ? table.AsEnumerable().SingleOrDefault(r => Convert.ToString(r["arv_person_tel_num"]) == phone) : null;
+                    Assert.NotNull(row);
+                    Assert.Equal("AngelSoft", Convert.ToString(row["extern_code"]));
+                    Assert.Equal(21000, Convert.ToInt32(row["customer_cost"]));
+                    Assert.Equal(2, Convert.ToInt32(row["state_cd"]));
+                }
+            }
+        }
+
+        [Fact]
+        public void BaeminOrderReachesTheNewOrderCallbackAndTheStatusGoesBack()
+        {
+            string link_key = AppCore.Instance.LoginUserObj.m_baemin_dll_link_key;
+            Assert.False(string.IsNullOrEmpty(link_key), "the seeded login has no baemin_dll_link_key");
+            var orders = new List<ObjOrder>();
+            var baemin = new ControllerExternApiBaemin(o => { lock (orders) orders.Add(o); return true; }, (n, s) => { });
+            Assert.True(baemin.startExternApiConnection(link_key), baemin.LastErrorMessage);
+            try
+            {
+                string order_no = "T" + Guid.NewGuid().ToString("N").Substring(0, 10);
+                string phone = UniquePhone();
+                var answer = PostForm("/baemin/order", "link_key=" + link_key + "&order_no=" + order_no + "&phone=" + phone
+                                       + "&address=" + Uri.EscapeDataString("서울특별시 강남구 역삼동 736-1") + "&cost=18000&pay_type=1");
+                Assert.Contains("\"0000\"", answer);
+
+                Assert.True(WaitUntil(() => { lock (orders) return orders.Any(o => o.extern_data_string == "BM-" + order_no); }, 10000));
+                ObjOrder order;
+                lock (orders) order = orders.Single(o => o.extern_data_string == "BM-" + order_no);
+                Assert.Equal(phone, order.arv_person_tel_num);
+                Assert.Equal(18000, order.customer_cost);
+                Assert.Equal(ControllerExternApiBaemin.EXTERN_CODE, order.extern_code);
+
+                baemin.sendUpdateDeliveryStatus(order_no, 3, "R1", "김기사", 20);
+                Assert.Equal("", baemin.LastErrorMessage);
+                baemin.sendUpdateDeliveryStatus("NO-SUCH-ORDER", 3, "R1", "김기사", 20);
+                Assert.Equal("주문을 찾을 수 없습니다.", baemin.LastErrorMessage);
+            }
+            finally
+            {
+                baemin.stopExternApiConnection();
+            }
+        }
+
+        [Fact]
+        public void BaeminConnectionNeedsAKnownLinkKey()
+        {
+            var baemin = new ControllerExternApiBaemin(o => true, (n, s) => { });
+
+            Assert.False(baemin.startExternApiConnection(""));
+            Assert.Equal("배민 연동키가 없습니다.", baemin.LastErrorMessage);
+            Assert.False(baemin.startExternApiConnection("NO-SUCH-LINK-KEY"));
+            Assert.Equal("등록되지 않은 배민 연동키입니다.", baemin.LastErrorMessage);
+            Assert.False(baemin.IsStart);
+        }
+
+        [Fact]
+        public void LinkedOrderIsSavedAsWaitingOrAcceptedAndNotTwice()
+        {
+            var saver = new ControllerExternInputOrderSave();
+            ObjOrder waiting = LinkedOrder(UniquePhone(), "POS11");
+            ObjOrder accepted = LinkedOrder(UniquePhone(), "POS11");
+
+            ObjProcedureResult first = saver.saveExternOrderToDB(ControllerExternInputOrderSave.REQ_STATE_WAIT, waiting, false);
+            ObjProcedureResult again = saver.saveExternOrderToDB(ControllerExternInputOrderSave.REQ_STATE_WAIT, LinkedOrder(UniquePhone(), "POS11", waiting.extern_data_string), false);
+            ObjProcedureResult second = saver.saveExternOrderToDB(ControllerExternInputOrderSave.REQ_STATE_ACCEPT, accepted, false);
+
+            Assert.Equal("연동주문을 대기로 등록했습니다.", first.ResultMessage);
+            var loaded = new ObjOrder();
+            Assert.True(loaded.loadFromDB(first.ResultValue));
+            Assert.Equal(0, loaded.state_cd);
+            Assert.Equal(waiting.arv_person_tel_num, loaded.arv_person_tel_num);
+            Assert.Equal(waiting.extern_data_string, loaded.extern_data_string);
+            Assert.Equal(0, again.ResultValue);
+            Assert.StartsWith("이미 등록된 연동주문입니다.", again.ResultMessage);
+            Assert.True(loaded.loadFromDB(second.ResultValue));
+            Assert.Equal(2, loaded.state_cd);
+        }
+
+        [Fact]
+        public void LinkedOrderWithoutPhoneOrAcceptedWithoutAddressIsRefused()
+        {
+            var saver = new ControllerExternInputOrderSave();
+            ObjOrder no_phone = LinkedOrder("", "POS11");
+            ObjOrder no_address = LinkedOrder(UniquePhone(), "POS11");
+            no_address.arv_locate_address = "";
+
+            Assert.Equal("연동주문에 전화번호가 없습니다.", saver.saveExternOrderToDB(0, no_phone, false).ResultMessage);
+            Assert.Equal("연동주문에 주소가 없어 접수할 수 없습니다. 주문창에서 등록해 주십시오.", saver.saveExternOrderToDB(2, no_address, false).ResultMessage);
+            Assert.Equal("저장할 주문이 없습니다.", saver.saveExternOrderToDB(0, null, false).ResultMessage);
+        }
+
+        [Fact]
+        public void ServerLinkListShowsThePossibleAndTheShopsOwnLinks()
+        {
+            string extern_code = "LINK" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Assert.True(new ControllerExternInputOrderSave().saveExternOrderToDB(0, LinkedOrder(UniquePhone(), extern_code), false).ResultValue > 0);
+
+            using (var dlg = new FormDlgExternOrderInputServerLinkExplain(null))
+            {
+                string[] possible = Field<TextBox>(dlg, "tb_possible_open_api_list").Text.Split(new[] { Environment.NewLine }, StringSplitOptions.None);
+                string[] mine = Field<TextBox>(dlg, "tb_my_reg_open_api_list").Text.Split(new[] { Environment.NewLine }, StringSplitOptions.None);
+                Assert.Contains("POS11", possible);
+                Assert.Contains(extern_code, mine);
+            }
+        }
+
+        [Fact]
+        public void AutoStartDialogShowsAndKeepsTheChoice()
+        {
+            using (new LocalSettings())
+            {
+                FenrelorEngine.Constants.APP_START_IS_EXE_AUTO_EX_ORDER_INPUT = FenrelorEngine.Constants.APP_START_EXECUTE_Y;
+                using (var dlg = new FormDlg_AppAutoStart_AUTO_EX_OrderInput(null))
+                {
+                    Assert.True(Field<CheckEdit>(dlg, "radio_use_auto_start").Checked);
+                    Assert.False(Field<CheckEdit>(dlg, "radio_non_use_auto_start").Checked);
+                }
+                FenrelorEngine.Constants.APP_START_IS_EXE_AUTO_EX_ORDER_INPUT = FenrelorEngine.Constants.APP_START_EXECUTE_N;
+                using (var dlg = new FormDlg_AppAutoStart_AUTO_EX_OrderInput(null))
+                    Assert.True(Field<CheckEdit>(dlg, "radio_non_use_auto_start").Checked);
+            }
+        }
+
+        #endregion
+
+        #region 47 pass-through to the printer
+
+        [Fact]
+        public void V1CapturedPrintGoesOnToTheReceiptPrinter()
+        {
+            using (var pos = new PtyPair())
+            using (var printer = new PtyPair())
+            using (new LocalSettings())
+            {
+                ConfigureV1(pos);
+                string login_id = AppCore.Instance.LoginUserObj.m_login_id;
+                new ModelDevice().writeConfigString("RECEIPT_PRINT", login_id, "port", printer.A);
+                new ModelDevice().writeConfigLong("RECEIPT_PRINT", login_id, "speed", 9600);
+                using (var main = new MainWindow())
+                using (var reader = printer.OpenB())
+                {
+                    IntPtr handle = main.Form.Handle; // FormMain handles notifications once its window exists
+                    byte[] receipt = BaeminReceipt("010-5678-9012");
+                    pos.WriteToA(receipt);
+
+                    Assert.Equal(receipt, ReadAtLeast(reader, receipt.Length, 5000));
+                }
+            }
+        }
+
+        [Fact]
+        public void V3PipelineCopiesTheCapturedPrintToItsPrinterPort()
+        {
+            using (var pos = new PtyPair())
+            using (var printer = new PtyPair())
+            using (var reader = printer.OpenB())
+            {
+                var config = new SerialPipelineConfig(11, new SerialConfig(pos.A, 9600, 100, 100), new SerialConfig(pos.B, 9600, 100, 100),
+                    new SerialConfig(printer.A, 9600, 100, 100)) { Enabled = true };
+                var manager = new ReceiptOrderParserManager();
+                manager.RegisterPipelineConfig(config);
+                manager.Listen();
+                try
+                {
+                    Thread.Sleep(500);
+                    // ESC @, text, GS V 1: the pipeline passes the print on as text (CP949), a line per chunk read
+                    byte[] receipt = new byte[] { 0x1B, 0x40 }.Concat(Cp949.GetBytes("[배달주문]\r\n연락처: 010-6789-0123\r\n"))
+                        .Concat(new byte[] { 0x1D, 0x56, 0x01 }).ToArray();
+                    manager.WriteTestData(pos.B, receipt);
+                    PortDataArrived(manager.SerialPipelines.Single());
+
+                    Assert.Equal(receipt.Concat(new byte[] { 0x0A }).ToArray(), ReadAtLeast(reader, receipt.Length + 1, 5000));
+                }
+                finally
+                {
+                    manager.Stop();
+                }
+            }
+        }
+
+        #endregion
+
+        #region rules: framing of a print job, CID frame variants
+
+        [Fact]
+        public void PrintJobsAreCutBySodAndEodOrByIdleTime()
+        {
+            using (var pair = new PtyPair())
+            {
+                var jobs = new List<byte[]>();
+                var port = new SerialPortOrderInput(pair.B, 9600, "") { IdleTimeoutMs = 300 };
+                port.JobReceived += (s, buf, len) => { lock (jobs) jobs.Add(buf.Take(len).ToArray()); };
+                ParserOrderInputBase baemin = ParserOrderInputBase.CreateParser(ParserOrderInputBase.PARSER_TYPE.BAEMIN);
+                port.addFrameFinder((byte[] b, int l, out int s, out int n) => baemin.findInputDataFrame(b, 0, l, out s, out n));
+                Assert.True(port.connectSerialPort());
+                try
+                {
+                    // junk before the SOD is dropped; two jobs in one write come apart; a job split over writes is kept whole
+                    pair.WriteToA(Encoding.ASCII.GetBytes("xx\x1b@one\x1bi\x1b@two\x1bi\x1b@thr"));
+                    Thread.Sleep(100);
+                    pair.WriteToA(Encoding.ASCII.GetBytes("ee\x1bi"));
+                    Assert.True(WaitUntil(() => { lock (jobs) return jobs.Count >= 3; }, 3000));
+                    Thread.Sleep(500);
+                    // without an EOD the job ends when the port goes quiet; control bytes alone are no job
+                    pair.WriteToA(Encoding.ASCII.GetBytes("\x1b@four"));
+                    Assert.True(WaitUntil(() => { lock (jobs) return jobs.Count >= 4; }, 3000));
+                    pair.WriteToA(new byte[] { 0x0A, 0x0D, 0x0C, 0x0A });
+                    Thread.Sleep(800);
+
+                    lock (jobs)
+                        Assert.Equal(new[] { "\x1b@one\x1bi", "\x1b@two\x1bi", "\x1b@three\x1bi", "\x1b@four" }, jobs.Select(j => Encoding.ASCII.GetString(j)));
+                }
+                finally
+                {
+                    port.disconnectSerialPort();
+                }
+            }
+        }
+
+        [Fact]
+        public void CidFramesOfEachDeviceTypeGiveTheCallerNumber()
+        {
+            Assert.Equal(ParserCidData.CID_DEVICE_TYPE.P_BAEDAL1, SerialPortCidInput.detectDeviceType(Encoding.ASCII.GetBytes("Number:0")));
+            Assert.Equal(ParserCidData.CID_DEVICE_TYPE.P_BRUME1, SerialPortCidInput.detectDeviceType(new byte[] { 0x10, 0x30 }));
+            Assert.Equal(ParserCidData.CID_DEVICE_TYPE.P_CALLSTAR, SerialPortCidInput.detectDeviceType(new byte[] { 0x02, 0x30 }));
+            Assert.Equal(ParserCidData.CID_DEVICE_TYPE.P_NONE, SerialPortCidInput.detectDeviceType(Encoding.ASCII.GetBytes("RING")));
+
+            using (new LocalSettings())
+            using (var main = new MainWindow())
+            {
+                IntPtr handle = main.Form.Handle;
+                var cid = new ParserCidData();
+                void Feed(ParserCidData.CID_DEVICE_TYPE _type, string _data)
+                {
+                    byte[] bytes = Encoding.ASCII.GetBytes(_data);
+                    cid.onRecvData(_type, bytes, bytes.Length);
+                }
+
+                Feed(ParserCidData.CID_DEVICE_TYPE.P_BAEDAL1, "Number:0101");            // split over two reads
+                Feed(ParserCidData.CID_DEVICE_TYPE.P_BAEDAL1, "1112222\r\n");
+                Feed(ParserCidData.CID_DEVICE_TYPE.P_BRUME1, "\x10" + "0213334444\x1f");
+                Feed(ParserCidData.CID_DEVICE_TYPE.P_CALLSTAR, "\x02" + "1i031-555-6666 0\x03");
+                Feed(ParserCidData.CID_DEVICE_TYPE.P_CALLSTAR, "\x02" + "1o0317778888 0\x03");  // 'o' = outgoing: no pop-up
+                Feed(ParserCidData.CID_DEVICE_TYPE.P_CALLSTAR4, "\x02" + "1I01099990000      \x03");
+
+                Assert.Equal(new[] { "01011112222", "0213334444", "0315556666", "01099990000" }, main.ShownCallers());
+            }
+        }
+
+        #endregion
+
+        #region helpers
+
+        private static void ConfigureV1(PtyPair _pair)
+        {
+            var config = new ObjConfigOrderInput();
+            config.loadFromDevice(0);
+            config.input_type = "11";
+            config.connect_is_use = 1;
+            config.input_port_num = _pair.A;
+            config.listen_port_num = _pair.B;
+            config.saveToDevice();
+            ObjConfigOrderInput.saveIsUseOrderInputParsing(true);
+            ObjConfigOrderInput.saveOrderInputParsingVersion(1);
+        }
+
+        // the V3 settings file as FormDlgConfigOrderInputV3 writes it: bill 11, the POS prints into B, the program reads A
+        private static void ConfigureV3(PtyPair _pair)
+        {
+            var config = new SerialPipelineConfig(11, new SerialConfig(_pair.A, 9600, 100, 100), new SerialConfig(_pair.B, 9600, 100, 100)) { Enabled = true };
+            File.WriteAllText(OrderParserConfigFile.FilePath, JsonConvert.SerializeObject(new List<SerialPipelineConfig> { config }));
+            ObjConfigOrderInput.saveIsUseOrderInputParsing(true);
+            ObjConfigOrderInput.saveOrderInputParsingVersion(3);
+        }
+
+        // Mono never raises SerialPort.DataReceived: the pipeline's own handler is called as the port would
+        private static void PortDataArrived(ISerialPipeline _pipeline)
+        {
+            var args = (SerialDataReceivedEventArgs)FormatterServices.GetUninitializedObject(typeof(SerialDataReceivedEventArgs));
+            typeof(SerialPipeline).GetMethod("OnListenReadDataReceived", Any).Invoke(_pipeline, new object[] { null, args });
+        }
+
+        private static ObjOrder LinkedOrder(string _phone, string _extern_code, string _extern_data = null)
+        {
+            var order = new ObjOrder
+            {
+                arv_person_tel_num = _phone,
+                arv_locate_address = "서울특별시 강남구 역삼동 736-1",
+                customer_cost = 17000,
+                call_datetime = DateTime.Now,
+                extern_code = _extern_code,
+                extern_data_string = _extern_data ?? "T-" + Guid.NewGuid().ToString("N"),
+            };
+            order.setOrderFlagWithLinkMask(ObjOrder.ORDER_FLAG.LINK_ETC);
+            return order;
+        }
+
+        private static string UniquePhone()
+        {
+            return "010" + (DateTime.Now.Ticks % 100000000).ToString("D8");
+        }
+
+        private static string PostForm(string _path, string _form)
+        {
+            using (var web = new WebClient { Encoding = Encoding.UTF8 })
+            {
+                web.Headers[HttpRequestHeader.ContentType] = "application/x-www-form-urlencoded";
+                return web.UploadString(AppCore.Instance.WebRestApiUrl.TrimEnd('/') + _path, _form);
+            }
+        }
+
+        private static byte[] ReadAtLeast(SerialPort _port, int _count, int _ms)
+        {
+            var read = new List<byte>();
+            var buf = new byte[4096];
+            var watch = Stopwatch.StartNew();
+            while (read.Count < _count && watch.ElapsedMilliseconds < _ms)
+            {
+                Application.DoEvents();
+                try
+                {
+                    int n = _port.Read(buf, 0, buf.Length);
+                    read.AddRange(buf.Take(n));
+                }
+                catch (TimeoutException)
+                {
+                }
+            }
+            return read.ToArray();
+        }
+
+        /// <summary>Waits (pumping the window messages the code under test may post) until the condition holds.</summary>
+        private static bool WaitUntil(Func<bool> _condition, int _ms)
+        {
+            var watch = Stopwatch.StartNew();
+            while (!_condition())
+            {
+                if (watch.ElapsedMilliseconds > _ms)
+                    return false;
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            return true;
+        }
+
+        private static T Field<T>(object _target, string _name)
+        {
+            return (T)_target.GetType().GetField(_name, Any).GetValue(_target);
+        }
+
+        private static object Call(object _target, string _name, params object[] _args)
+        {
+            MethodInfo method = _target.GetType().GetMethods(Any).First(m => m.Name == _name && m.GetParameters().Length == _args.Length);
+            try
+            {
+                return method.Invoke(_target, _args);
+            }
+            catch (TargetInvocationException ex)
+            {
+                throw ex.InnerException;
+            }
+        }
+
+        /// <summary>ControllerOrderInput's notifications, by kind.</summary>
+        private sealed class Notes
+        {
+            private readonly List<Tuple<ControllerOrderInput.ORDER_INPUT_NOTIFY_WHAT, object>> m_list = new List<Tuple<ControllerOrderInput.ORDER_INPUT_NOTIFY_WHAT, object>>();
+
+            public void Add(object _sender, object _what, object _obj)
+            {
+                lock (m_list)
+                    m_list.Add(Tuple.Create((ControllerOrderInput.ORDER_INPUT_NOTIFY_WHAT)_what, _obj));
+            }
+
+            private IEnumerable<object> Of(ControllerOrderInput.ORDER_INPUT_NOTIFY_WHAT _what)
+            {
+                lock (m_list)
+                    return m_list.Where(t => t.Item1 == _what).Select(t => t.Item2).ToList();
+            }
+
+            public IEnumerable<ObjOrder> Orders => Of(ControllerOrderInput.ORDER_INPUT_NOTIFY_WHAT.ORDER_OBJECT).Cast<ObjOrder>();
+
+            public IEnumerable<string> Texts => Of(ControllerOrderInput.ORDER_INPUT_NOTIFY_WHAT.TEXT_NOTIFY_MESSAGE)
+                .Concat(Of(ControllerOrderInput.ORDER_INPUT_NOTIFY_WHAT.TEXT_ERROR_MESSAGE)).Cast<string>();
+
+            public byte[] RawBytes() => Of(ControllerOrderInput.ORDER_INPUT_NOTIFY_WHAT.RAW_DATA_STREAM)
+                .Cast<SerialPortOrderInput.SerialRawDataBufInfo>().SelectMany(i => i.Buffer.Skip(i.Offset).Take(i.Length)).ToArray();
+        }
+
+        /// <summary>A socat pty pair: A and B are the two ends (links), bytes written into one come out of the other.</summary>
+        private sealed class PtyPair : IDisposable
+        {
+            private Process m_socat;
+
+            public string A { get; }
+            public string B { get; }
+
+            public PtyPair(string _link_a = null)
+            {
+                string stem = Path.Combine(Path.GetTempPath(), "shopuserpc-cid-" + Guid.NewGuid().ToString("N"));
+                A = _link_a ?? stem + "-a";
+                B = stem + "-b";
+                Start();
+            }
+
+            public void Start()
+            {
+                File.Delete(A);
+                File.Delete(B);
+                m_socat = Process.Start(new ProcessStartInfo("socat", $"pty,raw,echo=0,link={A} pty,raw,echo=0,link={B}") { UseShellExecute = false });
+                for (int i = 0; i < 50 && !(File.Exists(A) && File.Exists(B)); i++)
+                    Thread.Sleep(100);
+            }
+
+            public void Kill()
+            {
+                if (!m_socat.HasExited)
+                    m_socat.Kill();
+                m_socat.WaitForExit(5000);
+            }
+
+            public SerialPort OpenB()
+            {
+                var port = new SerialPort(B, 9600, Parity.None, 8, StopBits.One) { ReadTimeout = 100 };
+                port.Open();
+                return port;
+            }
+
+            public void WriteToA(byte[] _data) => Write(A, _data);
+
+            public void WriteToB(byte[] _data) => Write(B, _data);
+
+            private static void Write(string _end, byte[] _data)
+            {
+                // SerialPort opens the pty without making it the test process's controlling terminal
+                using (var port = new SerialPort(_end, 9600, Parity.None, 8, StopBits.One) { WriteTimeout = 3000 })
+                {
+                    port.Open();
+                    port.Write(_data, 0, _data.Length);
+                    port.BaseStream.Flush();
+                    Thread.Sleep(50);
+                }
+            }
+
+            public void Dispose()
+            {
+                Kill();
+                File.Delete(A);
+                File.Delete(B);
+            }
+        }
+
+        /// <summary>Keeps the local settings file (ModelDevice's ShopUserPc.ini) as it was before the test.</summary>
+        private sealed class LocalSettings : IDisposable
+        {
+            private static string FilePath => Path.Combine(ProgramFixture.TestFolder, ModelDevice.CONFIG_FILE_NAME);
+            private readonly byte[] m_saved;
+
+            public LocalSettings()
+            {
+                m_saved = File.Exists(FilePath) ? File.ReadAllBytes(FilePath) : null;
+            }
+
+            public void Dispose()
+            {
+                if (m_saved == null)
+                    File.Delete(FilePath);
+                else
+                    File.WriteAllBytes(FilePath, m_saved);
+            }
+        }
+
+        /// <summary>Keeps OrderParserConifg.json (beside Application.ExecutablePath, here the test host) as it was.</summary>
+        private sealed class OrderParserConfigFile : IDisposable
+        {
+            public static string FilePath => Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "OrderParserConifg.json");
+            private readonly string m_saved;
+
+            public OrderParserConfigFile()
+            {
+                m_saved = File.Exists(FilePath) ? File.ReadAllText(FilePath) : null;
+            }
+
+            public void Dispose()
+            {
+                if (m_saved == null)
+                    File.Delete(FilePath);
+                else
+                    File.WriteAllText(FilePath, m_saved);
+            }
+        }
+
+        /// <summary>
+        /// FormMain as its constructor leaves it (CID box, order capture and printer map started from the local settings),
+        /// not shown. On dispose its devices stop and AppCore forgets it.
+        /// </summary>
+        private sealed class MainWindow : IDisposable
+        {
+            public FormMain Form { get; }
+
+            public MainWindow()
+            {
+                Form = new FormMain();
+            }
+
+            public T Field<T>(string _name) => CaptureAndCallerIdTests.Field<T>(Form, _name);
+
+            public object Call(string _name, params object[] _args) => CaptureAndCallerIdTests.Call(Form, _name, _args);
+
+            /// <summary>The caller numbers of the call-order windows FormMain has shown.</summary>
+            public IEnumerable<string> ShownCallers()
+            {
+                return Field<ArrayList>("m_list_dlg_call_order_add").Cast<FormDlgCallOrderAdd>().Where(d => d.Is_Show)
+                    .Select(d => CaptureAndCallerIdTests.Field<ObjShopCall>(d, "m_obj_ShopCall").m_caller_id).ToList();
+            }
+
+            public IEnumerable<FormDlgCallOrderAdd> ShownCallWindows()
+            {
+                return Field<ArrayList>("m_list_dlg_call_order_add").Cast<FormDlgCallOrderAdd>().Where(d => d.Is_Show).ToList();
+            }
+
+            /// <summary>WM_COPYDATA with the text, as another program sends it to FormMain's window.</summary>
+            public void SendCopyData(string _text)
+            {
+                var data = new Win32API.COPYDATASTRUCT { dwData = IntPtr.Zero, cbData = Encoding.UTF8.GetByteCount(_text) + 1, lpData = _text };
+                IntPtr lparam = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(Win32API.COPYDATASTRUCT)));
+                try
+                {
+                    Marshal.StructureToPtr(data, lparam, false);
+                    Message message = Message.Create(Form.Handle, Win32API.WM_COPYDATA, IntPtr.Zero, lparam);
+                    typeof(FormMain).GetMethod("WndProc", Any).Invoke(Form, new object[] { message });
+                }
+                finally
+                {
+                    Marshal.DestroyStructure(lparam, typeof(Win32API.COPYDATASTRUCT));
+                    Marshal.FreeHGlobal(lparam);
+                }
+            }
+
+            public void Dispose()
+            {
+                Call("stopCidInputDevice");
+                Call("stopOrderInputParsing");
+                Call("stopPrintOutputDevice");
+                foreach (Form dlg in Field<ArrayList>("m_list_dlg_call_order_add").Cast<Form>().ToList())
+                    dlg.Dispose();
+                Form.Dispose();
+                AppCore.Instance.Mainform = null;
+                AppCore.Instance.ReceiptOrderParserManager.ClearPipelineConfigs();
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,755 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.IO.Ports;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using BelleNor.ShopUserPc;
+using BelleNor.ShopUserPc.AppMain;
+using BelleNor.ShopUserPc.Controller;
+using BelleNor.ShopUserPc.FormDialog;
+using BelleNor.ShopUserPc.FormPopup;
+using BelleNor.ShopUserPc.FormView;
+using BelleNor.ShopUserPc.Model;
+using BelleNor.ShopUserPc.Object;
+using BelleNor.ShopUserPc.UserControl;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using Xunit;
+
+namespace ShopUserPc.Tests
+{
+    // Order entry (jobs 18-20, 27-31, 48, 54): the delivery, call, one-click and table dialogs driven through their
+    // controls and handlers against the stand-in database; what they save is read back through the program's objects.
+    [Collection("program")]
+    public class OrderEntryTests
+    {
+        private const BindingFlags AnyInstance = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+        private static readonly Encoding Cp949 = Encoding.GetEncoding(949);
+        private static readonly Random Rnd = new Random();
+
+        // the shop (맛나치킨 역삼점) and two seeded map addresses
+        private const double ShopX = 127.0365, ShopY = 37.5006;
+        private const string CoexAddress = "서울특별시 강남구 삼성동 159";      // ~2.3 km from the shop
+        private const string NearAddress = "서울특별시 강남구 역삼동 737";      // ~50 m from the shop
+
+        private readonly ProgramFixture m_program;
+
+        public OrderEntryTests(ProgramFixture _program)
+        {
+            m_program = _program;
+        }
+
+        // ------------------------------------------------------------------------------------------ jobs
+
+        [Fact]
+        public void DeliveryOrderEnteredInTheDialogIsSavedWithItsValues() // job 27
+        {
+            string phone = NewPhone();
+            var saved = new List<long>();
+            using (var dlg = NewDeliveryDialog(saved))
+            {
+                dlg.setDialogBasicData(0, FormDlgDeliveryOrderAdd.ADD_FROM_TYPE.ORDER);
+                Ctl<TextEdit>(dlg, "textedit_customer_phone").Text = phone;
+                SelectAddress(dlg, CoexAddress);
+                Ctl<TextEdit>(dlg, "textedit_arv_locate_memo").Text = "B1 로비";
+                Ctl<TextEdit>(dlg, "textedit_shop_request_memo").Text = "수저 빼주세요";
+                Ctl<TextEdit>(dlg, "textedit_customer_cost").EditValue = 18000;
+                PayBy(dlg, card: true);
+
+                Click(dlg, "btn_save_Click", Ctl<SimpleButton>(dlg, "button_min_20"));
+            }
+
+            long orderId = Assert.Single(saved);
+            var order = new ObjOrder();
+            Assert.True(order.loadFromDB(orderId));
+            Assert.Equal(2, order.state_cd);
+            Assert.Equal(20, order.shop_request_time);
+            Assert.Equal(phone, order.arv_person_tel_num);
+            Assert.Equal(CoexAddress, order.arv_locate_address);
+            Assert.Equal("서울특별시 강남구 영동대로 513", order.arv_locate_alternative_address);
+            Assert.Equal("B1 로비", order.arv_locate_memo);
+            Assert.Equal(127.0590, order.arv_locate_crypt_x, 4);
+            Assert.Equal("수저 빼주세요", order.shop_request_memo);
+            Assert.Equal(18000, order.customer_cost);
+            Assert.Equal((int)ObjOrder.CUSTOMER_PAY_TYPE.CARD, order.customer_pay_type_cd);
+            Assert.True(order.shop_cost >= 5000); // 3,000 basic + 2,000 for the distance (+ the day's extras)
+            Assert.StartsWith("거리 3.03km: 기본 3,000 + 거리할증 2,000", order.shop_cost_memo);
+        }
+
+        [Fact]
+        public void OrderDetailShowsEditsCopiesAndCancelsTheOrder() // job 18
+        {
+            long orderId = RegisterOrder(NewPhone(), CoexAddress, "button_min_hold"); // 대기
+
+            using (var detail = new FormDlgDeliveryOrderDetail(null))
+            {
+                detail.setDlgObject(orderId);
+                Assert.Equal("[대기]", Ctl<TextEdit>(detail, "textedit_state_cd").Text);
+                Assert.Equal(CoexAddress, Ctl<TextEdit>(detail, "textedit_arv_locate_address").Text);
+            }
+
+            // 수정 : the add dialog opened on the order, memo changed, saved with "(수정)"
+            var saved = new List<long>();
+            using (var dlg = NewDeliveryDialog(saved))
+            {
+                dlg.setDialogBasicData(orderId, FormDlgDeliveryOrderAdd.ADD_FROM_TYPE.ORDER);
+                Assert.Equal(CoexAddress, Ctl<TextEdit>(dlg, "textedit_arv_locate_address").Text);
+                Ctl<TextEdit>(dlg, "textedit_shop_request_memo").Text = "벨 누르지 마세요";
+                var edit = Ctl<SimpleButton>(dlg, "button_min_order_upsert_n_self");
+                Assert.Equal("(수정)", edit.Text);
+                Click(dlg, "btn_save_Click", edit);
+            }
+            Assert.Equal(new[] { orderId }, saved);
+            var order = new ObjOrder();
+            order.loadFromDB(orderId);
+            Assert.Equal("벨 누르지 마세요", order.shop_request_memo);
+            Assert.Equal(0, order.state_cd);
+
+            // 재주문 : a copy of the order is a new order with the same customer and destination
+            saved.Clear();
+            using (var dlg = NewDeliveryDialog(saved))
+            {
+                dlg.setDialogBasicData(orderId, FormDlgDeliveryOrderAdd.ADD_FROM_TYPE.COPY);
+                Assert.Equal(0, dlg.OrderID);
+                Click(dlg, "btn_save_Click", Ctl<SimpleButton>(dlg, "button_min_10"));
+            }
+            long copyId = Assert.Single(saved);
+            Assert.NotEqual(orderId, copyId);
+            var copy = new ObjOrder();
+            copy.loadFromDB(copyId);
+            Assert.Equal(order.arv_person_tel_num, copy.arv_person_tel_num);
+            Assert.Equal(order.arv_locate_address, copy.arv_locate_address);
+            Assert.Equal(order.customer_cost, copy.customer_cost);
+            Assert.Equal(2, copy.state_cd);
+
+            // 취소 : state 7 through csp_Order_StateChange5 as the cancel button calls it
+            using (var detail = new FormDlgDeliveryOrderDetail(null))
+            {
+                detail.setDlgObject(orderId);
+                var ret = (ObjProcedureResult)Call(detail, "changeOrderState", orderId, 0, 7, 2, "");
+                Assert.Equal(1, ret.ResultCode);
+                detail.setDlgObject(orderId);
+                Assert.Equal("[취소]", Ctl<TextEdit>(detail, "textedit_state_cd").Text);
+            }
+            order.loadFromDB(orderId);
+            Assert.Equal(7, order.state_cd);
+            Assert.Equal(ProgramFixture.LoginId, order.cancel_user_login_id);
+        }
+
+        [Fact]
+        public void PaymentPopupListsTheOrdersPayments() // job 19
+        {
+            using (var popup = new FormPopupOrderPayment(null))
+            {
+                popup.SearchData(900001); // the seeded card payment of order 900001
+                DataTable rows = popup.getGridViewDataSource();
+                DataRow row = Assert.Single(rows.Rows.Cast<DataRow>());
+                Assert.Equal(23000, Convert.ToInt32(row["amount"]));
+                Assert.Equal("30012345", row["approval_number"].ToString());
+                Assert.Equal(1, Convert.ToInt32(row["pay_request_type"]));
+
+                popup.SearchData(RegisterOrder(NewPhone(), NearAddress, "button_min_hold"));
+                Assert.Empty(popup.getGridViewDataSource().Rows);
+                popup.Hide();
+            }
+        }
+
+        [Fact]
+        public void BundleSaveBindsTheOrdersToTheFirst() // job 20
+        {
+            long first = RegisterOrder(NewPhone(), CoexAddress, "button_min_hold");
+            long second = RegisterOrder(NewPhone(), NearAddress, "button_min_20");
+
+            using (var boxes = new MessageBoxCatcher())
+            using (var dlg = new FormDlgBindOrder(null, new[] { Load(first), Load(second) }))
+            {
+                Call(dlg, "SaveToDatabase", new List<long> { first, second }, ObjShopOrderSetup.REQ_ORDER_TIME_FLAG.MIN_30,
+                    ObjOrder.STATE_TYPE.ORDER_STATE_2);
+                Assert.Contains(boxes.Messages, m => m.Contains("2건의 주문이 묶음배송으로 등록되었습니다."));
+                Assert.Equal(DialogResult.OK, dlg.DialogResult);
+            }
+
+            foreach (long id in new[] { first, second })
+            {
+                ObjOrder order = Load(id);
+                Assert.Equal(first, order.bind_order_id);
+                Assert.Equal(2, order.state_cd);
+                Assert.Equal(30, order.shop_request_time);
+            }
+        }
+
+        [Fact]
+        public void OneClickTileOrderAndTileLayoutAreSaved() // job 28
+        {
+            // the test's own tile (saved again by name on every run, so it does not pile up), uncoloured
+            const string tile = "테스트 원클릭";
+            new ObjOneclickDeliveryLocate { m_locate_name = tile, m_delivery_cost = 4200, m_table_x = 6, m_table_y = 1, m_table_color = 0 }
+                .saveToDB();
+
+            long orderId;
+            using (var dlg = new FormDlgDeliveryOneclickOrderAdd(null, null))
+            {
+                DataTable tiles = Field<DataTable>(dlg, "m_dt_oneclick_delivery_locate");
+                DataRow row = tiles.Rows.Cast<DataRow>().Single(r => r["locate_name"].ToString() == tile);
+                var locate = new ObjOneclickDeliveryLocate();
+                locate.setObj(row);
+
+                // the tile's click opens the setting dialog for it; "30분" saves the order
+                using (var setting = new FormDlgDeliveryOneclickOrderSetting(dlg, locate))
+                {
+                    Assert.Equal("배달료: 4,200", Ctl<LabelControl>(setting, "ctr_lbl_shop_cost").Text);
+                    Ctl<TextEdit>(setting, "textedit_customer_phone").EditValue = "01011112222";
+                    Ctl<TextEdit>(setting, "textedit_customer_cost").EditValue = "21000";
+                    Ctl<TextEdit>(setting, "textedit_arv_locate_memo_2").EditValue = "3층";
+                    Ctl<TextEdit>(setting, "textedit_delivery_memo").EditValue = "빨리요";
+                    Click(setting, "btn_save_Click", Ctl<SimpleButton>(setting, "button_min_30"));
+                    orderId = setting.m_saved_new_order_id;
+                }
+
+                // 편집 → colour the tile → 저장 : the layout is written back (clear list + one save per tile)
+                Click(dlg, "button_edit_Click", null);
+                var item = Field<List<DevExpress.XtraLayout.LayoutControlItem>>(dlg, "itemlist").Single(i => i.Name == tile);
+                item.Control.ForeColor = Color.Red;
+                Click(dlg, "button_edit_Click", null);
+            }
+
+            using (var reread = new FormDlgDeliveryOneclickOrderAdd(null, null))
+            {
+                DataTable tiles = Field<DataTable>(reread, "m_dt_oneclick_delivery_locate");
+                DataRow mine = tiles.Rows.Cast<DataRow>().Single(r => r["locate_name"].ToString() == tile);
+                Assert.Equal(Color.Red.ToArgb(), Convert.ToInt32(mine["table_color"]));
+                Assert.Equal(4200, Convert.ToInt32(mine["delivery_cost"]));
+                Assert.Equal(6, Convert.ToInt32(mine["table_x"]));
+                Assert.Equal(1, Convert.ToInt32(mine["table_y"]));
+                DataRow station = tiles.Rows.Cast<DataRow>().Single(r => r["locate_name"].ToString() == "역삼역 1번출구");
+                Assert.Equal("지하철역 앞", station["memo"].ToString());
+            }
+
+            ObjOrder order = Load(orderId);
+            Assert.Equal(tile, order.arv_locate_name);
+            Assert.Equal("3층", order.arv_locate_memo.Trim());
+            Assert.Equal("빨리요", order.shop_request_memo);
+            Assert.Equal(21000, order.customer_cost);
+            Assert.Equal(2, order.state_cd);
+            Assert.Equal(30, order.shop_request_time);
+            Assert.Equal(4200, order.shop_cost);
+        }
+
+        [Fact]
+        public void CallFromACallerIdShowsTheCustomerAndSavesTheCallWithItsMenu() // job 29
+        {
+            string phone = NewPhone();
+
+            // first call: unknown number; the shop types the address and adds two menu items
+            long firstCall = 0;
+            using (var boxes = new MessageBoxCatcher())
+            using (var dlg = NewCallDialog((t, key) => { if (t == FormDlgCallOrderAdd.CALLBACK_TYPE.CHANGE_OBJ) firstCall = key; }))
+            {
+                dlg.setDialogCIDData(phone);
+                Assert.Equal("신규고객", Ctl<TextEdit>(dlg, "textedit_customer_type").Text);
+                Ctl<TextEdit>(dlg, "textedit_arv_locate_name").Text = "코엑스";
+                Call(dlg, "onSelectAddressCallBack", Search(CoexAddress), true);
+                Ctl<ComboBoxEdit>(dlg, "combo_customer_request_memo").EditValue = "문앞에 놓아주세요.";
+                ClickMenu(dlg, 1004);
+                ClickMenu(dlg, 1004);
+                ClickMenu(dlg, 1006);
+                Click(dlg, "button_save_Click", null); // "바로 배달요청?" answered no: the call is saved
+            }
+            Assert.True(firstCall > 0);
+
+            var call = new ObjShopCall();
+            Assert.True(call.loadFromDB(firstCall));
+            Assert.Equal(phone, call.m_caller_id);
+            Assert.Equal(CoexAddress, call.m_arv_locate_address);
+            Assert.Equal(127.0590, call.m_arv_locate_crypt_x, 4);
+            Assert.Equal("문앞에 놓아주세요.", call.m_customer_request_memo);
+            Assert.Equal(2 * 4000 + 2500, call.m_customer_cost);
+            DataTable products = ReadProc("csp_ShopCallProduct_list", ("call_id", firstCall));
+            Assert.Equal(new[] { "치즈볼(5개):2:8000", "콜라 1.25L:1:2500" },
+                products.Rows.Cast<DataRow>().Select(r => $"{r["shop_product_name"]}:{r["shop_product_qty"]}:{r["shop_product_price"]}"));
+
+            // second call from the same number: a known customer, the address and the past call are shown, the CID is logged
+            long cidNid = 0;
+            using (var dlg = NewCallDialog((t, key) => { if (t == FormDlgCallOrderAdd.CALLBACK_TYPE.CHANGE_CID) cidNid = key; }))
+            {
+                dlg.setDialogCIDData(phone);
+                Assert.Equal("기존고객", Ctl<TextEdit>(dlg, "textedit_customer_type").Text);
+                Assert.Equal(CoexAddress, Ctl<TextEdit>(dlg, "textedit_arv_locate_address").Text);
+                DataTable past = dlg.getGridViewOldDataSource();
+                Assert.Equal(firstCall, Convert.ToInt64(Assert.Single(past.Rows.Cast<DataRow>())["call_id"]));
+            }
+            Assert.True(cidNid > 0);
+            var cid = new ObjShopCid();
+            Assert.True(cid.loadFromDB(cidNid));
+            Assert.Equal(phone, cid.caller_id);
+            Assert.Equal(1, cid.call_flag);
+            Assert.Contains(CoexAddress, cid.caller_customer_info);
+        }
+
+        [Fact]
+        public void TableOrderIsOpenedFilledAndCompleted() // job 30
+        {
+            int table = Rnd.Next(100, 9000);
+            using (var view = new FormViewTableList())
+            {
+                using (var dlg = new FormDlgTableAdd(null, table, "테이블" + table))
+                {
+                    Assert.Equal(0, Grid(dlg, "gridView_call_list").RowCount);
+                    ClickMenu(dlg, 1004);
+                    ClickMenu(dlg, 1005);
+                    ClickMenu(dlg, 1005);
+                    Click(dlg, "button_save_Click", null);
+                }
+
+                using (var tile = new UCTableList(view, table))
+                {
+                    Assert.Equal(1, view.color_flag);
+                    DataTable lines = (DataTable)Ctl<DevExpress.XtraGrid.GridControl>(tile, "gridControl").DataSource;
+                    Assert.Equal(new[] { "치즈볼(5개):1:4000", "감자튀김:2:7000" },
+                        lines.Rows.Cast<DataRow>().Select(r => $"{r["shop_product_name"]}:{r["shop_product_qty"]}:{r["shop_product_price"]}"));
+                    Assert.Equal(11000, Convert.ToInt32(lines.Rows[0]["customer_cost"]));
+                }
+
+                using (var dlg = new FormDlgTableAdd(null, table, "테이블" + table))
+                {
+                    Assert.Equal(2, Grid(dlg, "gridView_call_list").RowCount);
+                    Click(dlg, "Button_completed_Click", null);
+                }
+
+                using (var tile = new UCTableList(view, table))
+                    Assert.Equal(0, view.color_flag);
+            }
+        }
+
+        [Fact]
+        public void UploadedWorksheetRowsBecomeCustomers() // job 31
+        {
+            string phone = NewPhone();
+            using (var boxes = new MessageBoxCatcher())
+            using (var dlg = new FormDlgCustomerUpload(null, 0, 0, 0, 0))
+            {
+                var sheet = Ctl<DevExpress.XtraSpreadsheet.SpreadsheetControl>(dlg, "spreadsheetControl");
+                string header = "고객전화\t고객주소\t주소상세\t고객코드\t고객명\t주문횟수\t최초주문일시\t최근주문일시\t주소경도\t주소위도\t도로명주소\t변환주소확인";
+                string customer = $"{phone.Substring(0, 3)}-{phone.Substring(3, 4)}-{phone.Substring(7)}\t{CoexAddress}\tB1 로비\tU77\t업로드고객\t4\t\t\t\t\t\t";
+                sheet.GetType().GetMethod("PasteText", AnyInstance).Invoke(sheet, new object[] { header + "\n" + customer + "\n" });
+
+                Click(dlg, "ctr_btn_set_locate_xy_Click", null);          // 좌표 변환 (map search)
+                Click(dlg, "ctr_btn_upload_to_db_temp_table_Click", null); // csp_CustomerUpload_ClearList + _ObjSave
+                Assert.Contains(boxes.Messages, m => m.Contains("임시 테이블에 총 1 건 업로드 하였습니다."));
+                Click(dlg, "ctr_btn_copy_to_customer_table_Click", null);  // csp_CustomerUpload_Execute
+                Assert.Contains(boxes.Messages, m => m.Contains("운영 테이블에 저장 완료 되었습니다."));
+            }
+
+            // the customer is found by its phone number the way a caller-ID pop-up finds it
+            DataRow found = Assert.Single(ReadProc("csp_Shop_Cid_CustomerFind", ("shop_id", 2001), ("caller_id", phone)).Rows.Cast<DataRow>());
+            Assert.True(Convert.ToInt64(found["customer_id"]) > 0);
+            Assert.Equal("업로드고객", found["customer_info"].ToString());
+            Assert.Equal(CoexAddress, found["arv_locate_address"].ToString());
+            Assert.Equal("B1 로비", found["arv_locate_memo"].ToString());
+            Assert.Equal(127.0590, Convert.ToDouble(found["arv_locate_crypt_x"]), 4);
+            Assert.Equal(4, Convert.ToInt32(found["order_count_accept"]));
+        }
+
+        [Fact]
+        public void CallOrderSheetReachesThePrinterAsEscPosCp949() // job 48
+        {
+            string stem = Path.Combine(Path.GetTempPath(), "oe-print-" + Guid.NewGuid().ToString("N"));
+            var socat = Process.Start(new ProcessStartInfo("socat", $"pty,raw,echo=0,link={stem}-a pty,raw,echo=0,link={stem}-b") { UseShellExecute = false });
+            FormMain oldMain = AppCore.Instance.Mainform;
+            var device = new ModelDevice();
+            string login = AppCore.Instance.LoginUserObj.m_login_id;
+            try
+            {
+                for (int i = 0; i < 50 && !(File.Exists(stem + "-a") && File.Exists(stem + "-b")); i++)
+                    Thread.Sleep(100);
+                device.writeConfigString("RECEIPT_PRINT", login, "port", stem + "-a");
+                device.writeConfigLong("RECEIPT_PRINT", login, "speed", 9600);
+                device.writeConfigLong("RECEIPT_PRINT", login, "orderform_use", 1);
+                device.writeConfigLong("RECEIPT_PRINT", login, "kitchen_use", 0);
+                // the main window's printer port map (startPrintOutputDevice) without the rest of the main window
+                var main = (FormMain)FormatterServices.GetUninitializedObject(typeof(FormMain));
+                typeof(FormMain).GetField("m_dic_serial_port_print_output", AnyInstance).SetValue(main, new Dictionary<string, SerialWin32Port>());
+                typeof(FormMain).GetMethod("startPrintOutputDevice", AnyInstance).Invoke(main, null);
+                AppCore.Instance.Mainform = main;
+
+                using (var printer = new SerialPort(stem + "-b", 9600) { ReadTimeout = 300 })
+                using (var dlg = NewCallDialog(null))
+                {
+                    printer.Open();
+                    dlg.setDialogBasicData(0); // 전화주문 접수
+                    Ctl<TextEdit>(dlg, "textedit_customer_phone").Text = NewPhone();
+                    Ctl<TextEdit>(dlg, "textedit_arv_locate_name").Text = "코엑스";
+                    Call(dlg, "onSelectAddressCallBack", Search(CoexAddress), true);
+                    Ctl<ComboBoxEdit>(dlg, "combo_customer_request_memo").EditValue = "배송 전 연락바랍니다.";
+                    ClickMenu(dlg, 1004);
+                    Click(dlg, "button_print_Click", null);
+
+                    byte[] bytes = ReadAll(printer);
+                    Assert.Equal(new byte[] { 0x1B, 0x40 }, bytes.Take(2));                       // ESC @
+                    Assert.Equal(new byte[] { 0x1D, 0x56, 0x42, 0x00 }, bytes.Skip(bytes.Length - 4)); // GS V 66 0 (cut)
+                    string text = Cp949.GetString(bytes);
+                    Assert.Contains("주문서[0]", text);
+                    // the menu line in its columns: name 21 bytes, unit price 8, quantity 5, amount 8 (CP949: 2 bytes a letter)
+                    Assert.Contains("치즈볼(5개)" + new string(' ', 21 - 11) + "   4,000" + "    1" + "   4,000", text);
+                    Assert.Contains("합   계: 4,000", text);
+                }
+            }
+            finally
+            {
+                AppCore.Instance.Mainform = oldMain;
+                device.writeConfigString("RECEIPT_PRINT", login, "port", "");
+                device.writeConfigLong("RECEIPT_PRINT", login, "speed", 0);
+                device.writeConfigLong("RECEIPT_PRINT", login, "orderform_use", 0);
+                if (!socat.HasExited) socat.Kill();
+            }
+        }
+
+        [Fact]
+        public void OnScreenKeyboardTypesIntoTheFocusedField() // job 54
+        {
+            using (var dlg = NewDeliveryDialog(new List<long>()))
+            {
+                dlg.Show();
+                dlg.setDialogBasicData(0, FormDlgDeliveryOrderAdd.ADD_FROM_TYPE.ORDER);
+                var keyboard = Ctl<UCKeyboard>(dlg, "ucKeyboard");
+                var phone = Ctl<TextEdit>(dlg, "textedit_customer_phone");
+                var cost = Ctl<TextEdit>(dlg, "textedit_customer_cost");
+
+                Click(dlg, "textEdit_customer_phone_Enter", null); // entering the phone field shows the keyboard
+                Assert.True(keyboard.Visible);
+                phone.Text = "";
+                foreach (string key in new[] { "0", "1", "0", "-", "9", "←", "7", "동" })
+                    PressKey(keyboard, key);
+                Assert.Equal("010-7동", phone.Text);
+
+                Click(dlg, "textedit_customer_cost_Enter", null);
+                cost.Text = "";
+                foreach (string key in new[] { "1", "-", "5" })
+                    PressKey(keyboard, key);
+                Assert.Equal("15", cost.Text); // no hyphen in an amount
+
+                PressKey(keyboard, "닫기");
+                Assert.False(keyboard.Visible);
+            }
+        }
+
+        // ------------------------------------------------------------------------------------------ rules
+
+        [Fact]
+        public void NewCallWithoutMemosIsSaved()
+        {
+            long callId = 0;
+            using (var boxes = new MessageBoxCatcher())
+            using (var dlg = NewCallDialog((t, key) => { if (t == FormDlgCallOrderAdd.CALLBACK_TYPE.CHANGE_OBJ) callId = key; }))
+            {
+                dlg.setDialogBasicData(0); // 전화주문 접수: phone and one menu item, no address memo, no request memo
+                Ctl<TextEdit>(dlg, "textedit_customer_phone").Text = NewPhone();
+                ClickMenu(dlg, 1007);
+                Click(dlg, "button_save_Click", null);
+            }
+            var call = new ObjShopCall();
+            Assert.True(call.loadFromDB(callId));
+            Assert.Equal(2500, call.m_customer_cost);
+            Assert.Equal("", call.m_customer_request_memo);
+        }
+
+        [Fact]
+        public void PrintColumnsAreTrimmedByCp949ByteLength()
+        {
+            var print = new ObjPrint();
+            Assert.Equal("후라이드치킨반반세트", print.TrimStringWithLengthOfByte("후라이드치킨반반세트추가", 21)); // 20 bytes fit
+            Assert.Equal("양념A치킨", print.TrimStringWithLengthOfByte("양념A치킨세트", 11));               // 9 bytes, no half letter
+            Assert.Equal("콜라", print.TrimStringWithLengthOfByte("콜라", 5));                              // 4 bytes: as it is
+            Assert.Equal("", print.TrimStringWithLengthOfByte("콜라", 1));
+            Assert.Equal(new string((char)0x1D, 1) + "!" + (char)0x01, print.ConvertFontSize(1, 2));
+        }
+
+        [Fact]
+        public void DeliveryCostFollowsDistanceLimitAndCoordinates()
+        {
+            using (var dlg = NewDeliveryDialog(new List<long>()))
+            {
+                dlg.setDialogBasicData(0, FormDlgDeliveryOrderAdd.ADD_FROM_TYPE.ORDER);
+                ObjOrder order = Field<ObjOrder>(dlg, "m_obj_order");
+                var info = Ctl<LabelControl>(dlg, "ctr_lbl_shop_cost_info");
+
+                // within the basic 1.5 km: basic cost only; VAT 10 %, agency margin 200 (+20) on top in the fields
+                SelectAddress(dlg, NearAddress);
+                Assert.StartsWith("거리 0.", info.Text);
+                Assert.DoesNotContain("거리할증", info.Text);
+                int extras = order.shop_cost - 3000;
+                Assert.Equal(order.shop_cost / 10, order.shop_cost_tax_amount);
+                Assert.Equal($"{order.shop_cost + 200:#,###}", Ctl<TextEdit>(dlg, "textedit_shop_cost").Text);
+                Assert.Equal($"{order.shop_cost_tax_amount + 20:#,###}", Ctl<TextEdit>(dlg, "textedit_shop_cost_tax_amount").Text);
+
+                // 2.33 km straight = 3.03 km road (x1.3): +500 per started 500 m after 1.5 km = +2,000
+                SelectAddress(dlg, CoexAddress);
+                Assert.StartsWith("거리 3.03km: 기본 3,000 + 거리할증 2,000", info.Text);
+                Assert.Equal(5000 + extras, order.shop_cost);
+                Assert.Equal(3030, (int)order.locate_ratio_distance);
+                Assert.Equal("3.03 Km", Ctl<TextEdit>(dlg, "textedit_locate_distance").Text);
+
+                // beyond the 8 km limit: refused with the limit, no cost
+                Call(dlg, "onSelectAddressCallBack", new ObjWebMapSearchResult { x = 127.1200, y = 37.5500, address = "경기도 하남시 어딘가 1" }, true);
+                Assert.Equal("배달 가능 거리(8.0km)를 벗어난 지역입니다.", info.Text);
+                Assert.Equal(0, order.shop_cost);
+
+                // no coordinates: no cost
+                Call(dlg, "onSelectAddressCallBack", new ObjWebMapSearchResult { address = "좌표없는 주소" }, true);
+                Assert.Equal("도착지 좌표가 없어 배달요금을 계산할 수 없습니다.", info.Text);
+                Assert.Equal(0, order.shop_cost);
+            }
+        }
+
+        [Fact]
+        public void DeliveryOrdersAreRefusedWithTheirMessages()
+        {
+            long cancelled = RegisterOrder(NewPhone(), NearAddress, "button_min_hold");
+            Assert.Equal(1, StateChange(cancelled, 0, 7).ResultCode);
+            long waiting = RegisterOrder(NewPhone(), NearAddress, "button_min_hold");
+
+            using (var boxes = new MessageBoxCatcher())
+            {
+                var saved = new List<long>();
+                using (var dlg = NewDeliveryDialog(saved))
+                {
+                    // no destination chosen
+                    dlg.setDialogBasicData(0, FormDlgDeliveryOrderAdd.ADD_FROM_TYPE.ORDER);
+                    Ctl<TextEdit>(dlg, "textedit_customer_phone").Text = NewPhone();
+                    Click(dlg, "btn_save_Click", Ctl<SimpleButton>(dlg, "button_min_20"));
+                    // a cancelled order can't be edited
+                    dlg.setDialogBasicData(cancelled, FormDlgDeliveryOrderAdd.ADD_FROM_TYPE.ORDER);
+                    Click(dlg, "btn_save_Click", Ctl<SimpleButton>(dlg, "button_min_order_upsert_n_self"));
+                }
+                Assert.Empty(saved);
+
+                // the detail's cancel of an order already cancelled
+                using (var detail = new FormDlgDeliveryOrderDetail(null))
+                {
+                    var ret = (ObjProcedureResult)Call(detail, "changeOrderState", cancelled, 0, 7, 2, "");
+                    Assert.Equal("주문 상태가 이미 변경되었습니다. 목록을 확인해 주세요.", ret.ResultMessage);
+                }
+
+                // bundles: one order only; a cancelled order in the bundle
+                using (var dlg = new FormDlgBindOrder(null, new[] { Load(waiting), Load(cancelled) }))
+                {
+                    GridView grid = Grid(dlg, "gridView");
+                    SelectRows(grid, 0);
+                    Call(dlg, "SaveBindingOrders", ObjOrder.STATE_TYPE.ORDER_STATE_2);
+                    Call(dlg, "SaveToDatabase", new List<long> { waiting, cancelled }, ObjShopOrderSetup.REQ_ORDER_TIME_FLAG.NOW,
+                        ObjOrder.STATE_TYPE.ORDER_STATE_2);
+                }
+                Assert.Equal(0, Load(waiting).bind_order_id);
+
+                Assert.Equal(4, boxes.Messages.Count);
+                Assert.Contains("도착지 주소를 검색하여 선택해 주십시오.", boxes.Messages[0]);
+                Assert.Contains("완료 또는 취소된 콜은 수정할 수 없습니다.", boxes.Messages[1]);
+                Assert.Contains("묶음배송은 2개 이상의 주문을 선택해야 합니다.", boxes.Messages[2]);
+                Assert.Contains("이미 처리되었거나 묶음배송된 주문이 있습니다.", boxes.Messages[3]);
+            }
+        }
+
+        [Fact]
+        public void CallTableAndUploadAreRefusedWithTheirMessages()
+        {
+            using (var boxes = new MessageBoxCatcher())
+            {
+                using (var dlg = NewCallDialog(null))
+                {
+                    dlg.setDialogBasicData(0);
+                    Call(dlg, "saveObject", true, false);            // no phone number
+                    Ctl<TextEdit>(dlg, "textedit_customer_phone").Text = NewPhone();
+                    Call(dlg, "saveObject", true, false);            // no menu item
+                }
+                using (var dlg = new FormDlgTableAdd(null, Rnd.Next(100, 9000), "빈테이블"))
+                    Click(dlg, "Button_completed_Click", null);     // nothing ordered
+                using (var dlg = new FormDlgCustomerUpload(null, 0, 0, 0, 0))
+                    Click(dlg, "ctr_btn_upload_to_db_temp_table_Click", null); // no converted rows
+
+                Assert.Equal(4, boxes.Messages.Count);
+                Assert.Contains("고객 전화번호가 입력되지 않았습니다.", boxes.Messages[0]);
+                Assert.Contains("주문 내역이 존재하지 않습니다.", boxes.Messages[1]);
+                Assert.Contains("주문 내역이 존재하지 않습니다.", boxes.Messages[2]);
+                Assert.Contains("데이터가 저장된 테이블이 없습니다.", boxes.Messages[3]);
+            }
+        }
+
+        // ------------------------------------------------------------------------------------------ helpers
+
+        private static string NewPhone() => "0107" + Rnd.Next(1000000, 9999999);
+
+        private static FormDlgDeliveryOrderAdd NewDeliveryDialog(List<long> _saved)
+        {
+            return new FormDlgDeliveryOrderAdd(null, (type, key) =>
+            {
+                if (type == FormDlgDeliveryOrderAdd.CALLBACK_TYPE.CHANGE_OBJ && !_saved.Contains(key))
+                    _saved.Add(key);
+            });
+        }
+
+        private static FormDlgCallOrderAdd NewCallDialog(FormDlgCallOrderAdd.DlgOrderCallbackFunc _callback)
+        {
+            var dlg = new FormDlgCallOrderAdd(null, _callback);
+            dlg.LoadProduct();
+            return dlg;
+        }
+
+        /// <summary>A new order through the delivery dialog: phone, address from the map search, 15,000원 cash.</summary>
+        private static long RegisterOrder(string _phone, string _address, string _button)
+        {
+            var saved = new List<long>();
+            using (var dlg = NewDeliveryDialog(saved))
+            {
+                dlg.setDialogBasicData(0, FormDlgDeliveryOrderAdd.ADD_FROM_TYPE.ORDER);
+                Ctl<TextEdit>(dlg, "textedit_customer_phone").Text = _phone;
+                SelectAddress(dlg, _address);
+                Ctl<TextEdit>(dlg, "textedit_customer_cost").EditValue = 15000;
+                PayBy(dlg, card: false);
+                Click(dlg, "btn_save_Click", Ctl<SimpleButton>(dlg, _button));
+            }
+            return Assert.Single(saved);
+        }
+
+        private static ObjOrder Load(long _order_id)
+        {
+            var order = new ObjOrder();
+            Assert.True(order.loadFromDB(_order_id));
+            return order;
+        }
+
+        private static ObjWebMapSearchResult Search(string _address)
+        {
+            return ModelWebMapSearchAPI.Instance.GetMapListApiResult(ModelWebMapSearchAPI.SearchType.Address, ShopX, ShopY, _address)
+                .First(r => r.address == _address);
+        }
+
+        /// <summary>The address popup's selection, as FormPopupAddressSearch reports it to the dialog.</summary>
+        private static void SelectAddress(FormDlgDeliveryOrderAdd _dlg, string _address)
+        {
+            Call(_dlg, "onSelectAddressCallBack", Search(_address), true);
+        }
+
+        private static void PayBy(FormDlgDeliveryOrderAdd _dlg, bool card)
+        {
+            Ctl<CheckEdit>(_dlg, "checkEdit_cash").Checked = !card;
+            Ctl<CheckEdit>(_dlg, "checkEdit_card").Checked = card;
+            Ctl<CheckEdit>(_dlg, "checkEdit_prepay").Checked = false;
+        }
+
+        private static ObjProcedureResult StateChange(long _order_id, int _old, int _new)
+        {
+            using (var detail = new FormDlgDeliveryOrderDetail(null))
+                return (ObjProcedureResult)Call(detail, "changeOrderState", _order_id, _old, _new, 2, "");
+        }
+
+        /// <summary>Clicks the menu tile (a SimpleButton whose Tag is the product) of a call or table dialog.</summary>
+        private static void ClickMenu(Form _dlg, int _product_id)
+        {
+            SimpleButton tile = AllControls(_dlg).OfType<SimpleButton>()
+                .First(b => b.Tag is ObjShopProduct p && p.m_product_id == _product_id);
+            Click(_dlg, "layoutControlItem_Click", tile);
+        }
+
+        private static void PressKey(UCKeyboard _keyboard, string _caption)
+        {
+            SimpleButton key = _keyboard.Controls.OfType<SimpleButton>().Single(b => b.Text == _caption);
+            Click(_keyboard, "key_Click", key);
+        }
+
+        private static void SelectRows(GridView _grid, params int[] _rows)
+        {
+            MethodInfo select = typeof(DevExpress.XtraGrid.Views.Base.ColumnView).GetMethod("SelectRow", AnyInstance);
+            foreach (int row in _rows)
+                select.Invoke(_grid, new object[] { row, true });
+        }
+
+        private static byte[] ReadAll(SerialPort _port)
+        {
+            var bytes = new List<byte>();
+            var buffer = new byte[4096];
+            DateTime until = DateTime.Now.AddSeconds(5);
+            while (DateTime.Now < until)
+            {
+                try
+                {
+                    int n = _port.Read(buffer, 0, buffer.Length);
+                    bytes.AddRange(buffer.Take(n));
+                }
+                catch (TimeoutException)
+                {
+                    if (bytes.Count > 0) break;
+                }
+            }
+            return bytes.ToArray();
+        }
+
+        private static DataTable ReadProc(string _proc, params (string name, object value)[] _params)
+        {
+            using (ModelDBServer.MyDbConnection conn = ModelDBServer.getConnection())
+            {
+                Assert.True(conn.openDB());
+                conn.addParameter("login_key", AppCore.Instance.LoginUserLoginKey);
+                foreach (var p in _params)
+                    conn.addParameter(p.name, p.value);
+                return conn.execDatatableProcedure(_proc);
+            }
+        }
+
+        private static GridView Grid(Control _owner, string _name) => Ctl<GridView>(_owner, _name);
+
+        private static T Ctl<T>(object _owner, string _name) where T : class => Field<T>(_owner, _name);
+
+        private static T Field<T>(object _owner, string _name)
+        {
+            for (Type t = _owner.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(_name, AnyInstance | BindingFlags.DeclaredOnly);
+                if (f != null)
+                    return (T)f.GetValue(_owner);
+                PropertyInfo p = t.GetProperty(_name, AnyInstance | BindingFlags.DeclaredOnly);
+                if (p != null)
+                    return (T)p.GetValue(_owner);
+            }
+            throw new MissingMemberException(_owner.GetType().Name, _name);
+        }
+
+        private static object Call(object _owner, string _method, params object[] _args)
+        {
+            MethodInfo m = _owner.GetType().GetMethods(AnyInstance)
+                .First(x => x.Name == _method && x.GetParameters().Length == _args.Length);
+            try
+            {
+                return m.Invoke(_owner, _args);
+            }
+            catch (TargetInvocationException ex)
+            {
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex.InnerException).Throw();
+                throw;
+            }
+        }
+
+        /// <summary>A button handler, called as the button's click calls it.</summary>
+        private static void Click(object _owner, string _handler, object _sender)
+        {
+            Call(_owner, _handler, _sender, EventArgs.Empty);
+        }
+
+        private static IEnumerable<Control> AllControls(Control _parent)
+        {
+            foreach (Control child in _parent.Controls)
+            {
+                yield return child;
+                foreach (Control grandchild in AllControls(child))
+                    yield return grandchild;
+            }
+        }
+    }
+}
