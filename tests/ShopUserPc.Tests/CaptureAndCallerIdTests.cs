@@ -898,10 +898,12 @@ namespace ShopUserPc.Tests
 
         /// <summary>
         /// FormMain as its constructor leaves it (CID box, order capture and printer map started from the local settings),
-        /// not shown. On dispose its devices stop and AppCore forgets it.
+        /// not shown. On dispose its devices stop and AppCore gets back the main window it had.
         /// </summary>
         private sealed class MainWindow : IDisposable
         {
+            private readonly FormMain m_before = AppCore.Instance.Mainform;
+
             public FormMain Form { get; }
 
             public MainWindow()
@@ -951,7 +953,7 @@ namespace ShopUserPc.Tests
                 foreach (Form dlg in Field<ArrayList>("m_list_dlg_call_order_add").Cast<Form>().ToList())
                     dlg.Dispose();
                 Form.Dispose();
-                AppCore.Instance.Mainform = null;
+                AppCore.Instance.Mainform = m_before;
                 AppCore.Instance.ReceiptOrderParserManager.ClearPipelineConfigs();
             }
         }

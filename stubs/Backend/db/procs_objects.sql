@@ -1148,7 +1148,7 @@ BEGIN
         SET v_cd = -1, v_msg = '로그인 정보가 올바르지 않거나 처리 권한이 없습니다.';
     ELSEIF TRIM(COALESCE(product_group_name, '')) = '' THEN
         SET v_cd = 0, v_msg = '그룹 이름을 입력해 주세요.';
-    ELSEIF v_parent_ok = 0 OR COALESCE(product_group_parent_id, 0) = COALESCE(product_group_id, -1) THEN
+    ELSEIF v_parent_ok = 0 OR (COALESCE(product_group_id, 0) > 0 AND COALESCE(product_group_parent_id, 0) = product_group_id) THEN
         SET v_cd = 0, v_msg = '상위 그룹이 올바르지 않습니다.';
     ELSEIF COALESCE(product_group_id, 0) > 0 AND v_found = 0 THEN
         SET v_cd = 0, v_msg = '상품 그룹을 찾을 수 없습니다.';

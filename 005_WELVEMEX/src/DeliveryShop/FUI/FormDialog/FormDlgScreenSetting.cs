@@ -101,7 +101,7 @@ namespace BelleNor.ShopUserPc.FormDialog
 
             }
             DataTable dt = new DataTable();
-            dt = _formMain.m_call_dt.AsEnumerable().Where(m => !m.ItemArray[0].Equals("-")).AsDataView().ToTable();
+            dt = _formMain.m_call_dt.AsEnumerable().Where(m => !m.ItemArray[0].Equals("-")).CopyToDataTable();
 
             foreach (DataRow dr in dt.Rows)
             {
@@ -114,7 +114,7 @@ namespace BelleNor.ShopUserPc.FormDialog
                     dr["Columns_index"] = Convert.ToString(Convert.ToInt32(dr["Columns_index"].ToString()) + 1);
                 }
             }
-            grid_call_list.DataSource = dt.AsEnumerable().OrderBy(o => o["Columns_index"]).AsDataView().ToTable();
+            grid_call_list.DataSource = dt.AsEnumerable().OrderBy(o => o["Columns_index"]).CopyToDataTable();
             DataView dv = new DataView(dt);
             dv.Sort = "Columns_index";
             dv.RowFilter = "Columns_index <> 99";
@@ -139,7 +139,7 @@ namespace BelleNor.ShopUserPc.FormDialog
                 KnDevexpressFunc.gridviewColumnAdd(gridview_delivery_list, "화면표시", "Columns_check", 70, true, HorzAlignment.Center, false, true);
             }
             DataTable dt_delivery = new DataTable();
-            dt_delivery = _formMain.m_delivery_dt.AsEnumerable().Where(m => !m.ItemArray[0].Equals("-")).AsDataView().ToTable();
+            dt_delivery = _formMain.m_delivery_dt.AsEnumerable().Where(m => !m.ItemArray[0].Equals("-")).CopyToDataTable();
 
             foreach (DataRow dr in dt_delivery.Rows)
             {
@@ -152,7 +152,7 @@ namespace BelleNor.ShopUserPc.FormDialog
                     dr["Columns_index"] = Convert.ToString(Convert.ToInt32(dr["Columns_index"].ToString()) + 1);
                 }
             }
-            grid_delivery_list.DataSource = dt_delivery.AsEnumerable().OrderBy(o => o["Columns_index"]).AsDataView().ToTable();
+            grid_delivery_list.DataSource = dt_delivery.AsEnumerable().OrderBy(o => o["Columns_index"]).CopyToDataTable();
             DataView dv1 = new DataView(dt_delivery);
             dv1.Sort = "Columns_index";
             dv1.RowFilter = "Columns_index <> 99";
