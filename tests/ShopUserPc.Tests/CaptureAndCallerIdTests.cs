@@ -12,6 +12,7 @@ using System.Runtime.InteropServices;
 using System.Runtime.Serialization;
 using System.Text;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using BelleNor.ShopUserPc;
 using BelleNor.ShopUserPc.AppMain;
@@ -568,6 +569,7 @@ namespace ShopUserPc.Tests
                 manager.Listen();
                 try
                 {
+                    Task.Run(() => { }).Wait(); // behind the pipeline's start-up read
                     Thread.Sleep(500);
                     // ESC @, text, GS V 1: the pipeline passes the print on as text (CP949), a line per chunk read
                     byte[] receipt = new byte[] { 0x1B, 0x40 }.Concat(Cp949.GetBytes("[배달주문]\r\n연락처: 010-6789-0123\r\n"))

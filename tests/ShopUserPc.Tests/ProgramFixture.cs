@@ -27,6 +27,8 @@ namespace ShopUserPc.Tests
 
         public ProgramFixture()
         {
+            // serial-port and sync tests leave pool threads blocked in reads; Mono's web requests wait for pool threads
+            System.Threading.ThreadPool.SetMinThreads(64, 64);
             // InitializeInstance reads the tenant file beside the running program, which here is the test host:
             // its steps after that, with the tenant file of the program's build beside the tests.
             AppCore app = AppCore.Instance;

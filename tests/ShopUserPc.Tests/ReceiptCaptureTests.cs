@@ -8,6 +8,7 @@ using System.Reflection;
 using System.Runtime.Serialization;
 using System.Text;
 using System.Threading;
+using System.Threading.Tasks;
 using BelleNor.ShopUserPc.Services.ReceiptOrderParserService;
 using BelleNor.ShopUserPc.Services.ReceiptOrderParserService.Configs;
 using BelleNor.ShopUserPc.Services.ReceiptOrderParserService.EventArgs;
@@ -67,6 +68,7 @@ namespace ShopUserPc.Tests
             manager.RegisterPipelineConfig(config);
             manager.OnReceiptParsedOrderReceived += (s, e) => orders.Add(e);
             manager.Listen();
+            Task.Run(() => { }).Wait(); // queued behind the pipeline's start-up read, which would take the first line
             Thread.Sleep(500); // the pipeline's start-up read waits out its read timeout
             return manager;
         }
