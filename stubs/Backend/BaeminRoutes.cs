@@ -17,7 +17,6 @@ using System.Collections.Concurrent;
 using System.Globalization;
 using System.Net;
 using System.Text;
-using System.Text.Encodings.Web;
 using System.Text.Json;
 using MySqlConnector;
 
@@ -31,8 +30,6 @@ public static class BaeminRoutes
     const string RESULT_BAD_REQUEST = "9003";
     const string RESULT_UNKNOWN_ORDER = "9004";
 
-    static readonly JsonWriterOptions JSON_OPTIONS = new() { Encoder = JavaScriptEncoder.UnsafeRelaxedJsonEscaping };
-
     sealed class Order
     {
         public long Seq;
@@ -42,9 +39,6 @@ public static class BaeminRoutes
         public double X, Y;
         public int Cost, PayType;
         public DateTime OrderDateTime;
-        public int DeliveryStatus;
-        public string RiderKey = "", RiderName = "";
-        public int Eta;
     }
 
     sealed class Change(long _seq, string _order_no, int _status)
@@ -69,11 +63,11 @@ public static class BaeminRoutes
     public static async Task<byte[]> HandleAsync(Database _db, HttpListenerRequest _req, string _path)
     {
         var values = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
-        AddUrlEncoded(_req.Url?.Query, values);
+        HttpServer.ParseUrlEncoded(_req.Url?.Query, values);
         if (_req.HasEntityBody)
         {
             using var reader = new StreamReader(_req.InputStream, Encoding.UTF8);
-            AddUrlEncoded(await reader.ReadToEndAsync(), values);
+            HttpServer.ParseUrlEncoded(await reader.ReadToEndAsync(), values);
         }
         string linkKey = Get(values, "link_key");
         bool post = _req.HttpMethod.Equals("POST", StringComparison.OrdinalIgnoreCase);
@@ -172,15 +166,10 @@ public static class BaeminRoutes
         string orderNo = Get(_values, "order_no");
         lock (link.Lock)
         {
-            Order? order = link.Orders.FirstOrDefault(o => o.OrderNo == orderNo);
-            if (order == null)
+            if (!link.Orders.Any(o => o.OrderNo == orderNo))
             {
                 return Answer(RESULT_UNKNOWN_ORDER, "주문을 찾을 수 없습니다.", null);
             }
-            order.DeliveryStatus = GetInt(_values, "delivery_status");
-            order.RiderKey = Get(_values, "rider_key");
-            order.RiderName = Get(_values, "rider_name");
-            order.Eta = GetInt(_values, "eta");
         }
         Log.Line($"baemin delivery status {orderNo} -> {Get(_values, "delivery_status")}");
         return Answer(RESULT_SUCCESS, "전달되었습니다.", null);
@@ -273,34 +262,13 @@ public static class BaeminRoutes
         return Convert.ToInt64(await cmd.ExecuteScalarAsync()) > 0;
     }
 
-    static byte[] Answer(string _code, string _message, Action<Utf8JsonWriter>? _more)
-    {
-        using var stream = new MemoryStream();
-        using (var w = new Utf8JsonWriter(stream, JSON_OPTIONS))
+    static byte[] Answer(string _code, string _message, Action<Utf8JsonWriter>? _more) =>
+        HttpServer.JsonObject(w =>
         {
-            w.WriteStartObject();
             w.WriteString("resultCode", _code);
             w.WriteString("resultMessage", _message);
             _more?.Invoke(w);
-            w.WriteEndObject();
-        }
-        return stream.ToArray();
-    }
-
-    static void AddUrlEncoded(string? _text, Dictionary<string, string> _values)
-    {
-        if (string.IsNullOrEmpty(_text))
-        {
-            return;
-        }
-        foreach (string part in _text.TrimStart('?').Split('&', StringSplitOptions.RemoveEmptyEntries))
-        {
-            int eq = part.IndexOf('=');
-            string key = WebUtility.UrlDecode(eq < 0 ? part : part[..eq]);
-            string value = eq < 0 ? "" : WebUtility.UrlDecode(part[(eq + 1)..]);
-            _values[key] = value;
-        }
-    }
+        });
 
     static string Get(Dictionary<string, string> _values, string _key) =>
         _values.TryGetValue(_key, out string? v) ? v.Trim() : "";

@@ -19,7 +19,6 @@ using System.Globalization;
 using System.Net;
 using System.Security.Cryptography;
 using System.Text;
-using System.Text.Encodings.Web;
 using System.Text.Json;
 using MySqlConnector;
 
@@ -31,7 +30,6 @@ public static class BillingRoutes
     const string TEST_SECRET_HEADER = "X-Billing-Test-Secret";
     const int MAX_BODY = 16 * 1024;
 
-    static readonly JsonWriterOptions JSON_OPTIONS = new() { Encoder = JavaScriptEncoder.UnsafeRelaxedJsonEscaping };
     static readonly string[] WEB_PGS = ["nicepay", "danal"];
 
     // approvals armed by the test call: (pg, shop_id) → how many of the next charges are approved
@@ -61,7 +59,7 @@ public static class BillingRoutes
         }
         catch (Exception ex)
         {
-            reply = new Reply(500, "application/json; charset=utf-8", Json(w => { w.WriteString("ret_cd", "9999"); w.WriteString("ret_msg", ex.Message); }),
+            reply = new Reply(500, "application/json; charset=utf-8", HttpServer.JsonObject(w => { w.WriteString("ret_cd", "9999"); w.WriteString("ret_msg", ex.Message); }),
                               "error: " + ex.Message);
         }
 
@@ -87,7 +85,7 @@ public static class BillingRoutes
     }
 
     static Reply NotFound(string _path) =>
-        new(404, "application/json; charset=utf-8", Json(w => { w.WriteString("ret_cd", "9404"); w.WriteString("ret_msg", "not found: " + _path); }), "not found");
+        new(404, "application/json; charset=utf-8", HttpServer.JsonObject(w => { w.WriteString("ret_cd", "9404"); w.WriteString("ret_msg", "not found: " + _path); }), "not found");
 
     // ---- KICC -------------------------------------------------------------------------------------------------------
 
@@ -141,14 +139,14 @@ public static class BillingRoutes
 
     static Reply KiccAnswer(int _status, string _cd, string _msg, string _cno, string _detail) =>
         new(_status, "application/json; charset=utf-8",
-            Json(w => { w.WriteString("ret_cd", _cd); w.WriteString("ret_msg", _msg); w.WriteString("r_cno", _cno); }), _detail);
+            HttpServer.JsonObject(w => { w.WriteString("ret_cd", _cd); w.WriteString("ret_msg", _msg); w.WriteString("r_cno", _cno); }), _detail);
 
     // ---- web payment pages (Nicepay / Danal) ------------------------------------------------------------------------
 
     static async Task<Reply> WebPageAsync(Database _db, HttpListenerRequest _req, string _pg)
     {
         var q = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
-        ParseUrlEncoded(_req.Url?.Query, q);
+        HttpServer.ParseUrlEncoded(_req.Url?.Query, q);
         string key = q.GetValueOrDefault("LoginKey", "");
         int shopArg = (int)ParseLong(q.GetValueOrDefault("ShopId"));
         long amount = ParseLong(q.GetValueOrDefault("Amt"));
@@ -257,7 +255,7 @@ public static class BillingRoutes
         if ((pg != "kicc" && !WEB_PGS.Contains(pg)) || shop <= 0)
         {
             return new Reply(400, "application/json; charset=utf-8",
-                             Json(w => { w.WriteBoolean("ok", false); w.WriteString("error", "pg=kicc|nicepay|danal and shop_id are needed"); }), "test approve: bad request");
+                             HttpServer.JsonObject(w => { w.WriteBoolean("ok", false); w.WriteString("error", "pg=kicc|nicepay|danal and shop_id are needed"); }), "test approve: bad request");
         }
 
         long payId = 0;
@@ -283,7 +281,7 @@ public static class BillingRoutes
         }
         string action = payId > 0 ? "approved" : "armed";
         return new Reply(200, "application/json; charset=utf-8",
-                         Json(w => { w.WriteBoolean("ok", true); w.WriteString("action", action); w.WriteString("pg", pg); w.WriteNumber("shop_id", shop); w.WriteNumber("pay_id", payId); }),
+                         HttpServer.JsonObject(w => { w.WriteBoolean("ok", true); w.WriteString("action", action); w.WriteString("pg", pg); w.WriteNumber("shop_id", shop); w.WriteNumber("pay_id", payId); }),
                          $"test approve {pg} shop={shop} {action}");
     }
 
@@ -327,28 +325,9 @@ public static class BillingRoutes
             using var reader = new StreamReader(_req.InputStream, Encoding.UTF8);
             char[] buf = new char[MAX_BODY];
             int len = await reader.ReadBlockAsync(buf, 0, buf.Length);
-            ParseUrlEncoded(new string(buf, 0, len), values);
+            HttpServer.ParseUrlEncoded(new string(buf, 0, len), values);
         }
         return values;
-    }
-
-    /// <summary>name=value&amp;... (UTF-8, '+' = space) into _values; a later name replaces an earlier one.</summary>
-    static void ParseUrlEncoded(string? _text, Dictionary<string, string> _values)
-    {
-        if (string.IsNullOrEmpty(_text))
-        {
-            return;
-        }
-        foreach (string pair in _text.TrimStart('?').Split('&', StringSplitOptions.RemoveEmptyEntries))
-        {
-            int eq = pair.IndexOf('=');
-            string name = WebUtility.UrlDecode(eq < 0 ? pair : pair[..eq]);
-            string value = eq < 0 ? "" : WebUtility.UrlDecode(pair[(eq + 1)..]);
-            if (name.Length > 0)
-            {
-                _values[name] = value;
-            }
-        }
     }
 
     static long ParseLong(string? _text, long _default = 0) =>
@@ -356,16 +335,4 @@ public static class BillingRoutes
 
     static bool FixedEquals(string _a, string _b) =>
         CryptographicOperations.FixedTimeEquals(Encoding.UTF8.GetBytes(_a), Encoding.UTF8.GetBytes(_b));
-
-    static byte[] Json(Action<Utf8JsonWriter> _write)
-    {
-        using var ms = new MemoryStream();
-        using (var w = new Utf8JsonWriter(ms, JSON_OPTIONS))
-        {
-            w.WriteStartObject();
-            _write(w);
-            w.WriteEndObject();
-        }
-        return ms.ToArray();
-    }
 }

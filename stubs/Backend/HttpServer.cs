@@ -218,7 +218,7 @@ public sealed class HttpServer
     }
 
     /// <summary>name=value&amp;... (UTF-8, '+' = space) into _values; a later name replaces an earlier one.</summary>
-    static void ParseUrlEncoded(string? _text, Dictionary<string, string> _values)
+    internal static void ParseUrlEncoded(string? _text, Dictionary<string, string> _values)
     {
         if (string.IsNullOrEmpty(_text))
         {
@@ -347,14 +347,17 @@ public sealed class HttpServer
         }
     }
 
-    static byte[] ErrorJson(string _message)
+    static byte[] ErrorJson(string _message) =>
+        JsonObject(w => { w.WriteNumber("ret_cd", -1); w.WriteString("ret_msg", _message); });
+
+    /// <summary>One JSON object, its members written by _write.</summary>
+    internal static byte[] JsonObject(Action<Utf8JsonWriter> _write)
     {
         using var ms = new MemoryStream();
         using (var w = new Utf8JsonWriter(ms, JSON_OPTIONS))
         {
             w.WriteStartObject();
-            w.WriteNumber("ret_cd", -1);
-            w.WriteString("ret_msg", _message);
+            _write(w);
             w.WriteEndObject();
         }
         return ms.ToArray();

@@ -10,7 +10,6 @@
 using System.Collections.Concurrent;
 using System.Net;
 using System.Text;
-using System.Text.Encodings.Web;
 using System.Text.Json;
 using MySqlConnector;
 
@@ -26,8 +25,6 @@ public static class IdentityRoutes
     const int STATE_EXPIRED = 2;
 
     static readonly string[] PROVIDERS = ["kakao", "naver", "pass"];
-    static readonly JsonWriterOptions JSON_OPTIONS = new() { Encoder = JavaScriptEncoder.UnsafeRelaxedJsonEscaping };
-
     sealed class Receipt(string _provider, int _user_id)
     {
         public string Provider { get; } = _provider;
@@ -125,12 +122,9 @@ public static class IdentityRoutes
             ? (v.ValueKind == JsonValueKind.Number && v.TryGetInt32(out int n) ? n : int.TryParse(GetString(_body, _name), out int m) ? m : 0)
             : 0;
 
-    static byte[] Answer(string _code, string _message, string _receipt_id, int? _state)
-    {
-        using var ms = new MemoryStream();
-        using (var w = new Utf8JsonWriter(ms, JSON_OPTIONS))
+    static byte[] Answer(string _code, string _message, string _receipt_id, int? _state) =>
+        HttpServer.JsonObject(w =>
         {
-            w.WriteStartObject();
             w.WriteString("resultCode", _code);
             w.WriteString("resultMessage", _message);
             w.WriteString("receiptID", _receipt_id);
@@ -138,8 +132,5 @@ public static class IdentityRoutes
             {
                 w.WriteNumber("state", _state.Value);
             }
-            w.WriteEndObject();
-        }
-        return ms.ToArray();
-    }
+        });
 }

@@ -121,13 +121,18 @@ namespace DevExpress.XtraBars
             return kind == BarViewKind.Menu ? new ToolStripMenuItem() : (ToolStripItem)new ToolStripLabel();
         }
 
-        internal virtual void ApplyState(ToolStripItem view, BarViewKind kind)
+        internal void ApplyCommonState(ToolStripItem view)
         {
-            view.Text = m_caption;
             view.ToolTipText = string.IsNullOrEmpty(m_hint) ? Description : m_hint;
             view.Enabled = m_enabled;
             view.Available = IsShown;
             view.Alignment = m_alignment == BarItemLinkAlignment.Right ? ToolStripItemAlignment.Right : ToolStripItemAlignment.Left;
+        }
+
+        internal virtual void ApplyState(ToolStripItem view, BarViewKind kind)
+        {
+            view.Text = m_caption;
+            ApplyCommonState(view);
             Image image = ImageOptions.Image ?? ImageOptions.LargeImage;
             if (kind == BarViewKind.Ribbon && IsLargeInRibbon)
                 image = ImageOptions.LargeImage ?? ImageOptions.Image;
@@ -325,10 +330,7 @@ namespace DevExpress.XtraBars
 
         internal override void ApplyState(ToolStripItem view, BarViewKind kind)
         {
-            view.ToolTipText = string.IsNullOrEmpty(Hint) ? Description : Hint;
-            view.Enabled = Enabled;
-            view.Available = IsShown;
-            view.Alignment = Alignment == BarItemLinkAlignment.Right ? ToolStripItemAlignment.Right : ToolStripItemAlignment.Left;
+            ApplyCommonState(view);
             if (view is ToolStripControlHost controlHost && controlHost.Control is BarEditorHost host)
             {
                 host.UpdateFromItem();

@@ -242,19 +242,22 @@ namespace DevExpress.XtraGrid.Views.Base
             }
         }
 
+        private void UnhookTable()
+        {
+            m_table.RowChanged -= OnTableRowChanged;
+            m_table.RowDeleted -= OnTableRowChanged;
+            m_table.ColumnChanged -= OnTableColumnChanged;
+            m_table.TableCleared -= OnTableCleared;
+            m_table.Columns.CollectionChanged -= OnTableSchemaChanged;
+        }
+
         private void AttachTable()
         {
             var table = IsMainView ? GridControl.DataTable : null;
             if (ReferenceEquals(table, m_table))
                 return;
             if (m_table != null)
-            {
-                m_table.RowChanged -= OnTableRowChanged;
-                m_table.RowDeleted -= OnTableRowChanged;
-                m_table.ColumnChanged -= OnTableColumnChanged;
-                m_table.TableCleared -= OnTableCleared;
-                m_table.Columns.CollectionChanged -= OnTableSchemaChanged;
-            }
+                UnhookTable();
             m_table = table;
             if (m_table != null)
             {
@@ -1007,7 +1010,7 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             string field = item.FieldName;
             bool hasField = m_table != null && m_table.Columns.Contains(field);
-            var rows = m_rows.ToList();
+            var rows = m_rows;
             switch (item.SummaryType)
             {
                 case SummaryItemType.Count:
@@ -1071,11 +1074,7 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             if (disposing && m_table != null)
             {
-                m_table.RowChanged -= OnTableRowChanged;
-                m_table.RowDeleted -= OnTableRowChanged;
-                m_table.ColumnChanged -= OnTableColumnChanged;
-                m_table.TableCleared -= OnTableCleared;
-                m_table.Columns.CollectionChanged -= OnTableSchemaChanged;
+                UnhookTable();
                 m_table = null;
             }
             base.Dispose(disposing);

@@ -418,11 +418,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         private void PaintCell(Graphics g, Rectangle bounds, int rowHandle, int columnIndex)
         {
             var content = new Rectangle(bounds.X, bounds.Y, bounds.Width - 1, bounds.Height - 1);
-            using (var pen = new Pen(LineColor))
-            {
-                g.DrawLine(pen, bounds.Right - 1, bounds.Top, bounds.Right - 1, bounds.Bottom - 1);
-                g.DrawLine(pen, bounds.Left, bounds.Bottom - 1, bounds.Right - 1, bounds.Bottom - 1);
-            }
+            DrawCellLines(g, bounds);
             var column = ColumnAt(columnIndex);
             if (column == null)
             {
@@ -456,6 +452,20 @@ namespace DevExpress.XtraGrid.Views.Grid
             return type.IsPrimitive && type != typeof(bool) && type != typeof(char) || type == typeof(decimal) ? HorzAlignment.Far : HorzAlignment.Near;
         }
 
+        private static bool IsCheckCell(RepositoryItem item, GridColumn column)
+        {
+            return item is RepositoryItemCheckEdit || (item == null && (Nullable.GetUnderlyingType(column.ColumnType) ?? column.ColumnType) == typeof(bool));
+        }
+
+        private static void DrawCellLines(Graphics g, Rectangle bounds)
+        {
+            using (var pen = new Pen(LineColor))
+            {
+                g.DrawLine(pen, bounds.Right - 1, bounds.Top, bounds.Right - 1, bounds.Bottom - 1);
+                g.DrawLine(pen, bounds.Left, bounds.Bottom - 1, bounds.Right - 1, bounds.Bottom - 1);
+            }
+        }
+
         private static void FillBackground(Graphics g, Rectangle rect, AppearanceObject appearance)
         {
             if (rect.Width <= 0 || rect.Height <= 0)
@@ -476,7 +486,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         private void DrawCellContent(Graphics g, Rectangle rect, AppearanceObject appearance, RepositoryItem item, GridColumn column,
             object value, string text, int rowHandle)
         {
-            if (item is RepositoryItemCheckEdit || (item == null && (Nullable.GetUnderlyingType(column.ColumnType) ?? column.ColumnType) == typeof(bool)))
+            if (IsCheckCell(item, column))
             {
                 DrawCheck(g, rect, CheckEdit.ToBool(value));
                 return;
@@ -563,11 +573,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             using (var brush = new SolidBrush(SystemColors.Control))
                 g.FillRectangle(brush, bounds);
-            using (var pen = new Pen(LineColor))
-            {
-                g.DrawLine(pen, bounds.Right - 1, bounds.Top, bounds.Right - 1, bounds.Bottom - 1);
-                g.DrawLine(pen, bounds.Left, bounds.Bottom - 1, bounds.Right - 1, bounds.Bottom - 1);
-            }
+            DrawCellLines(g, bounds);
             var info = new IndicatorObjectInfoArgs(IndicatorKind.Row, bounds);
             info.Appearance.Font = m_table.Font;
             var args = new RowIndicatorCustomDrawEventArgs(new GraphicsCache(g), rowHandle, info);
@@ -708,7 +714,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             var item = m_view.GetCellEditor(rowHandle, column);
             if (item is RepositoryItemButtonEdit buttonItem)
                 buttonItem.RaiseMouseDown(m_view, ToGrid(e));
-            bool isCheck = item is RepositoryItemCheckEdit || (item == null && (Nullable.GetUnderlyingType(column.ColumnType) ?? column.ColumnType) == typeof(bool));
+            bool isCheck = IsCheckCell(item, column);
             if (isCheck && e.Button == MouseButtons.Left && e.Clicks == 1 && m_view.CanEdit(column, item) && m_view.RaiseShowingEditor())
                 m_view.SetRowCellValue(rowHandle, column, !CheckEdit.ToBool(m_view.GetRowCellValue(rowHandle, column)));
         }
@@ -850,7 +856,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             if (m_editor != null || !m_view.CanEdit(column, item))
                 return;
-            if (item is RepositoryItemCheckEdit || (item == null && (Nullable.GetUnderlyingType(column.ColumnType) ?? column.ColumnType) == typeof(bool)))
+            if (IsCheckCell(item, column))
                 return;
             if (item is RepositoryItemButtonEdit buttonItem && !(item is RepositoryItemComboBox) && buttonItem.TextEditStyle != TextEditStyles.Standard)
                 return;
