@@ -225,7 +225,7 @@ namespace BelleNor.ShopUserPc.Controller
 			if (null == _data)
 				return ParserCidData.CID_DEVICE_TYPE.P_NONE;
 
-			if (0 <= indexOf(_data, BAEDAL_MARK))
+			if (0 <= ParserOrderInputBase.indexOfBytes(_data, 0, _data.Length, BAEDAL_MARK))
 				return ParserCidData.CID_DEVICE_TYPE.P_BAEDAL1;
 			if (0 <= Array.IndexOf(_data, CHR_BRUME_START))
 				return ParserCidData.CID_DEVICE_TYPE.P_BRUME1;
@@ -235,19 +235,6 @@ namespace BelleNor.ShopUserPc.Controller
 			return ParserCidData.CID_DEVICE_TYPE.P_NONE;
 		}
 
-
-		private static int indexOf(byte[] _data, byte[] _pattern)
-		{
-			for (int i = 0; i <= _data.Length - _pattern.Length; i++)
-			{
-				int j = 0;
-				while (j < _pattern.Length && _data[i + j] == _pattern[j])
-					j++;
-				if (j == _pattern.Length)
-					return i;
-			}
-			return -1;
-		}
 
 
 		private static byte[] subBytes(byte[] _data, int _offset, int _len)

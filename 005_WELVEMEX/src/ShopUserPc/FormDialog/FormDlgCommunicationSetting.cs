@@ -1,5 +1,6 @@
 using BelleNor.ShopUserPc.AppMain;
 using BelleNor.ShopUserPc.Model;
+using BelleNor.ShopUserPc.Object;
 using DevExpress.XtraEditors;
 using Lanlabex.Utility;
 using Snc.PcLibrary;
@@ -25,7 +26,7 @@ namespace BelleNor.ShopUserPc.FormDialog
         public readonly int WM_NLBUTTONDOWN = 0xA1;
         public readonly int HT_CAPTION = 0x2;
 
-        public const string SECTION_CID = "CID";
+        public const string SECTION_CID = ObjTelServerSetup.CONFIG_SECTION;
         public const string SECTION_RECEIPT_PRINT = "RECEIPT_PRINT";
         public const string SECTION_KT_OPEN_API = "KtOpenApi";
 
@@ -146,14 +147,14 @@ namespace BelleNor.ShopUserPc.FormDialog
             ModelDevice device = new ModelDevice();
 
             // CID 장치 (시리얼)
-            selectPort(ctr_cbx_cid_port, device.readConfigString(SECTION_CID, LoginId, "port", ""));
-            selectBaud(ctr_cbx_cid_speed, device.readConfigInt(SECTION_CID, LoginId, "cid", 0));
+            ObjTelServerSetup tel = new ObjTelServerSetup();
+            tel.loadFromLocalConfigFile();
+            selectPort(ctr_cbx_cid_port, tel.m_port);
+            selectBaud(ctr_cbx_cid_speed, tel.m_cid);
 
             // USB 발신자표시기
-            int zcall_use = device.readConfigInt(SECTION_CID, LoginId, "zcall_use", 0);
-            int ad101_use = device.readConfigInt(SECTION_CID, LoginId, "ad101_use", 0);
-            m_loaded_usb_cid_type = (1 == zcall_use) ? USB_CID_ZCALL : (1 == ad101_use) ? USB_CID_AD101 : USB_CID_NONE;
-            m_loaded_usb_port_num = device.readConfigInt(SECTION_CID, LoginId, "port_num", 0);
+            m_loaded_usb_cid_type = (1 == tel.m_zcall_use) ? USB_CID_ZCALL : (1 == tel.m_ad101_use) ? USB_CID_AD101 : USB_CID_NONE;
+            m_loaded_usb_port_num = tel.m_port_num;
             ctr_rdo_usb_none.Checked = (USB_CID_NONE == m_loaded_usb_cid_type);
             ctr_rdo_usb_zcall.Checked = (USB_CID_ZCALL == m_loaded_usb_cid_type);
             ctr_rdo_usb_ad101.Checked = (USB_CID_AD101 == m_loaded_usb_cid_type);

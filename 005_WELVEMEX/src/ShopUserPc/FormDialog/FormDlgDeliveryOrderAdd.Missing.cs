@@ -58,12 +58,7 @@ namespace BelleNor.ShopUserPc.FormDialog
         {
             m_add_from_type = _from_type;
 
-            m_obj_order.initObj();
-            m_obj_call.initObj();
-            m_order_bind_order_id = 0;
-            m_order_count_idx = 1;
-            m_order_total_count = 1;
-            m_button = "";
+            resetOrderState();
 
             switch (_from_type)
             {
@@ -578,24 +573,10 @@ namespace BelleNor.ShopUserPc.FormDialog
                 Is_Show = false;
 
                 // 열린 팝업 닫기
-                if (_formPopupAddressSearch != null && _formPopupAddressSearch.Visible)
-                {
-                    _formPopupAddressSearch.Hide();
-                }
-                if (m_dlg_phone_num_search != null && m_dlg_phone_num_search.Visible)
-                {
-                    m_dlg_phone_num_search.Hide();
-                }
-                show_ucKeyboard(false);
-                listbox_shop_request_memo.Visible = false;
+                hideOrderPopups();
 
                 // 다음 사용을 위해 초기화
-                m_obj_order.initObj();
-                m_obj_call.initObj();
-                m_order_bind_order_id = 0;
-                m_order_count_idx = 1;
-                m_order_total_count = 1;
-                m_button = "";
+                resetOrderState();
                 m_add_from_type = ADD_FROM_TYPE.ORDER;
                 textedit_customer_phone.Text = "";
                 textedit_arv_locate_name.Text = "";
@@ -649,16 +630,7 @@ namespace BelleNor.ShopUserPc.FormDialog
                 m_form_Y = this.Location.Y;
                 m_form_min_Flag = true;
 
-                if (_formPopupAddressSearch != null && _formPopupAddressSearch.Visible)
-                {
-                    _formPopupAddressSearch.Hide();
-                }
-                if (m_dlg_phone_num_search != null && m_dlg_phone_num_search.Visible)
-                {
-                    m_dlg_phone_num_search.Hide();
-                }
-                show_ucKeyboard(false);
-                listbox_shop_request_memo.Visible = false;
+                hideOrderPopups();
 
                 btn_min.AppearanceHovered.Image = Properties.Resources.common_button_min_click;
                 btn_min.AppearancePressed.Image = Properties.Resources.common_button_min_over;
@@ -688,6 +660,36 @@ namespace BelleNor.ShopUserPc.FormDialog
                 this.BringToFront();
                 this.Activate();
             }
+        }
+
+        /// <summary>
+        /// 주문·호출 객체와 묶음 주문 상태 초기화
+        /// </summary>
+        private void resetOrderState()
+        {
+            m_obj_order.initObj();
+            m_obj_call.initObj();
+            m_order_bind_order_id = 0;
+            m_order_count_idx = 1;
+            m_order_total_count = 1;
+            m_button = "";
+        }
+
+        /// <summary>
+        /// 열린 검색 팝업·키보드·요청사항 목록 닫기
+        /// </summary>
+        private void hideOrderPopups()
+        {
+            if (_formPopupAddressSearch != null && _formPopupAddressSearch.Visible)
+            {
+                _formPopupAddressSearch.Hide();
+            }
+            if (m_dlg_phone_num_search != null && m_dlg_phone_num_search.Visible)
+            {
+                m_dlg_phone_num_search.Hide();
+            }
+            show_ucKeyboard(false);
+            listbox_shop_request_memo.Visible = false;
         }
 
         /// <summary>

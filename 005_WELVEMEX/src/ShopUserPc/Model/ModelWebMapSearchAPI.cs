@@ -7,6 +7,7 @@ using System.Linq;
 using System.Net;
 using System.Text;
 
+using Lanlabex.Utility;
 using Newtonsoft.Json.Linq;
 using Snc.PcLibrary;
 
@@ -88,8 +89,9 @@ namespace BelleNor.ShopUserPc.Model
 
             try
             {
+                string _base_url = MapSearchUrl;
                 string _url = string.Format("{0}{1}type={2}&x={3}&y={4}&query={5}&road={6}",
-                    MapSearchUrl, (MapSearchUrl.Contains("?") ? "&" : "?"),
+                    _base_url, (_base_url.Contains("?") ? "&" : "?"),
                     _search_type.ToString(),
                     _x.ToString("R", CultureInfo.InvariantCulture),
                     _y.ToString("R", CultureInfo.InvariantCulture),
@@ -121,10 +123,10 @@ namespace BelleNor.ShopUserPc.Model
                     ObjWebMapSearchResult _result = new ObjWebMapSearchResult();
                     _result.x = getDouble(_obj, "x");
                     _result.y = getDouble(_obj, "y");
-                    _result.address = getString(_obj, "address");
-                    _result.road_address = getString(_obj, "road_address");
-                    _result.name = getString(_obj, "name");
-                    _result.address_detail = getString(_obj, "address_detail");
+                    _result.address = KnUtil.getJsonString(_obj, "address");
+                    _result.road_address = KnUtil.getJsonString(_obj, "road_address");
+                    _result.name = KnUtil.getJsonString(_obj, "name");
+                    _result.address_detail = KnUtil.getJsonString(_obj, "address_detail");
                     if (_result.address_detail.Length == 0 && _search_type == SearchType.Address)
                     {
                         _result.address_detail = getDetailPart(_search_text, _result.address, _result.road_address);
@@ -164,12 +166,6 @@ namespace BelleNor.ShopUserPc.Model
         private static string normalizeSpace(string _text)
         {
             return string.Join(" ", (_text ?? "").Split(new char[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries));
-        }
-
-        private static string getString(JObject _obj, string _key)
-        {
-            JToken _token = _obj[_key];
-            return (_token == null || _token.Type == JTokenType.Null) ? "" : _token.ToString();
         }
 
         private static double getDouble(JObject _obj, string _key)

@@ -171,8 +171,6 @@ namespace BelleNor.ShopUserPc.Parser
         protected string m_last_error_text = null;
         protected string m_last_error_message = null;
 
-        private string m_last_parsing_text = "";
-
         protected ParserOrderInputBase()
         {
             // none
@@ -300,12 +298,6 @@ namespace BelleNor.ShopUserPc.Parser
 
         #region 주문 데이터 구분 (SOD / EOD)
 
-        /// <summary>SOD 또는 EOD 로 주문 데이터를 구분하는 파서인지</summary>
-        public bool IsUseInputDataFrame
-        {
-            get { return isEmptyMark(InputData_SOD) == false || isEmptyMark(InputData_EOD) == false; }
-        }
-
         /// <summary>EOD 로 주문 데이터 끝을 알 수 있는 파서인지 (아니면 수신이 멈출 때 끝으로 본다)</summary>
         public bool IsUseInputDataEOD
         {
@@ -421,12 +413,6 @@ namespace BelleNor.ShopUserPc.Parser
 
         #region 출력 데이터 → 주문
 
-        /// <summary>마지막으로 엔진에 넘긴 문자열 (로그용)</summary>
-        public string LastParsingText
-        {
-            get { return m_last_parsing_text; }
-        }
-
         /// <summary>마지막 오류 메시지 (없으면 null)</summary>
         public string LastErrorMessage
         {
@@ -458,7 +444,6 @@ namespace BelleNor.ShopUserPc.Parser
             try
             {
                 text = makeParsingText(_raw_data_buf, len);
-                m_last_parsing_text = text;
 
                 ObjOrder order = new ObjOrder();
                 if (parsingOrderInputString(text, ref order) && order != null)
