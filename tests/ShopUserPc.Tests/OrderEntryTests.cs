@@ -1,15 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Diagnostics;
 using System.Drawing;
-using System.IO;
 using System.IO.Ports;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization;
 using System.Text;
-using System.Threading;
 using System.Windows.Forms;
 using BelleNor.ShopUserPc;
 using BelleNor.ShopUserPc.AppMain;
@@ -361,16 +358,13 @@ namespace ShopUserPc.Tests
         [Fact]
         public void CallOrderSheetReachesThePrinterAsEscPosCp949() // job 48
         {
-            string stem = Path.Combine(Path.GetTempPath(), "oe-print-" + Guid.NewGuid().ToString("N"));
-            var socat = Process.Start(new ProcessStartInfo("socat", $"pty,raw,echo=0,link={stem}-a pty,raw,echo=0,link={stem}-b") { UseShellExecute = false });
+            var pair = new PtyPair();
             FormMain oldMain = AppCore.Instance.Mainform;
             var device = new ModelDevice();
             string login = AppCore.Instance.LoginUserObj.m_login_id;
             try
             {
-                for (int i = 0; i < 50 && !(File.Exists(stem + "-a") && File.Exists(stem + "-b")); i++)
-                    Thread.Sleep(100);
-                device.writeConfigString("RECEIPT_PRINT", login, "port", stem + "-a");
+                device.writeConfigString("RECEIPT_PRINT", login, "port", pair.A);
                 device.writeConfigLong("RECEIPT_PRINT", login, "speed", 9600);
                 device.writeConfigLong("RECEIPT_PRINT", login, "orderform_use", 1);
                 device.writeConfigLong("RECEIPT_PRINT", login, "kitchen_use", 0);
@@ -380,7 +374,7 @@ namespace ShopUserPc.Tests
                 typeof(FormMain).GetMethod("startPrintOutputDevice", AnyInstance).Invoke(main, null);
                 AppCore.Instance.Mainform = main;
 
-                using (var printer = new SerialPort(stem + "-b", 9600) { ReadTimeout = 300 })
+                using (var printer = new SerialPort(pair.B, 9600) { ReadTimeout = 300 })
                 using (var dlg = NewCallDialog(null))
                 {
                     printer.Open();
@@ -408,7 +402,7 @@ namespace ShopUserPc.Tests
                 device.writeConfigString("RECEIPT_PRINT", login, "port", "");
                 device.writeConfigLong("RECEIPT_PRINT", login, "speed", 0);
                 device.writeConfigLong("RECEIPT_PRINT", login, "orderform_use", 0);
-                if (!socat.HasExited) socat.Kill();
+                pair.Dispose();
             }
         }
 
@@ -653,7 +647,7 @@ namespace ShopUserPc.Tests
         /// <summary>Clicks the menu tile (a SimpleButton whose Tag is the product) of a call or table dialog.</summary>
         private static void ClickMenu(Form _dlg, int _product_id)
         {
-            SimpleButton tile = AllControls(_dlg).OfType<SimpleButton>()
+            SimpleButton tile = MessageBoxCatcher.AllControls(_dlg).OfType<SimpleButton>()
                 .First(b => b.Tag is ObjShopProduct p && p.m_product_id == _product_id);
             Click(_dlg, "layoutControlItem_Click", tile);
         }
@@ -740,16 +734,6 @@ namespace ShopUserPc.Tests
         private static void Click(object _owner, string _handler, object _sender)
         {
             Call(_owner, _handler, _sender, EventArgs.Empty);
-        }
-
-        private static IEnumerable<Control> AllControls(Control _parent)
-        {
-            foreach (Control child in _parent.Controls)
-            {
-                yield return child;
-                foreach (Control grandchild in AllControls(child))
-                    yield return grandchild;
-            }
         }
     }
 }

@@ -90,7 +90,7 @@ namespace ShopUserPc.Tests
             m_timer.Start();
         }
 
-        private static IEnumerable<Control> AllControls(Control _parent)
+        internal static IEnumerable<Control> AllControls(Control _parent)
         {
             foreach (Control child in _parent.Controls)
             {

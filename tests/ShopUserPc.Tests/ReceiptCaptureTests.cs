@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
 using System.IO.Ports;
 using System.Linq;
@@ -41,23 +40,18 @@ namespace ShopUserPc.Tests
   ] }";
 
         private static readonly Encoding Cp949 = Encoding.GetEncoding(949);
-        private readonly Process _socat;
+        private readonly PtyPair _pair = new PtyPair();
         private readonly string _listenRead, _listenWrite;
 
         public ReceiptCaptureTests()
         {
-            var stem = Path.Combine(Path.GetTempPath(), "shopuserpc-" + Guid.NewGuid().ToString("N"));
-            _listenRead = stem + "-read";
-            _listenWrite = stem + "-write";
-            _socat = Process.Start(new ProcessStartInfo("socat",
-                $"pty,raw,echo=0,link={_listenRead} pty,raw,echo=0,link={_listenWrite}") { UseShellExecute = false });
-            for (int i = 0; i < 50 && !(File.Exists(_listenRead) && File.Exists(_listenWrite)); i++)
-                Thread.Sleep(100);
+            _listenRead = _pair.A;
+            _listenWrite = _pair.B;
         }
 
         public void Dispose()
         {
-            if (!_socat.HasExited) _socat.Kill();
+            _pair.Dispose();
         }
 
         private ReceiptOrderParserManager StartManager(List<ReceiptParsedOrderEventArgs> orders)
