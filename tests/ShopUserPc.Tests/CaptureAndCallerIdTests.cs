@@ -9,10 +9,8 @@ using System.Linq;
 using System.Net;
 using System.Reflection;
 using System.Runtime.InteropServices;
-using System.Runtime.Serialization;
 using System.Text;
 using System.Threading;
-using System.Threading.Tasks;
 using System.Windows.Forms;
 using BelleNor.ShopUserPc;
 using BelleNor.ShopUserPc.AppMain;
@@ -346,8 +344,9 @@ namespace ShopUserPc.Tests
 
                     var orders = new List<ReceiptParsedOrderEventArgs>();
                     AppCore.Instance.ReceiptOrderParserManager.OnReceiptParsedOrderReceived += (s, e) => orders.Add(e);
-                    AppCore.Instance.ReceiptOrderParserManager.WriteTestData(pair.B, Cp949.GetBytes("[배달주문]\r\n연락처: 010-4567-8901\r\n주소: 서울특별시 강남구 역삼동 736-1\r\n합계: 15,000원\r\n"));
-                    PortDataArrived(pipeline);
+                    byte[] receipt = Cp949.GetBytes("[배달주문]\r\n연락처: 010-4567-8901\r\n주소: 서울특별시 강남구 역삼동 736-1\r\n합계: 15,000원\r\n");
+                    AppCore.Instance.ReceiptOrderParserManager.WriteTestData(pair.B, receipt);
+                    ReceiptCaptureTests.PortDataArrived(pipeline, receipt.Length);
 
                     ReceiptParsedOrderEventArgs order = Assert.Single(orders, o => o.IsValid);
                     Assert.Equal("010-4567-8901", order.PhoneNumber);
@@ -375,7 +374,7 @@ namespace ShopUserPc.Tests
                     Assert.Equal("V3|" + pair.B, Field<ComboBoxEdit>(dlg, "ctr_cbx_target").ComboBoxGetSelectedItemKey());
                     Call(dlg, "ctr_btn_send_Click", null, EventArgs.Empty);
                     Assert.Contains("전송했습니다.", Field<Control>(dlg, "ctr_lbl_result").Text);
-                    PortDataArrived(AppCore.Instance.ReceiptOrderParserManager.SerialPipelines.Single());
+                    ReceiptCaptureTests.PortDataArrived(AppCore.Instance.ReceiptOrderParserManager.SerialPipelines.Single(), ((byte[])Call(dlg, "makeSendData")).Length);
 
                     ReceiptParsedOrderEventArgs order = Assert.Single(orders, o => o.IsValid);
                     Assert.Equal("010-1234-5678", order.PhoneNumber);
@@ -566,16 +565,14 @@ namespace ShopUserPc.Tests
                     new SerialConfig(printer.A, 9600, 100, 100)) { Enabled = true };
                 var manager = new ReceiptOrderParserManager();
                 manager.RegisterPipelineConfig(config);
-                manager.Listen();
+                ReceiptCaptureTests.Listen(manager);
                 try
                 {
-                    Task.Run(() => { }).Wait(); // behind the pipeline's start-up read
-                    Thread.Sleep(500);
                     // ESC @, text, GS V 1: the pipeline passes the print on as text (CP949), a line per chunk read
                     byte[] receipt = new byte[] { 0x1B, 0x40 }.Concat(Cp949.GetBytes("[배달주문]\r\n연락처: 010-6789-0123\r\n"))
                         .Concat(new byte[] { 0x1D, 0x56, 0x01 }).ToArray();
                     manager.WriteTestData(pos.B, receipt);
-                    PortDataArrived(manager.SerialPipelines.Single());
+                    ReceiptCaptureTests.PortDataArrived(manager.SerialPipelines.Single(), receipt.Length);
 
                     Assert.Equal(receipt.Concat(new byte[] { 0x0A }).ToArray(), ReadAtLeast(reader, receipt.Length + 1, 5000));
                 }
@@ -679,13 +676,6 @@ namespace ShopUserPc.Tests
             File.WriteAllText(OrderParserConfigFile.FilePath, JsonConvert.SerializeObject(new List<SerialPipelineConfig> { config }));
             ObjConfigOrderInput.saveIsUseOrderInputParsing(true);
             ObjConfigOrderInput.saveOrderInputParsingVersion(3);
-        }
-
-        // Mono never raises SerialPort.DataReceived: the pipeline's own handler is called as the port would
-        private static void PortDataArrived(ISerialPipeline _pipeline)
-        {
-            var args = (SerialDataReceivedEventArgs)FormatterServices.GetUninitializedObject(typeof(SerialDataReceivedEventArgs));
-            typeof(SerialPipeline).GetMethod("OnListenReadDataReceived", Any).Invoke(_pipeline, new object[] { null, args });
         }
 
         private static ObjOrder LinkedOrder(string _phone, string _extern_code, string _extern_data = null)

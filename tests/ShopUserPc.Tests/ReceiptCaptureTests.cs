@@ -21,7 +21,6 @@ namespace ShopUserPc.Tests
 {
     // The V3 capture (job 42): a POS prints into one end of a virtual serial pair and the pipeline reads the other.
     // A socat pty pair stands in for the com0com pair (the pty shim answers its modem-control ioctls).
-    // Mono never raises SerialPort.DataReceived, so the test calls the pipeline's own handler as the port would.
     public sealed class ReceiptCaptureTests : IDisposable
     {
         private const string PackageJson = @"{
@@ -61,10 +60,28 @@ namespace ShopUserPc.Tests
             var manager = new ReceiptOrderParserManager();
             manager.RegisterPipelineConfig(config);
             manager.OnReceiptParsedOrderReceived += (s, e) => orders.Add(e);
-            manager.Listen();
-            Task.Run(() => { }).Wait(); // queued behind the pipeline's start-up read, which would take the first line
-            Thread.Sleep(500); // the pipeline's start-up read waits out its read timeout
+            Listen(manager);
             return manager;
+        }
+
+        // A pipeline starts its start-up read with Task.Factory.StartNew, on the current scheduler: Listen runs on an exclusive
+        // scheduler and a task queued behind it waits that read out, so it can't take the first line a test prints.
+        internal static void Listen(ReceiptOrderParserManager _manager)
+        {
+            TaskScheduler exclusive = new ConcurrentExclusiveSchedulerPair().ExclusiveScheduler;
+            Task.Factory.StartNew(_manager.Listen, CancellationToken.None, TaskCreationOptions.None, exclusive).Wait();
+            Task.Factory.StartNew(() => { }, CancellationToken.None, TaskCreationOptions.None, exclusive).Wait();
+        }
+
+        // Mono never raises SerialPort.DataReceived: once the printed bytes are in the port, the pipeline's own handler is called as the port would
+        internal static void PortDataArrived(ISerialPipeline _pipeline, int _bytes)
+        {
+            var port = (SerialPort)typeof(SerialPipeline).GetField("_listenReadSerialPort", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(_pipeline);
+            for (int i = 0; i < 250 && port.BytesToRead < _bytes; i++)
+                Thread.Sleep(20);
+            var args = (SerialDataReceivedEventArgs)FormatterServices.GetUninitializedObject(typeof(SerialDataReceivedEventArgs));
+            typeof(SerialPipeline).GetMethod("OnListenReadDataReceived", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(_pipeline, new object[] { null, args });
         }
 
         private static void PrintReceipt(ReceiptOrderParserManager manager, string port, string text)
@@ -74,11 +91,7 @@ namespace ShopUserPc.Tests
             bytes.AddRange(Cp949.GetBytes(text));
             bytes.AddRange(new byte[] { 0x1D, 0x56, 0x01 });
             manager.WriteTestData(port, bytes.ToArray());
-
-            ISerialPipeline pipeline = manager.SerialPipelines.Single();
-            var args = (SerialDataReceivedEventArgs)FormatterServices.GetUninitializedObject(typeof(SerialDataReceivedEventArgs));
-            typeof(SerialPipeline).GetMethod("OnListenReadDataReceived", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(pipeline, new object[] { null, args });
+            PortDataArrived(manager.SerialPipelines.Single(), bytes.Count);
         }
 
         [Fact]
