@@ -731,16 +731,7 @@ namespace ShopUserPc.Tests
         }
 
         /// <summary>stubs/Backend/files: the stand-in's file server (b_files).</summary>
-        private static string BackendFilesFolder
-        {
-            get
-            {
-                string dir = ProgramFixture.TestFolder;
-                while (!string.IsNullOrEmpty(dir) && !File.Exists(Path.Combine(dir, "BelleNor.ShopUserPc.csproj")))
-                    dir = Path.GetDirectoryName(dir);
-                return Path.Combine(string.IsNullOrEmpty(dir) ? "/work/main" : dir, "stubs", "Backend", "files");
-            }
-        }
+        private static string BackendFilesFolder => Path.Combine(ProgramFixture.CheckoutFolder, "stubs", "Backend", "files");
 
         private static MySqlConnection OpenSql()
         {

@@ -46,6 +46,18 @@ namespace ShopUserPc.Tests
 
         public static string TestFolder => AppDomain.CurrentDomain.BaseDirectory;
 
+        /// <summary>The checkout the tests were built in: the first folder above them with BelleNor.ShopUserPc.csproj.</summary>
+        public static string CheckoutFolder
+        {
+            get
+            {
+                string dir = TestFolder;
+                while (!File.Exists(Path.Combine(dir, "BelleNor.ShopUserPc.csproj")))
+                    dir = Path.GetDirectoryName(dir);
+                return dir;
+            }
+        }
+
         /// <summary>FormDlgLogin's own login request (REST /legacy/object, csp_ShopUser_Login): the result row.</summary>
         public DataRow RequestLogin(string _id, string _pw)
         {

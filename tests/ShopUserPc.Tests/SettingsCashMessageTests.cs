@@ -1134,7 +1134,7 @@ namespace ShopUserPc.Tests
         /// </summary>
         private sealed class BillingServer : IDisposable
         {
-            private const string ServerDll = "/work/main/stubs/Backend/bin/app/Backend.dll";
+            private static readonly string ServerDll = Path.Combine(ProgramFixture.CheckoutFolder, "stubs", "Backend", "bin", "app", "Backend.dll");
             private readonly Process m_process;
             private readonly string m_secret = Guid.NewGuid().ToString("N");
 
