@@ -2,7 +2,6 @@ namespace BelleNor.ShopUserPc.Controller
 {
 	using System;
 	using System.Data;
-	using System.Globalization;
 	using Lanlabex.Utility;
 	using Snc.PcLibrary;
 	using BelleNor.ShopUserPc.AppMain;
@@ -46,7 +45,7 @@ namespace BelleNor.ShopUserPc.Controller
 					conn.addParameter("order_type_cd", _order.order_type_cd);
 					conn.addParameter("order_flag", _order.order_flag);
 					conn.addParameter("extra_flag", _order.extra_flag);
-					conn.addParameter("call_datetime", toDbDateTimeString(_order.call_datetime));
+					conn.addParameter("call_datetime", ObjOrder.toDbDateTimeString(_order.call_datetime));
 					conn.addParameter("caller_id", _order.caller_id ?? "");
 					conn.addParameter("shop_request_option", _order.shop_request_option);
 					conn.addParameter("shop_request_time", _order.shop_request_time);
@@ -91,12 +90,6 @@ namespace BelleNor.ShopUserPc.Controller
 				KnLog.writeLog(KnUtil.getErrorMessageString("ControllerExternInputOrderSave", ex.Message));
 				return null;
 			}
-		}
-
-
-		private static string toDbDateTimeString(DateTime _dt)
-		{
-			return (DateTime.MinValue == _dt) ? "" : _dt.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
 		}
 	}
 }

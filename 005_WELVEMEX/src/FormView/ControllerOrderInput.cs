@@ -67,12 +67,6 @@ namespace BelleNor.ShopUserPc.Controller
 		}
 
 
-		public ControllerOrderInput()
-		{
-			ParsingVersion = ObjConfigOrderInput.loadOrderInputParsingVersion();
-		}
-
-
 		/// <summary>
 		/// 설정을 읽어 포트별로 수신을 시작한다
 		/// </summary>

@@ -41,7 +41,7 @@ namespace BelleNor.ShopUserPc.Controller
 		public int BaudRate { get; private set; }
 
 		/// <summary>장치 종류 (P_NONE 이면 받은 데이터로 정함)</summary>
-		public ParserCidData.CID_DEVICE_TYPE DeviceType { get; set; }
+		public ParserCidData.CID_DEVICE_TYPE DeviceType { get; private set; }
 
 		public string LastErrorMessage { get; private set; } = "";
 
@@ -52,15 +52,10 @@ namespace BelleNor.ShopUserPc.Controller
 
 
 		public SerialPortCidInput(string _port_name, int _baud_rate)
-			: this(_port_name, _baud_rate, ParserCidData.CID_DEVICE_TYPE.P_NONE)
-		{
-		}
-
-		public SerialPortCidInput(string _port_name, int _baud_rate, ParserCidData.CID_DEVICE_TYPE _device_type)
 		{
 			PortName = _port_name ?? "";
 			BaudRate = _baud_rate;
-			DeviceType = _device_type;
+			DeviceType = ParserCidData.CID_DEVICE_TYPE.P_NONE;
 		}
 
 
@@ -84,11 +79,8 @@ namespace BelleNor.ShopUserPc.Controller
 
 				try
 				{
-					m_serial_port = new SerialPort(PortName, BaudRate, Parity.None, 8, StopBits.One);
-					m_serial_port.Handshake = Handshake.None;
+					m_serial_port = SerialWin32Port.newSerialPort(PortName, BaudRate);
 					m_serial_port.ReadTimeout = READ_TIMEOUT_MS;
-					m_serial_port.DtrEnable = true;
-					m_serial_port.RtsEnable = true;
 					m_serial_port.Open();
 					m_serial_port.DiscardInBuffer();
 				}
@@ -247,23 +239,7 @@ namespace BelleNor.ShopUserPc.Controller
 
 		private void closePort()
 		{
-			if (null == m_serial_port)
-				return;
-
-			try
-			{
-				if (m_serial_port.IsOpen)
-					m_serial_port.Close();
-			}
-			catch (Exception ex)
-			{
-				KnLog.writeLog(KnUtil.getErrorMessageString("SerialPortCidInput close " + PortName, ex.Message));
-			}
-			finally
-			{
-				m_serial_port.Dispose();
-				m_serial_port = null;
-			}
+			SerialWin32Port.closeSerialPort(ref m_serial_port, "SerialPortCidInput close " + PortName);
 		}
 	}
 }

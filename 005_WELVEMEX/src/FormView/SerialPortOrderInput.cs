@@ -130,13 +130,10 @@ namespace BelleNor.ShopUserPc.Controller
 
 				try
 				{
-					m_serial_port = new SerialPort(InputPortNum, BaudRate, Parity.None, 8, StopBits.One);
-					m_serial_port.Handshake = Handshake.None;
+					m_serial_port = SerialWin32Port.newSerialPort(InputPortNum, BaudRate);
 					m_serial_port.ReadTimeout = READ_TIMEOUT_MS;
 					m_serial_port.WriteTimeout = 3000;
 					m_serial_port.ReadBufferSize = Math.Max(ReadBufferSize, DEFAULT_READ_BUFFER_SIZE);
-					m_serial_port.DtrEnable = true;
-					m_serial_port.RtsEnable = true;
 					m_serial_port.Open();
 					m_serial_port.DiscardInBuffer();
 				}
@@ -358,23 +355,7 @@ namespace BelleNor.ShopUserPc.Controller
 
 		private void closePort()
 		{
-			if (null == m_serial_port)
-				return;
-
-			try
-			{
-				if (m_serial_port.IsOpen)
-					m_serial_port.Close();
-			}
-			catch (Exception ex)
-			{
-				KnLog.writeLog(KnUtil.getErrorMessageString("SerialPortOrderInput close " + InputPortNum, ex.Message));
-			}
-			finally
-			{
-				m_serial_port.Dispose();
-				m_serial_port = null;
-			}
+			SerialWin32Port.closeSerialPort(ref m_serial_port, "SerialPortOrderInput close " + InputPortNum);
 		}
 	}
 }

@@ -32,18 +32,6 @@ namespace BelleNor.ShopUserPc.Controller
 		/// </summary>
 		public string LastErrorMessage { get; private set; } = "";
 
-		public bool IsOpen
-		{
-			get
-			{
-				lock (m_lock)
-				{
-					return null != m_serial_port && m_serial_port.IsOpen;
-				}
-			}
-		}
-
-
 		public SerialWin32Port(string _port_name, int _baud_rate)
 		{
 			PortName = _port_name ?? "";
@@ -71,12 +59,9 @@ namespace BelleNor.ShopUserPc.Controller
 
 				try
 				{
-					m_serial_port = new SerialPort(PortName, BaudRate, Parity.None, 8, StopBits.One);
-					m_serial_port.Handshake = Handshake.None;
+					m_serial_port = newSerialPort(PortName, BaudRate);
 					m_serial_port.WriteTimeout = WRITE_TIMEOUT_MS;
 					m_serial_port.ReadTimeout = WRITE_TIMEOUT_MS;
-					m_serial_port.DtrEnable = true;
-					m_serial_port.RtsEnable = true;
 					m_serial_port.Open();
 
 					LastErrorMessage = "";
@@ -140,22 +125,44 @@ namespace BelleNor.ShopUserPc.Controller
 
 		private void closePort()
 		{
-			if (null == m_serial_port)
+			closeSerialPort(ref m_serial_port, "SerialWin32Port close " + PortName);
+		}
+
+
+		/// <summary>
+		/// 이 프로그램의 시리얼 포트 : 8N1, 흐름제어 없음, DTR/RTS 켬 (열지 않은 채로)
+		/// </summary>
+		internal static SerialPort newSerialPort(string _port_name, int _baud_rate)
+		{
+			SerialPort port = new SerialPort(_port_name, _baud_rate, Parity.None, 8, StopBits.One);
+			port.Handshake = Handshake.None;
+			port.DtrEnable = true;
+			port.RtsEnable = true;
+			return port;
+		}
+
+
+		/// <summary>
+		/// 포트를 닫고 버린다 (_port 는 null 이 된다)
+		/// </summary>
+		internal static void closeSerialPort(ref SerialPort _port, string _log_text)
+		{
+			if (null == _port)
 				return;
 
 			try
 			{
-				if (m_serial_port.IsOpen)
-					m_serial_port.Close();
+				if (_port.IsOpen)
+					_port.Close();
 			}
 			catch (Exception ex)
 			{
-				KnLog.writeLog(KnUtil.getErrorMessageString("SerialWin32Port close " + PortName, ex.Message));
+				KnLog.writeLog(KnUtil.getErrorMessageString(_log_text, ex.Message));
 			}
 			finally
 			{
-				m_serial_port.Dispose();
-				m_serial_port = null;
+				_port.Dispose();
+				_port = null;
 			}
 		}
 	}

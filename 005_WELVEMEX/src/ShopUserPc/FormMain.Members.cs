@@ -56,14 +56,6 @@ namespace BelleNor.ShopUserPc
             , bool isOrderState6Sound
             , bool isOrderState7Sound);
 
-        /// <summary>
-        /// 메인 창이 최소화 되어 있는지 여부
-        /// </summary>
-        public bool IsWindowMinimized
-        {
-            get { return FormWindowState.Minimized == this.WindowState; }
-        }
-
         //-------------------------------------------------------------
         // 기능 : 최소화 위젯의 대기 / 진행 / 완료 건수를 오늘 배달 목록으로 갱신한다.
         //-------------------------------------------------------------

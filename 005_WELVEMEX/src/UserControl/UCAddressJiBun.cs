@@ -177,16 +177,9 @@ namespace BelleNor.ShopUserPc.UserControl
                 return;
             }
 
-            // 동 이름만 (좌표 없음) : 지번은 다음 목록에서 고른다
-            ObjSelectJiBun sel = new ObjSelectJiBun();
-            sel.gubun = 0;
-            sel.locate_name = obj.locate_name;
-            sel.address_name = obj.address_name;
-            sel.x = obj.x;
-            sel.y = obj.y;
-
+            // 동 : 지번은 다음 목록에서 고른다
             loadJiBunList(obj);
-            EventHandlerValueChanged?.Invoke(this, sel);
+            EventHandlerValueChanged?.Invoke(this, obj);
         }
 
         private void jibun_Click(object sender, EventArgs e)

@@ -32,24 +32,31 @@ namespace BelleNor.ShopUserPc.UserControl
         {
             int rows = KEYS.GetLength(0);
             int cols = KEYS.GetLength(1);
-            int gap = 4;
-            int w = (this.Width - gap * (cols + 1)) / cols;
-            int h = (this.Height - gap * (rows + 1)) / rows;
+            int w = (this.Width - KEY_GAP * (cols + 1)) / cols;
+            int h = (this.Height - KEY_GAP * (rows + 1)) / rows;
+            addKeyButtons(this, KEYS, w, h, key_Click);
+        }
 
-            for (int r = 0; r < rows; r++)
+        private const int KEY_GAP = 4;
+
+        /// <summary>
+        /// 키 버튼(w x h)을 _keys 의 줄과 칸대로 _parent 에 놓는다 (화면 키보드, 숫자/금액 입력 팝업의 키패드).
+        /// </summary>
+        internal static void addKeyButtons(Control _parent, string[,] _keys, int _w, int _h, EventHandler _click)
+        {
+            for (int r = 0; r < _keys.GetLength(0); r++)
             {
-                for (int c = 0; c < cols; c++)
+                for (int c = 0; c < _keys.GetLength(1); c++)
                 {
                     SimpleButton button = new SimpleButton();
-                    button.Text = KEYS[r, c];
-                    button.Tag = keyValue(KEYS[r, c]);
+                    button.Text = _keys[r, c];
                     button.Name = "button_key_" + r + "_" + c;
                     button.Font = new Font("맑은 고딕", 12F, FontStyle.Bold);
-                    button.Location = new Point(gap + c * (w + gap), gap + r * (h + gap));
-                    button.Size = new Size(w, h);
+                    button.Location = new Point(KEY_GAP + c * (_w + KEY_GAP), KEY_GAP + r * (_h + KEY_GAP));
+                    button.Size = new Size(_w, _h);
                     button.TabStop = false;
-                    button.Click += key_Click;
-                    this.Controls.Add(button);
+                    button.Click += _click;
+                    _parent.Controls.Add(button);
                 }
             }
         }
@@ -74,7 +81,7 @@ namespace BelleNor.ShopUserPc.UserControl
                 return;
             }
 
-            string value = button.Tag as string;
+            string value = keyValue(button.Text);
             if (value == null)
             {
                 // 닫기

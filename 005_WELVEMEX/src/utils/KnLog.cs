@@ -12,7 +12,7 @@ namespace Snc.PcLibrary
     {
         private static readonly object m_lock = new object();
 
-        public static string LogFolder { get; set; } = Path.Combine(Application.StartupPath, "log");
+        private static readonly string LogFolder = Path.Combine(Application.StartupPath, "log");
 
         public static void writeLog(string _message)
         {

@@ -30,11 +30,6 @@ namespace Lanlabex.Utility
                 m_items[i] = new T();
         }
 
-        public int Count
-        {
-            get { lock (m_lock) return m_count; }
-        }
-
         public T create()
         {
             lock (m_lock)

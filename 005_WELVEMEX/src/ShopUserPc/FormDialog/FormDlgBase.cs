@@ -1,8 +1,8 @@
 using DevExpress.XtraEditors;
 using Lanlabex.Utility;
 using System;
-using System.ComponentModel;
 using System.Drawing;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
 namespace BelleNor.ShopUserPc.FormDialog
@@ -49,26 +49,6 @@ namespace BelleNor.ShopUserPc.FormDialog
 
         public FormDlgBase()
         {
-        }
-
-        //-------------------------------------------------------------
-        // 기능 : 다이얼로그 종류
-        //-------------------------------------------------------------
-        [Browsable(false)]
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public DLG_TYPE DlgType
-        {
-            get { return m_dlg_type; }
-        }
-
-        //-------------------------------------------------------------
-        // 기능 : 다이얼로그를 연 부모 폼
-        //-------------------------------------------------------------
-        [Browsable(false)]
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public Form DlgParentForm
-        {
-            get { return m_parent_form; }
         }
 
         //-------------------------------------------------------------
@@ -143,11 +123,30 @@ namespace BelleNor.ShopUserPc.FormDialog
             }
         }
 
+        [DllImport("user32.dll")]
+        private static extern bool ReleaseCapture();
+        [DllImport("user32.dll")]
+        private static extern int SendMessage(IntPtr hWnd, int Msg, int wParam, int lParam);
+
         //-------------------------------------------------------------
         // 기능 : 제목줄 컨트롤(_caption)을 끌어서 다이얼로그를 이동한다.
+        //        Windows 는 캡션 끌기 메시지로, user32 를 쓸 수 없으면 직접 끈다.
         //-------------------------------------------------------------
         protected void dragFormByCaption(Control _caption)
         {
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+            {
+                try
+                {
+                    ReleaseCapture();
+                    SendMessage(Handle, 0xA1, 0x2, 0);  // WM_NCLBUTTONDOWN, HT_CAPTION
+                    return;
+                }
+                catch (Exception)
+                {
+                }
+            }
+
             if (_caption == null)
                 return;
 

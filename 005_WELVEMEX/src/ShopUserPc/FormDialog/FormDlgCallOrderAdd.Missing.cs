@@ -26,8 +26,6 @@ namespace BelleNor.ShopUserPc.FormDialog
         private long m_cid_last_order_id = 0;
         private string m_cid_signal = "";
 
-        // 캡션 끌기 (Win32 메시지를 쓸 수 없는 환경)
-
         #region CID
         /// <summary>
         /// 발신번호로 새 전화주문을 만든다. 아는 고객(고객목록, 지난 전화주문, 지난 배달주문) 이면 주소를 채운다.
@@ -372,26 +370,10 @@ namespace BelleNor.ShopUserPc.FormDialog
         /// </summary>
         private void panel_caption_MouseDown(object sender, MouseEventArgs e)
         {
-            if (e.Button != MouseButtons.Left)
+            if (e.Button == MouseButtons.Left)
             {
-                return;
+                dragFormByCaption(sender as Control);
             }
-
-            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
-            {
-                try
-                {
-                    ReleaseCapture();
-                    SendMessage(Handle, WM_NLBUTTONDOWN, HT_CAPTION, 0);
-                    return;
-                }
-                catch (Exception)
-                {
-                    // user32 를 쓸 수 없으면 직접 끈다
-                }
-            }
-
-            dragFormByCaption(sender as Control);
         }
         #endregion
     }

@@ -46,8 +46,6 @@ namespace BelleNor.ShopUserPc.FormDialog
 
         private ADD_FROM_TYPE m_add_from_type = ADD_FROM_TYPE.ORDER;
 
-        // 캡션 끌기 (Win32 메시지를 쓸 수 없는 환경)
-
         #region setDialogBasicData 다이얼로그 열기
         /// <summary>
         /// 창 풀에서 꺼낸 다이얼로그에 데이터를 채운다.
@@ -697,26 +695,10 @@ namespace BelleNor.ShopUserPc.FormDialog
         /// </summary>
         private void panel_caption_MouseDown(object sender, MouseEventArgs e)
         {
-            if (e.Button != MouseButtons.Left)
+            if (e.Button == MouseButtons.Left)
             {
-                return;
+                dragFormByCaption(sender as Control);
             }
-
-            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
-            {
-                try
-                {
-                    ReleaseCapture();
-                    SendMessage(Handle, WM_NLBUTTONDOWN, HT_CAPTION, 0);
-                    return;
-                }
-                catch (Exception)
-                {
-                    // user32 를 쓸 수 없으면 직접 끈다
-                }
-            }
-
-            dragFormByCaption(sender as Control);
         }
         #endregion
     }

@@ -305,12 +305,6 @@ namespace BelleNor.ShopUserPc.FormDialog
             Close();
         }
 
-        private void btn_close_Click(object sender, EventArgs e)
-        {
-            DialogResult = IsChanged ? DialogResult.OK : DialogResult.Cancel;
-            Close();
-        }
-
         private void panel_caption_MouseDown(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)

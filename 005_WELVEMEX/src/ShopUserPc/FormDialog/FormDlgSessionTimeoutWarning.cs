@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 
-using Lanlabex.Utility;
 
 using BelleNor.ShopUserPc.AppMain;
 
@@ -16,9 +15,8 @@ namespace BelleNor.ShopUserPc.FormDialog
 
         public FormDlgSessionTimeoutWarning(FormMain _parent)
         {
-            setBaseFormData(_parent, null, DLG_TYPE.TYPE_NORMAL);
             InitializeComponent();
-            KnUtil.setDlgLocationParentCenter(_parent, this);
+            setBaseFormData(_parent, null, DLG_TYPE.TYPE_NORMAL);
         }
 
         protected override void OnLoad(EventArgs e)

@@ -92,7 +92,7 @@ namespace BelleNor.ShopUserPc.FormDialog
             this.btn_close.Size = new System.Drawing.Size(33, 29);
             this.btn_close.TabIndex = 0;
             this.btn_close.TabStop = false;
-            this.btn_close.Click += new System.EventHandler(this.btn_close_Click);
+            this.btn_close.Click += new System.EventHandler(this.ctr_btn_close_Click);
             // 
             // panel_body
             // 

@@ -116,12 +116,6 @@ namespace BelleNor.ShopUserPc.FormDialog
             Close();
         }
 
-        private void btn_close_Click(object sender, EventArgs e)
-        {
-            DialogResult = DialogResult.Cancel;
-            Close();
-        }
-
         private void ctr_tbx_deny_memo_EditValueChanged(object sender, EventArgs e)
         {
             groupControl_memo.Text = string.Format("배차거부 사유 ({0}/{1})", ctr_tbx_deny_memo.Text.Length, DENY_MEMO_MAX_LENGTH);

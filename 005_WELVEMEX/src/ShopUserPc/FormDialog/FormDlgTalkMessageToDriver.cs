@@ -52,21 +52,13 @@ namespace BelleNor.ShopUserPc.FormDialog
         /// 기사가 보낸 메세지 보기 (알림 클릭)
         /// </summary>
         public FormDlgTalkMessageToDriver(Form _parent, ObjTalkMessage _obj_message)
+            : this(_parent, null == _obj_message ? 0 : _obj_message.from_id)
         {
-            InitializeComponent();
-
-            setBaseFormBorderNone(_parent, null, DLG_TYPE.TYPE_NORMAL);
-
             if (null != _obj_message)
             {
                 m_recv_message.setObj(_obj_message);
                 m_recv_message.MessageDirection = ObjTalkMessage.MESSAGE_DIRECTION.DRIVER_TO_SHOP;
-                m_driver_id = _obj_message.from_id;
             }
-            loadDriver();
-
-            initListView();
-            setComboMessage();
         }
 
         private void loadDriver()
@@ -294,12 +286,6 @@ namespace BelleNor.ShopUserPc.FormDialog
         }
 
         private void button_close_Click(object sender, EventArgs e)
-        {
-            DialogResult = DialogResult.Cancel;
-            Close();
-        }
-
-        private void btn_close_Click(object sender, EventArgs e)
         {
             DialogResult = DialogResult.Cancel;
             Close();

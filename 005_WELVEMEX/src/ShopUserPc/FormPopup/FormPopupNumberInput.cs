@@ -6,6 +6,7 @@ using DevExpress.XtraEditors;
 using Lanlabex.Utility;
 
 using BelleNor.ShopUserPc.FormDialog;
+using BelleNor.ShopUserPc.UserControl;
 
 namespace BelleNor.ShopUserPc.FormPopup
 {
@@ -64,22 +65,7 @@ namespace BelleNor.ShopUserPc.FormPopup
                 { "1", "2", "3" },
                 { (m_number_type == NUMBER_TYPE.QTY ? "C" : "00"), "0", "←" },
             };
-            int w = 80, h = 46, gap = 4;
-            for (int r = 0; r < keys.GetLength(0); r++)
-            {
-                for (int c = 0; c < keys.GetLength(1); c++)
-                {
-                    SimpleButton button = new SimpleButton();
-                    button.Text = keys[r, c];
-                    button.Name = "button_key_" + r + "_" + c;
-                    button.Font = new Font("맑은 고딕", 12F, FontStyle.Bold);
-                    button.Location = new Point(gap + c * (w + gap), gap + r * (h + gap));
-                    button.Size = new Size(w, h);
-                    button.TabStop = false;
-                    button.Click += keypad_Click;
-                    panel_keypad.Controls.Add(button);
-                }
-            }
+            UCKeyboard.addKeyButtons(panel_keypad, keys, 80, 46, keypad_Click);
         }
 
         private void refreshDisplay()

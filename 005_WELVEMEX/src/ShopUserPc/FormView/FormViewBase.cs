@@ -1,7 +1,6 @@
 using BelleNor.ShopUserPc;
 using DevExpress.XtraEditors;
 using System;
-using System.ComponentModel;
 using System.Windows.Forms;
 
 namespace BelleNor.ShopUserPc.FormView
@@ -22,30 +21,9 @@ namespace BelleNor.ShopUserPc.FormView
         }
 
         protected FormMain m_form_parent = null;
-        protected VIEW_TYPE m_view_type = VIEW_TYPE.NONE;
 
         public FormViewBase()
         {
-        }
-
-        //-------------------------------------------------------------
-        // 기능 : 화면 종류
-        //-------------------------------------------------------------
-        [Browsable(false)]
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public VIEW_TYPE ViewType
-        {
-            get { return m_view_type; }
-        }
-
-        //-------------------------------------------------------------
-        // 기능 : 화면을 담고 있는 메인폼
-        //-------------------------------------------------------------
-        [Browsable(false)]
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public FormMain FormParent
-        {
-            get { return m_form_parent; }
         }
 
         //-------------------------------------------------------------
@@ -54,7 +32,6 @@ namespace BelleNor.ShopUserPc.FormView
         protected void setBaseFormData(FormMain _parent, VIEW_TYPE _type)
         {
             m_form_parent = _parent;
-            m_view_type = _type;
 
             if (null != _parent)
             {

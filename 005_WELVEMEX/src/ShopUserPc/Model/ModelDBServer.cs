@@ -279,7 +279,7 @@ namespace BelleNor.ShopUserPc.Model
                 DataTable _table;
                 long? _return_value;
                 bool _is_ok = execute(_procedure_name, true, out _table, out _return_value);
-                if (_is_ok && _table != null)
+                if (_is_ok)
                 {
                     _result.ReturnDataTable = _table;
                     long _ret_val;
@@ -337,12 +337,9 @@ namespace BelleNor.ShopUserPc.Model
                         throw new ArgumentException("프로시저 이름이 없습니다.");
                     }
                     // openDB 를 부르지 않은 호출도 있음 (ObjUserTerm) : 여기서 연결
-                    if (m_connection == null || m_connection.State != ConnectionState.Open)
+                    if (!openDB())
                     {
-                        if (!openDB())
-                        {
-                            return false;
-                        }
+                        return false;
                     }
 
                     using (DbCommand _cmd = m_connection.CreateCommand())
@@ -458,7 +455,7 @@ namespace BelleNor.ShopUserPc.Model
                 return _table;
             }
 
-            private static bool tryGetInt64(object _value, out long _result)
+            internal static bool tryGetInt64(object _value, out long _result)
             {
                 _result = 0;
                 if (_value == null || _value is DBNull)

@@ -834,7 +834,7 @@ namespace BelleNor.ShopUserPc.Object
 
 		#region DB
 
-		private static string toDbDateTimeString(DateTime _dt)
+		internal static string toDbDateTimeString(DateTime _dt)
 		{
 			return _dt == DateTime.MinValue ? "" : _dt.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
 		}

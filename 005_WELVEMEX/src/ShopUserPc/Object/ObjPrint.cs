@@ -42,7 +42,7 @@ namespace BelleNor.ShopUserPc.Object
 		/// 출력 문자열을 바이트로 바꿀 때 쓰는 인코딩
 		/// (SerialPrinter 와 같은 CP949 : 영수증 프린터의 한글)
 		/// </summary>
-		public Encoding PrintEncoding { get; set; } = Encoding.GetEncoding(949);
+		private static readonly Encoding PrintEncoding = Encoding.GetEncoding(949);
 
 
 		public ObjPrint()

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using BelleNor.ShopUserPc.Model;
 
 namespace BelleNor.ShopUserPc.Object
 {
@@ -76,19 +77,9 @@ namespace BelleNor.ShopUserPc.Object
 
         private static long toInt64(object _value)
         {
-            if (_value == null || _value is DBNull)
-            {
-                return 0L;
-            }
-            try
-            {
-                return Convert.ToInt64(_value);
-            }
-            catch (Exception)
-            {
-                long _ret;
-                return long.TryParse(Convert.ToString(_value), out _ret) ? _ret : 0L;
-            }
+            long _ret;
+            ModelDBServer.MyDbConnection.tryGetInt64(_value, out _ret);
+            return _ret;
         }
     }
 }

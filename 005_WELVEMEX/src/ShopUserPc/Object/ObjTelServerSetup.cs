@@ -23,8 +23,6 @@ namespace BelleNor.ShopUserPc.Object
 		public System.Int32 m_zcall_use = 0;		// Z-CALL 사용
 		public System.Int32 m_ad101_use = 0;		// AD101 사용
 
-		public bool IS_USE { get { return m_cid != 0 || m_zcall_use != 0 || m_ad101_use != 0; } }
-
 
 		public ObjTelServerSetup()
 		{

@@ -413,12 +413,6 @@ namespace BelleNor.ShopUserPc.Parser
 
         #region 출력 데이터 → 주문
 
-        /// <summary>마지막 오류 메시지 (없으면 null)</summary>
-        public string LastErrorMessage
-        {
-            get { return m_last_error_message; }
-        }
-
         /// <summary>
         /// 주문 데이터 한 건(SOD ~ EOD)을 파싱한다 (수신 컨트롤러가 부른다; 파서의 parsingInputOrderRawData 를 거친다).
         /// 주문 영수증이면 채워진 ObjOrder, 아니면 null.
@@ -440,23 +434,16 @@ namespace BelleNor.ShopUserPc.Parser
             }
             int len = Math.Min(_raw_data_len, _raw_data_buf.Length);
 
-            string text = "";
             try
             {
-                text = makeParsingText(_raw_data_buf, len);
-
                 ObjOrder order = new ObjOrder();
-                if (parsingOrderInputString(text, ref order) && order != null)
+                if (parsingOrderInputString(makeParsingText(_raw_data_buf, len), ref order) && order != null)
                 {
-                    m_last_error_message = null;
-                    m_last_error_text = null;
                     return order;
                 }
             }
             catch (Exception ex)
             {
-                m_last_error_message = ex.Message;
-                m_last_error_text = text ?? "";
                 KnLog.writeLog(string.Format("[{0}] {1}", ParserType, ex.Message));
             }
             return null;

@@ -211,17 +211,6 @@ namespace BelleNor.ShopUserPc.FormDialog
 
         private void setDlgObjectDataToControls()
             {
-            for( int ii=0; ii < m_controls_config_unit_list.Length; ii++ )
-                {
-                Controls_ConfigUnit target_contoro = m_controls_config_unit_list[ii];
-                ObjConfigOrderInput target_object = m_next_config_list.getObject( ii );
-                if( target_contoro != null && target_object != null )
-                    {
-                    target_contoro.chk_monitor_is_use.Checked = ( target_object.monitor_is_use != 0 );
-                    KnDevexpressFunc.ComboBoxSetSelectByKey( target_contoro.cbx_input_type, target_object.input_type, true );
-                    KnDevexpressFunc.ComboBoxSetSelectByKey( target_contoro.cbx_monitor_port_num, target_object.monitor_port_num, true );
-                    }
-                }
             }
 
         private void setDlgControlDataToObjects()
