@@ -68,28 +68,30 @@ public sealed partial class Database
 
         await using MySqlConnection conn = await OpenAsync();
 
-        await using (var exists = new MySqlCommand(
-            "SELECT r.ROUTINE_NAME FROM information_schema.ROUTINES r " +
-            "WHERE r.ROUTINE_SCHEMA = DATABASE() AND r.ROUTINE_TYPE = 'PROCEDURE' AND r.ROUTINE_NAME = @name", conn))
-        {
-            exists.Parameters.AddWithValue("@name", _proc);
-            if (await exists.ExecuteScalarAsync() is not string)
-            {
-                throw new BackendException($"procedure not found: {_proc}");
-            }
-        }
-
+        // the procedure and its parameters in one query: no row means no such procedure, one row with a NULL
+        // parameter name a procedure without parameters
         var declared = new List<DeclaredParameter>();
         await using (var pars = new MySqlCommand(
-            "SELECT p.PARAMETER_NAME, p.PARAMETER_MODE, p.DATA_TYPE FROM information_schema.PARAMETERS p " +
-            "WHERE p.SPECIFIC_SCHEMA = DATABASE() AND p.SPECIFIC_NAME = @name AND p.ROUTINE_TYPE = 'PROCEDURE' " +
-            "AND p.PARAMETER_NAME IS NOT NULL ORDER BY p.ORDINAL_POSITION", conn))
+            "SELECT p.PARAMETER_NAME, p.PARAMETER_MODE, p.DATA_TYPE FROM information_schema.ROUTINES r " +
+            "LEFT JOIN information_schema.PARAMETERS p ON p.SPECIFIC_SCHEMA = r.ROUTINE_SCHEMA AND p.SPECIFIC_NAME = r.ROUTINE_NAME " +
+            "AND p.ROUTINE_TYPE = 'PROCEDURE' " +
+            "WHERE r.ROUTINE_SCHEMA = DATABASE() AND r.ROUTINE_TYPE = 'PROCEDURE' AND r.ROUTINE_NAME = @name " +
+            "ORDER BY p.ORDINAL_POSITION", conn))
         {
             pars.Parameters.AddWithValue("@name", _proc);
             await using var r = await pars.ExecuteReaderAsync();
+            bool found = false;
             while (await r.ReadAsync())
             {
-                declared.Add(new DeclaredParameter(r.GetString(0), r.IsDBNull(1) ? "IN" : r.GetString(1), r.GetString(2)));
+                found = true;
+                if (!r.IsDBNull(0))
+                {
+                    declared.Add(new DeclaredParameter(r.GetString(0), r.IsDBNull(1) ? "IN" : r.GetString(1), r.GetString(2)));
+                }
+            }
+            if (!found)
+            {
+                throw new BackendException($"procedure not found: {_proc}");
             }
         }
 

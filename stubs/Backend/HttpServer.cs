@@ -18,7 +18,6 @@ public sealed class HttpServer
     const int MAP_LIMIT = 30;
 
     readonly Database m_db;
-    readonly int m_port;
     readonly string m_base_url;
     readonly HttpListener m_listener = new();
 
@@ -27,7 +26,6 @@ public sealed class HttpServer
     public HttpServer(Database _db, int _port)
     {
         m_db = _db;
-        m_port = _port;
         m_base_url = $"http://127.0.0.1:{_port}";
         m_listener.Prefixes.Add($"http://127.0.0.1:{_port}/");
         m_listener.Prefixes.Add($"http://localhost:{_port}/");   // same loopback address, asked for by name
@@ -310,21 +308,15 @@ public sealed class HttpServer
 
     // ---- JSON --------------------------------------------------------------------------------------------------------
 
-    static byte[] RowJson(List<KeyValuePair<string, object?>>? _row)
-    {
-        using var ms = new MemoryStream();
-        using (var w = new Utf8JsonWriter(ms, JSON_OPTIONS))
+    static byte[] RowJson(List<KeyValuePair<string, object?>>? _row) =>
+        JsonObject(w =>
         {
-            w.WriteStartObject();
             foreach (var (name, value) in _row ?? [])
             {
                 w.WritePropertyName(name);
                 WriteValue(w, value);
             }
-            w.WriteEndObject();
-        }
-        return ms.ToArray();
-    }
+        });
 
     static void WriteValue(Utf8JsonWriter _w, object? _value)
     {

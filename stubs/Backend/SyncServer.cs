@@ -144,7 +144,12 @@ public sealed class SyncServer
                 }
                 byte[] body = new byte[len];
                 if (!await ReadExactAsync(_c.Stream, body)) break;
-                if (!await HandlePacketAsync(_c, key, cmd, body, r => reason = r)) break;
+                string? closeReason = await HandlePacketAsync(_c, key, cmd, body);
+                if (closeReason != null)
+                {
+                    reason = closeReason;
+                    break;
+                }
             }
         }
         catch (Exception ex)
@@ -173,8 +178,8 @@ public sealed class SyncServer
         return true;
     }
 
-    /// <summary>Handles one packet; false closes the connection.</summary>
-    async Task<bool> HandlePacketAsync(Client _c, ushort _key, ushort _cmd, byte[] _body, Action<string> _set_reason)
+    /// <summary>Handles one packet; a reason closes the connection, null goes on.</summary>
+    async Task<string?> HandlePacketAsync(Client _c, ushort _key, ushort _cmd, byte[] _body)
     {
         switch (_cmd)
         {
@@ -187,22 +192,21 @@ public sealed class SyncServer
                 if (session == null)
                 {
                     Log.Line($"SYNC #{_c.Id} <- PK_LOGIN key={Short(loginKey)} last_job_id={lastJobId}: no such session");
-                    _set_reason("no session for the login key");
-                    return false;
+                    return "no session for the login key";
                 }
                 _c.ShopId = session.Value.shopId;
                 _c.CompanyId = session.Value.companyId;
                 Log.Line($"SYNC #{_c.Id} <- PK_LOGIN key={Short(loginKey)} last_job_id={lastJobId} shop_id={_c.ShopId} company_id={_c.CompanyId}");
                 await LoginAsync(_c, lastJobId);
-                return true;
+                return null;
             }
             case CMD_ALIVE:
                 Log.Line($"SYNC #{_c.Id} <- PK_ALIVE, answered");
                 _c.Send(CMD_ALIVE, []);
-                return true;
+                return null;
             default:
                 Log.Line($"SYNC #{_c.Id} <- cmd {_cmd} key=0x{_key:X4} len={_body.Length}: ignored");
-                return true;
+                return null;
         }
     }
 

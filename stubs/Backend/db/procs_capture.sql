@@ -2,8 +2,9 @@
 -- Callers: FormDlgConfigOrderInputV3 (csp_Bill_ObjList: the bills = POS receipt kinds with rule packages) and
 -- ControllerExternInputOrderSave (csp_Order_ExternInput_ObjSave: a parsed / relayed order saved straight away).
 -- Defined elsewhere: csp_Bill_ParserComposite_ObjLoad, csp_Order_ParsingDataLog_ObjSave, csp_Bill_ParsingResultLog_ObjSave
--- (procs_main.sql), csp_ShopExtendDataErrorLog_ObjSave (procs_parsers.sql), csp_Order_SameExternCheck (procs_model.sql),
--- csp_Shop_Cid_ObjSave / _ObjLoad (procs_objects.sql). Tables bill, bill_package, orders, map_address: schema.sql.
+-- (procs_main.sql), csp_ShopExtendDataErrorLog_ObjSave (procs_parsers.sql), csp_Order_SameExternCheck and
+-- sf_same_extern_count (procs_model.sql), csp_Shop_Cid_ObjSave / _ObjLoad (procs_objects.sql).
+-- Tables bill, bill_package, orders, map_address: schema.sql.
 -- Rule inside bodies: table columns always carry a table alias; a bare name is a parameter or a local variable.
 
 DELIMITER $$
@@ -48,7 +49,7 @@ END$$
 -- ---------------------------------------------------------------- external order save (ControllerExternInputOrderSave)
 -- an order parsed from a POS receipt or relayed by the Baemin link, saved straight as waiting (req_state_cd 0) or
 -- accepted (2). Refused when the same link kind (order_flag & 0xFF) brought the same extern_data_string in the last
--- two days (csp_Order_SameExternCheck counts the same way), when there is no phone number, or when an accepted order
+-- two days (sf_same_extern_count, as csp_Order_SameExternCheck), when there is no phone number, or when an accepted order
 -- has no address. Coordinates missing: looked up in map_address by the address. ret_val = new order_id.
 DROP PROCEDURE IF EXISTS csp_Order_ExternInput_ObjSave$$
 CREATE PROCEDURE csp_Order_ExternInput_ObjSave(IN login_key VARCHAR(64), IN req_state_cd INT, IN is_baemin_dll_order INT,
@@ -102,11 +103,7 @@ BEGIN
         SET v_cd = 0, v_msg = '연동주문에 주소가 없어 접수할 수 없습니다. 주문창에서 등록해 주십시오.';
     ELSE
         IF v_extern <> '' THEN
-            SELECT COUNT(*) INTO v_dup FROM orders o
-             WHERE o.shop_id = v_shop
-               AND (o.order_flag & 255) = (v_flag & 255)
-               AND o.extern_data_string = v_extern
-               AND o.reg_datetime >= DATE_SUB(CURDATE(), INTERVAL 1 DAY);
+            SET v_dup = sf_same_extern_count(v_shop, v_flag, v_extern);
         END IF;
 
         IF v_dup > 0 THEN

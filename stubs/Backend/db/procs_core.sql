@@ -11,7 +11,7 @@ CREATE FUNCTION sf_session_shop(p_login_key VARCHAR(64)) RETURNS INT
 BEGIN
     DECLARE v INT DEFAULT NULL;
     SELECT se.shop_id INTO v FROM session se
-     WHERE se.login_key = p_login_key AND (se.expires_at IS NULL OR se.expires_at > NOW()) LIMIT 1;
+     WHERE se.login_key = p_login_key LIMIT 1;
     RETURN v;
 END$$
 
@@ -21,7 +21,7 @@ CREATE FUNCTION sf_session_company(p_login_key VARCHAR(64)) RETURNS INT
 BEGIN
     DECLARE v INT DEFAULT NULL;
     SELECT se.company_id INTO v FROM session se
-     WHERE se.login_key = p_login_key AND (se.expires_at IS NULL OR se.expires_at > NOW()) LIMIT 1;
+     WHERE se.login_key = p_login_key LIMIT 1;
     RETURN v;
 END$$
 
@@ -31,7 +31,7 @@ CREATE FUNCTION sf_session_user(p_login_key VARCHAR(64)) RETURNS INT
 BEGIN
     DECLARE v INT DEFAULT NULL;
     SELECT se.user_id INTO v FROM session se
-     WHERE se.login_key = p_login_key AND (se.expires_at IS NULL OR se.expires_at > NOW()) LIMIT 1;
+     WHERE se.login_key = p_login_key LIMIT 1;
     RETURN v;
 END$$
 
@@ -88,6 +88,14 @@ BEGIN
     SET v = STR_TO_DATE(TRIM(p), '%Y-%m-%d %H:%i:%s');
     IF v IS NULL THEN SET v = STR_TO_DATE(TRIM(p), '%Y-%m-%d'); END IF;
     RETURN v;
+END$$
+
+-- a phone number without '-' and ' ' (NULL → "")
+DROP FUNCTION IF EXISTS sf_tel$$
+CREATE FUNCTION sf_tel(p VARCHAR(30)) RETURNS VARCHAR(30)
+    DETERMINISTIC
+BEGIN
+    RETURN REPLACE(REPLACE(TRIM(COALESCE(p, '')), '-', ''), ' ', '');
 END$$
 
 -- straight-line distance in metres between two points given as longitude (x) / latitude (y)

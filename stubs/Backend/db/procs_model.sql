@@ -296,6 +296,22 @@ BEGIN
     SELECT v_cd AS ret_cd, CAST(IF(v_cd = 1, COALESCE(extra_flag, 0), 0) AS SIGNED) AS ret_val, v_msg AS ret_msg;
 END$$
 
+-- how many orders of shop p_shop (last 2 days) came from the same extern source (order_flag & 0xFF) with the same,
+-- non-empty extern data (also used by csp_Order_ExternInput_ObjSave, procs_capture.sql)
+DROP FUNCTION IF EXISTS sf_same_extern_count$$
+CREATE FUNCTION sf_same_extern_count(p_shop INT, p_flag INT, p_extern VARCHAR(2000)) RETURNS INT
+    READS SQL DATA
+BEGIN
+    DECLARE v INT DEFAULT 0;
+    SELECT COUNT(*) INTO v FROM orders o
+     WHERE o.shop_id = p_shop
+       AND (o.order_flag & 255) = (p_flag & 255)
+       AND o.extern_data_string = p_extern
+       AND o.extern_data_string <> ''
+       AND o.reg_datetime >= DATE_SUB(CURDATE(), INTERVAL 1 DAY);
+    RETURN v;
+END$$
+
 -- how many orders of the session's shop (last 2 days) came from the same extern source (order_flag & 0xFF) with the
 -- same extern data: ret_val = that count (ObjOrder.isHaveSameExternOrderFromDB: > 0 means a duplicate)
 DROP PROCEDURE IF EXISTS csp_Order_SameExternCheck$$
@@ -308,12 +324,7 @@ BEGIN
     IF v_shop IS NULL THEN
         SELECT -1 AS ret_cd, CAST(0 AS SIGNED) AS ret_val, '로그인 정보가 올바르지 않습니다. 다시 로그인해 주세요.' AS ret_msg;
     ELSE
-        SELECT COUNT(*) INTO v_count FROM orders o
-         WHERE o.shop_id = v_shop
-           AND (o.order_flag & 255) = (COALESCE(order_flag, 0) & 255)
-           AND o.extern_data_string = COALESCE(extern_data_string, '')
-           AND o.extern_data_string <> ''
-           AND o.reg_datetime >= DATE_SUB(CURDATE(), INTERVAL 1 DAY);
+        SET v_count = sf_same_extern_count(v_shop, COALESCE(order_flag, 0), COALESCE(extern_data_string, ''));
         SELECT 1 AS ret_cd, CAST(v_count AS SIGNED) AS ret_val,
                IF(v_count > 0, '이미 등록된 외부 주문입니다.', '') AS ret_msg;
     END IF;

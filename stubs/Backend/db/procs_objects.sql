@@ -3,7 +3,7 @@
 -- messages, terms, cash points). Parameters are named and ordered as the client passes them (addParameter).
 -- Rule inside bodies: table columns always carry a table alias; a bare name is a parameter or a local variable.
 -- Every action returns one row ret_cd (1 = OK, <= 0 = error), ret_val (new id or other value), ret_msg.
--- Uses the helpers of procs_core.sql (sf_session_*, sf_scope_*, sf_dt, sf_distance_m, sp_job_log_add, sp_shop_cash_add).
+-- Uses the helpers of procs_core.sql (sf_session_*, sf_scope_*, sf_dt, sf_tel, sf_distance_m, sp_job_log_add, sp_shop_cash_add).
 
 DELIMITER $$
 
@@ -195,7 +195,7 @@ BEGIN
     DECLARE v_shop INT DEFAULT NULL;
     DECLARE v_tel VARCHAR(30) DEFAULT '';
     SET v_shop = sf_scope_shop(login_key, shop_id);
-    SET v_tel = REPLACE(REPLACE(TRIM(COALESCE(tel_num, '')), '-', ''), ' ', '');
+    SET v_tel = sf_tel(tel_num);
     IF v_shop IS NULL THEN
         SET v_cd = -1, v_msg = '로그인 정보가 올바르지 않거나 처리 권한이 없습니다.';
     ELSEIF v_tel = '' THEN
@@ -240,7 +240,7 @@ BEGIN
     DECLARE v_found INT DEFAULT 0;
     DECLARE v_tel VARCHAR(30) DEFAULT '';
     SET v_shop = sf_scope_shop(login_key, shop_id);
-    SET v_tel = REPLACE(REPLACE(TRIM(COALESCE(tel_num, '')), '-', ''), ' ', '');
+    SET v_tel = sf_tel(tel_num);
     IF v_shop IS NULL THEN
         SET v_cd = -1, v_msg = '로그인 정보가 올바르지 않거나 처리 권한이 없습니다.';
     ELSEIF v_tel = '' THEN
@@ -647,7 +647,7 @@ BEGIN
     SET v_shop = sf_scope_shop(login_key, shop_id);
     SET v_call_dt = COALESCE(sf_dt(call_datetime), NOW());
     SET v_biz = CAST(DATE_FORMAT(v_call_dt, '%Y%m%d') AS UNSIGNED);
-    SET v_tel = REPLACE(REPLACE(TRIM(COALESCE(caller_id, '')), '-', ''), ' ', '');
+    SET v_tel = sf_tel(caller_id);
     IF v_shop IS NULL THEN
         SET v_cd = -1, v_msg = '로그인 정보가 올바르지 않거나 처리 권한이 없습니다.';
     ELSE
@@ -759,7 +759,7 @@ BEGIN
     DECLARE v_info VARCHAR(500) DEFAULT '';
     DECLARE v_tel VARCHAR(30) DEFAULT '';
     SET v_shop = sf_scope_shop(login_key, shop_id);
-    SET v_tel = REPLACE(REPLACE(TRIM(COALESCE(caller_id, '')), '-', ''), ' ', '');
+    SET v_tel = sf_tel(caller_id);
     IF v_shop IS NULL THEN
         SET v_cd = -1, v_msg = '로그인 정보가 올바르지 않거나 처리 권한이 없습니다.';
     ELSE
@@ -886,6 +886,17 @@ BEGIN
     SELECT v_cd AS ret_cd, CAST(COALESCE(req_id, 0) AS SIGNED) AS ret_val, v_msg AS ret_msg;
 END$$
 
+-- today's and this month's order counts of the shop (cancelled orders, state 7, not counted)
+DROP PROCEDURE IF EXISTS sp_shop_order_counts$$
+CREATE PROCEDURE sp_shop_order_counts(IN p_shop INT, OUT p_day INT, OUT p_month INT)
+    READS SQL DATA
+BEGIN
+    SELECT COUNT(*) INTO p_day FROM orders o
+     WHERE o.shop_id = p_shop AND o.state_cd <> 7 AND o.call_datetime >= CURDATE();
+    SELECT COUNT(*) INTO p_month FROM orders o
+     WHERE o.shop_id = p_shop AND o.state_cd <> 7 AND o.call_datetime >= DATE_FORMAT(CURDATE(), '%Y-%m-01');
+END$$
+
 -- the registration setting plus today's / this month's order counts (cancelled orders not counted)
 DROP PROCEDURE IF EXISTS csp_Shop_OrderRegistrationSetting_ObjLoad$$
 CREATE PROCEDURE csp_Shop_OrderRegistrationSetting_ObjLoad(IN login_key VARCHAR(64), IN shop_id INT)
@@ -895,10 +906,7 @@ BEGIN
     DECLARE v_day INT DEFAULT 0;
     DECLARE v_month INT DEFAULT 0;
     SET v_shop = sf_scope_shop(login_key, shop_id);
-    SELECT COUNT(*) INTO v_day FROM orders o
-     WHERE o.shop_id = v_shop AND o.state_cd <> 7 AND o.call_datetime >= CURDATE();
-    SELECT COUNT(*) INTO v_month FROM orders o
-     WHERE o.shop_id = v_shop AND o.state_cd <> 7 AND o.call_datetime >= DATE_FORMAT(CURDATE(), '%Y-%m-01');
+    CALL sp_shop_order_counts(v_shop, v_day, v_month);
     SELECT rs.shop_id, rs.card_payment_use, rs.order_bind_option_flag, rs.order_bind_discount_cost, rs.order_registration_use,
            rs.order_registration_flag, rs.order_monthly_max_count, rs.order_daily_max_count, rs.order_cost_pay_type_cd,
            rs.order_fee_fix_amount, rs.order_fee_percent_amount, rs.driver_fee_fix_amount, rs.driver_fee_percent_amount,
@@ -919,10 +927,7 @@ BEGIN
     DECLARE v_day INT DEFAULT 0;
     DECLARE v_month INT DEFAULT 0;
     SET v_shop = sf_scope_shop(login_key, shop_id);
-    SELECT COUNT(*) INTO v_day FROM orders o
-     WHERE o.shop_id = v_shop AND o.state_cd <> 7 AND o.call_datetime >= CURDATE();
-    SELECT COUNT(*) INTO v_month FROM orders o
-     WHERE o.shop_id = v_shop AND o.state_cd <> 7 AND o.call_datetime >= DATE_FORMAT(CURDATE(), '%Y-%m-01');
+    CALL sp_shop_order_counts(v_shop, v_day, v_month);
     SELECT s.shop_id, v_day AS order_daily_count, v_month AS order_monthly_count, v_day AS daily_use_count,
            v_month AS monthly_use_count, COALESCE(rs.order_daily_max_count, 0) AS order_daily_max_count,
            COALESCE(rs.order_monthly_max_count, 0) AS order_monthly_max_count

@@ -5,7 +5,7 @@
 --   csp_AddressJiBun_List       UCAddressJiBun: the lots / buildings of one neighbourhood
 -- The dialogs' other procedures (csp_Order_ObjSave, csp_ShopCall_*, csp_ShopProduct_list, csp_OrderCustomer_list,
 -- csp_ShopDeliveryMemo_ObjLoad, ...) are in procs_model.sql, procs_objects.sql, procs_orders.sql and procs_settings.sql.
--- Uses the helpers of procs_core.sql (sf_session_shop, sf_scope_shop, sf_distance_m).
+-- Uses the helpers of procs_core.sql (sf_session_shop, sf_scope_shop, sf_tel, sf_distance_m).
 -- Rule inside bodies: table columns always carry a table alias; a bare name is a parameter or a local variable.
 
 DELIMITER $$
@@ -33,10 +33,10 @@ BEGIN
     DECLARE v_info VARCHAR(500) DEFAULT '';
 
     SET v_shop = sf_scope_shop(login_key, shop_id);
-    SET v_phone = REPLACE(REPLACE(TRIM(COALESCE(caller_id, '')), '-', ''), ' ', '');
+    SET v_phone = sf_tel(caller_id);
 
     IF v_shop IS NOT NULL AND v_phone <> '' THEN
-        SELECT COALESCE(MAX(c.call_id), 0), COUNT(*) INTO v_call_id, v_call_count
+        SELECT COUNT(*) INTO v_call_count
           FROM shop_call c
          WHERE c.shop_id = v_shop AND REPLACE(c.caller_id, '-', '') = v_phone;
 

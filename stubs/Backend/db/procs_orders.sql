@@ -1,7 +1,7 @@
 -- Part of the stand-in for the agency's backend (SQL Server in reality; MariaDB here): order entry (issue 9).
 -- Delivery orders (bundle, payments, past customers), one-click locations, shop calls and their
 -- products, the menu lists, in-store tables and the customer bulk upload (backend-surface.md D5–D10).
--- Uses the helpers of procs_core.sql (sf_session_*, sf_scope_shop, sp_job_log_add). csp_Order_List_Today3,
+-- Uses the helpers of procs_core.sql (sf_session_*, sf_scope_shop, sf_tel, sp_job_log_add). csp_Order_List_Today3,
 -- csp_Order_StateChange5 and csp_ShopCall_List_Today, which these dialogs call too, are in procs_main.sql.
 -- Rule inside bodies: table columns always carry a table alias; a bare name is a parameter or a local variable.
 
@@ -111,7 +111,7 @@ BEGIN
     DECLARE v_shop INT DEFAULT NULL;
     DECLARE v_text VARCHAR(30) DEFAULT '';
     SET v_shop = sf_scope_shop(login_key, shop_id);
-    SET v_text = REPLACE(REPLACE(TRIM(COALESCE(arv_person_tel_num, '')), '-', ''), ' ', '');
+    SET v_text = sf_tel(arv_person_tel_num);
 
     SELECT g.ARV_PERSON_TEL_NUM, g.ARV_LOCATE_ADDRESS, g.ARV_LOCATE_ALTERNATIVE_ADDRESS, g.ARV_LOCATE_MEMO,
            g.ARV_LOCATE_NAME, g.ARV_LOCATE_NAME AS LOCATE_NAME, g.LOCATE_CRYPT_X, g.LOCATE_CRYPT_Y,
@@ -187,7 +187,7 @@ BEGIN
     DECLARE v_shop INT DEFAULT NULL;
     DECLARE v_tel VARCHAR(30) DEFAULT '';
     SET v_shop = sf_scope_shop(login_key, shop_id);
-    SET v_tel = REPLACE(REPLACE(TRIM(COALESCE(caller_id, '')), '-', ''), ' ', '');
+    SET v_tel = sf_tel(caller_id);
     SELECT sc.call_id, sc.call_biz_date, sc.call_num, sc.call_type_cd, sc.call_state_cd, sc.call_state_flag, sc.call_flag,
            sc.call_datetime, sc.caller_line, sc.caller_id, sc.shop_id, sc.customer_cost, sc.customer_additional_cost,
            sc.customer_pay_type_cd, sc.customer_pay_step_cd, sc.customer_request_memo, sc.date_1, sc.date_2, sc.date_3,

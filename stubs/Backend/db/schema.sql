@@ -40,7 +40,6 @@ CREATE TABLE session (
     app_key                 VARCHAR(100) NOT NULL DEFAULT '',
     app_version             VARCHAR(30)  NOT NULL DEFAULT '',
     created_at              DATETIME     NOT NULL DEFAULT CURRENT_TIMESTAMP,
-    expires_at              DATETIME     NULL,
     KEY ix_session_shop (shop_id)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4 COLLATE=utf8mb4_general_ci;
 
