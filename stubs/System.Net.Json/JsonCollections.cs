@@ -24,11 +24,6 @@ namespace System.Net.Json
     {
         public double Value { get; set; }
 
-        public JsonNumericValue(double value)
-        {
-            Value = value;
-        }
-
         public JsonNumericValue(string name, double value)
         {
             Name = name;
@@ -56,10 +51,6 @@ namespace System.Net.Json
     /// <summary>A JSON object: its items are its named members.</summary>
     public class JsonObjectCollection : JsonCollection
     {
-        public JsonObjectCollection()
-        {
-        }
-
         internal override JToken ToToken()
         {
             JObject _obj = new JObject();
@@ -74,10 +65,6 @@ namespace System.Net.Json
     /// <summary>A JSON array.</summary>
     public class JsonArrayCollection : JsonCollection
     {
-        public JsonArrayCollection()
-        {
-        }
-
         internal override JToken ToToken()
         {
             JArray _arr = new JArray();

@@ -25,19 +25,12 @@ namespace UsbLibrary
 
     public class UsbHidPort : Component
     {
-        private IntPtr m_handle = IntPtr.Zero;
-        private bool m_specified_device_present = false;
-
         public event EventHandler OnSpecifiedDeviceArrived;
         public event EventHandler OnSpecifiedDeviceRemoved;
         public event EventHandler OnDeviceArrived;
         public event EventHandler OnDeviceRemoved;
         public event DataRecievedEventHandler OnDataRecieved;
         public event EventHandler OnDataSend;
-
-        public UsbHidPort()
-        {
-        }
 
         public UsbHidPort(IContainer container)
         {
@@ -48,31 +41,20 @@ namespace UsbLibrary
 
         public int ProductId { get; set; }
 
-        /// <summary>True after CheckDevicePresent found the device VendorId/ProductId (never, here).</summary>
-        public bool SpecifiedDevicePresent => m_specified_device_present;
-
-        /// <summary>Registers the window whose WM_DEVICECHANGE messages ParseMessages is given.</summary>
+        /// <summary>Registers the window whose WM_DEVICECHANGE messages ParseMessages is given (nothing to keep here).</summary>
         public void RegisterHandle(IntPtr _handle)
         {
-            m_handle = _handle;
         }
 
         public bool UnregisterHandle()
         {
-            m_handle = IntPtr.Zero;
             return true;
         }
 
         /// <summary>Looks for the device VendorId/ProductId. None is attached here, so it reports the device removed.</summary>
         public void CheckDevicePresent()
         {
-            bool was_present = m_specified_device_present;
-            m_specified_device_present = false;
             OnSpecifiedDeviceRemoved?.Invoke(this, EventArgs.Empty);
-            if (was_present)
-            {
-                OnDeviceRemoved?.Invoke(this, EventArgs.Empty);
-            }
         }
 
         /// <summary>Handles WM_DEVICECHANGE of the registered window: re-checks for the device on arrival/removal.</summary>
@@ -102,16 +84,6 @@ namespace UsbLibrary
         public void SimulateDataReceived(byte[] _report)
         {
             OnDataRecieved?.Invoke(this, new DataRecievedEventArgs(_report));
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing)
-            {
-                m_handle = IntPtr.Zero;
-                m_specified_device_present = false;
-            }
-            base.Dispose(disposing);
         }
     }
 }

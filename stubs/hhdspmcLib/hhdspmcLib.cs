@@ -4,7 +4,6 @@
 // a COM port. The driver is not here: the monitor can be created, InstallLicense checks only that the license file
 // exists, and Devices lists no monitored serial device.
 using System.Collections;
-using System.Collections.Generic;
 using System.IO;
 
 namespace Interop.hhdspmcLib
@@ -21,8 +20,6 @@ namespace Interop.hhdspmcLib
 
     public class SerialMonitorClass
     {
-        private readonly List<Device> m_devices = new List<Device>();
-
         public SerialMonitorClass()
         {
         }
@@ -37,9 +34,6 @@ namespace Interop.hhdspmcLib
         }
 
         /// <summary>The monitored serial devices: none without the HHD driver.</summary>
-        public IEnumerable Devices
-        {
-            get { return m_devices.AsReadOnly(); }
-        }
+        public IEnumerable Devices => new Device[0];
     }
 }

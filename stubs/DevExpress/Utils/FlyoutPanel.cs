@@ -37,9 +37,6 @@ namespace DevExpress.Utils
             ImageOptions = imageOptions ?? new ButtonImageOptions();
             Enabled = enabled;
             UseCaption = useCaption;
-            UseImage = useImage;
-            Tag = tag;
-            IsLeft = isLeft;
         }
 
         internal string Caption { get; }
@@ -47,9 +44,6 @@ namespace DevExpress.Utils
         internal ButtonImageOptions ImageOptions { get; }
         internal bool Enabled { get; }
         internal bool UseCaption { get; }
-        internal bool UseImage { get; }
-        internal object Tag { get; }
-        internal bool IsLeft { get; }
     }
 
     public partial class FlyoutPanel : Panel, ISupportInitialize

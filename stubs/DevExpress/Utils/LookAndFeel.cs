@@ -1,7 +1,5 @@
 // Stand-in for DevExpress WinForms (DevExpress.LookAndFeel): the skin and style settings. Painting ignores skins;
 // the names are kept so that the program can read back what it set.
-using System;
-
 namespace DevExpress.LookAndFeel
 {
     public enum LookAndFeelStyle { Flat, UltraFlat, Style3D, Office2003, WindowsXP, Skin }
@@ -12,8 +10,6 @@ namespace DevExpress.LookAndFeel
 
         private string m_skinName = "DevExpress Style";
         private bool m_useDefaultLookAndFeel = true;
-
-        public event EventHandler StyleChanged;
 
         public LookAndFeelStyle Style { get; set; } = LookAndFeelStyle.Skin;
 
@@ -33,7 +29,6 @@ namespace DevExpress.LookAndFeel
             m_skinName = skinName;
             if (this != Default)
                 m_useDefaultLookAndFeel = false;
-            StyleChanged?.Invoke(this, EventArgs.Empty);
         }
     }
 }

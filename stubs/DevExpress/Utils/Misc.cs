@@ -10,10 +10,7 @@ namespace DevExpress.Utils
     {
         public KeyShortcut(Keys key)
         {
-            Key = key;
         }
-
-        internal Keys Key { get; }
     }
 }
 
@@ -37,17 +34,12 @@ namespace DevExpress.Skins
     {
         public static Skin GetSkin(UserLookAndFeel lookAndFeel)
         {
-            return new Skin((lookAndFeel ?? UserLookAndFeel.Default).SkinName);
+            return new Skin();
         }
     }
 
     public partial class Skin
     {
-        internal Skin(string name)
-        {
-            Name = name;
-        }
-
-        internal string Name { get; }
+        internal Skin() { }
     }
 }

@@ -2,7 +2,6 @@
 // attached to it (e.g. GridControl.ToolTipController), asks GetActiveObjectInfo what is under the pointer and shows
 // the answer in a WinForms ToolTip.
 using System;
-using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -38,7 +37,6 @@ namespace DevExpress.Utils
 
     public partial class ToolTipController : Component
     {
-        private readonly List<Control> m_clients = new List<Control>();
         private ToolTip m_toolTip;
         private Control m_shownOn;
         private object m_shownObject;
@@ -49,26 +47,6 @@ namespace DevExpress.Utils
         public ToolTipController(IContainer container)
         {
             container?.Add(this);
-        }
-
-        /// <summary>Starts watching the mouse over the control (called by controls that take a ToolTipController).</summary>
-        internal void AddClientControl(Control control)
-        {
-            if (control == null || m_clients.Contains(control))
-                return;
-            m_clients.Add(control);
-            control.MouseMove += OnClientMouseMove;
-            control.MouseLeave += OnClientMouseLeave;
-        }
-
-        internal void RemoveClientControl(Control control)
-        {
-            if (control == null || !m_clients.Remove(control))
-                return;
-            control.MouseMove -= OnClientMouseMove;
-            control.MouseLeave -= OnClientMouseLeave;
-            if (m_shownOn == control)
-                HideHint();
         }
 
         /// <summary>Asks GetActiveObjectInfo about the point and shows or hides the hint accordingly.</summary>
@@ -93,17 +71,6 @@ namespace DevExpress.Utils
             m_toolTip.Show(info.Text, control, position.X + 12, position.Y + 18);
         }
 
-        private void OnClientMouseMove(object sender, MouseEventArgs e)
-        {
-            ProcessMouseMove((Control)sender, e.Location);
-        }
-
-        private void OnClientMouseLeave(object sender, EventArgs e)
-        {
-            if (sender == m_shownOn)
-                HideHint();
-        }
-
         private void HideHint()
         {
             if (m_toolTip != null && m_shownOn != null && !m_shownOn.IsDisposed)
@@ -117,8 +84,6 @@ namespace DevExpress.Utils
         {
             if (disposing)
             {
-                foreach (var control in m_clients.ToArray())
-                    RemoveClientControl(control);
                 m_toolTip?.Dispose();
                 m_toolTip = null;
             }

@@ -320,7 +320,7 @@ namespace DevExpress.XtraBars
 
         internal override ToolStripItem CreateViewCore(BarItemLink link, BarViewKind kind, object owner)
         {
-            var host = new BarEditorHost(this, kind);
+            var host = new BarEditorHost(this);
             var view = new ToolStripControlHost(host) { AutoSize = false, Margin = new Padding(1) };
             // Mono's ToolStripControlHost disposes its control even from the finalizer thread, which crashes in X11;
             // views are disposed explicitly with their tool strip.
@@ -365,14 +365,12 @@ namespace DevExpress.XtraBars
     public partial class BarItemLink
     {
         internal readonly bool m_beginGroup;
-        internal readonly string m_keyTip;
         internal object m_owner;
 
-        internal BarItemLink(BarItem item, bool beginGroup, string keyTip)
+        internal BarItemLink(BarItem item, bool beginGroup)
         {
             Item = item;
             m_beginGroup = beginGroup;
-            m_keyTip = keyTip;
         }
 
         public BarItem Item { get; }
@@ -408,18 +406,16 @@ namespace DevExpress.XtraBars
             m_owner = owner;
         }
 
-        public BarItemLink Add(BarItem item) => AddLink(item, false, null);
-        public BarItemLink Add(BarItem item, bool beginGroup) => AddLink(item, beginGroup, null);
-        public BarItemLink Add(BarItem item, string keyTip) => AddLink(item, false, keyTip);
-        public BarItemLink Add(BarItem item, bool beginGroup, string keyTip) => AddLink(item, beginGroup, keyTip);
+        public BarItemLink Add(BarItem item) => AddLink(item, false);
+        public BarItemLink Add(BarItem item, bool beginGroup) => AddLink(item, beginGroup);
+        public BarItemLink Add(BarItem item, string keyTip) => AddLink(item, false);
+        public BarItemLink Add(BarItem item, bool beginGroup, string keyTip) => AddLink(item, beginGroup);
 
-        internal int Count => m_links.Count;
-
-        private BarItemLink AddLink(BarItem item, bool beginGroup, string keyTip)
+        private BarItemLink AddLink(BarItem item, bool beginGroup)
         {
             if (item == null)
                 throw new ArgumentNullException(nameof(item));
-            var link = new BarItemLink(item, beginGroup, keyTip) { m_owner = m_owner };
+            var link = new BarItemLink(item, beginGroup) { m_owner = m_owner };
             m_links.Add(link);
             Changed?.Invoke(this, EventArgs.Empty);
             return link;
@@ -435,7 +431,7 @@ namespace DevExpress.XtraBars
 
         public LinkPersistInfo(BarItem item, bool beginGroup)
         {
-            Link = new BarItemLink(item, beginGroup, null);
+            Link = new BarItemLink(item, beginGroup);
         }
 
         internal BarItemLink Link { get; }
@@ -448,25 +444,7 @@ namespace DevExpress.XtraBars
         public void AddRange(LinkPersistInfo[] items)
         {
             foreach (LinkPersistInfo info in items)
-                base.InsertItem(Count, info);
-            Changed?.Invoke(this, EventArgs.Empty);
-        }
-
-        protected override void InsertItem(int index, LinkPersistInfo item)
-        {
-            base.InsertItem(index, item);
-            Changed?.Invoke(this, EventArgs.Empty);
-        }
-
-        protected override void RemoveItem(int index)
-        {
-            base.RemoveItem(index);
-            Changed?.Invoke(this, EventArgs.Empty);
-        }
-
-        protected override void ClearItems()
-        {
-            base.ClearItems();
+                Add(info);
             Changed?.Invoke(this, EventArgs.Empty);
         }
     }

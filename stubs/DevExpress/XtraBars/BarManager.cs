@@ -57,23 +57,17 @@ namespace DevExpress.XtraBars
                 return;
             foreach (Bar bar in Bars)
             {
-                BarDockControl dockControl = FindDockControl(bar.DockStyle);
-                ToolStrip strip = bar.GetStrip(bar == StatusBar ? BarViewKind.Status : BarViewKind.Toolbar);
-                strip.Dock = bar.DockStyle == BarDockStyle.Bottom ? DockStyle.Bottom : bar.DockStyle == BarDockStyle.Left ? DockStyle.Left
+                DockStyle dock = bar.DockStyle == BarDockStyle.Bottom ? DockStyle.Bottom : bar.DockStyle == BarDockStyle.Left ? DockStyle.Left
                     : bar.DockStyle == BarDockStyle.Right ? DockStyle.Right : DockStyle.Top;
+                BarDockControl dockControl = DockControls.FirstOrDefault(d => d.Dock == dock);
+                ToolStrip strip = bar.GetStrip(bar == StatusBar ? BarViewKind.Status : BarViewKind.Toolbar);
+                strip.Dock = dock;
                 if (dockControl != null && strip.Parent != dockControl)
                     dockControl.Controls.Add(strip);
                 strip.Visible = bar.Visible;
             }
             foreach (BarDockControl dockControl in DockControls)
                 dockControl.UpdateSize();
-        }
-
-        private BarDockControl FindDockControl(BarDockStyle style)
-        {
-            DockStyle dock = style == BarDockStyle.Bottom ? DockStyle.Bottom : style == BarDockStyle.Left ? DockStyle.Left
-                : style == BarDockStyle.Right ? DockStyle.Right : DockStyle.Top;
-            return DockControls.FirstOrDefault(d => d.Dock == dock);
         }
 
         protected override void Dispose(bool disposing)
@@ -97,21 +91,12 @@ namespace DevExpress.XtraBars
         public void AddRange(Bar[] bars)
         {
             foreach (Bar bar in bars)
-                base.InsertItem(Count, Attach(bar));
+            {
+                if (bar != null)
+                    bar.m_manager = m_manager;
+                Add(bar);
+            }
             m_manager.LayoutBars();
-        }
-
-        protected override void InsertItem(int index, Bar item)
-        {
-            base.InsertItem(index, Attach(item));
-            m_manager.LayoutBars();
-        }
-
-        private Bar Attach(Bar bar)
-        {
-            if (bar != null)
-                bar.m_manager = m_manager;
-            return bar;
         }
     }
 

@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
-using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using DevExpress.Utils;
@@ -37,14 +36,7 @@ namespace DevExpress.XtraBars
         }
 
         /// <summary>Runs an update of a view on the thread that owns its tool strip.</summary>
-        internal static void OnUi(ToolStripItem view, Action action)
-        {
-            Control owner = view.Owner ?? view.GetCurrentParent();
-            if (owner != null && !owner.IsDisposed && owner.IsHandleCreated && owner.InvokeRequired)
-                owner.BeginInvoke(action);
-            else
-                action();
-        }
+        internal static void OnUi(ToolStripItem view, Action action) => OnUi(view.Owner ?? view.GetCurrentParent(), action);
 
         internal static void OnUi(Control control, Action action)
         {
@@ -52,15 +44,6 @@ namespace DevExpress.XtraBars
                 control.BeginInvoke(action);
             else
                 action();
-        }
-
-        internal static int GetInt(object target, string property, int fallback)
-        {
-            PropertyInfo info = target?.GetType().GetProperty(property, BindingFlags.Instance | BindingFlags.Public);
-            if (info == null)
-                return fallback;
-            try { return Convert.ToInt32(info.GetValue(target, null)); }
-            catch { return fallback; }
         }
     }
 
@@ -141,15 +124,13 @@ namespace DevExpress.XtraBars
     internal sealed class BarEditorHost : Panel
     {
         private readonly BarEditItem m_item;
-        private readonly BarViewKind m_kind;
         private readonly Label m_caption = new Label { AutoSize = true, TextAlign = ContentAlignment.MiddleLeft };
         private RepositoryItem m_edit;
         private bool m_pushing;
 
-        internal BarEditorHost(BarEditItem item, BarViewKind kind)
+        internal BarEditorHost(BarEditItem item)
         {
             m_item = item;
-            m_kind = kind;
             Controls.Add(m_caption);
             RebuildEditor();
         }
@@ -191,8 +172,8 @@ namespace DevExpress.XtraBars
             {
                 var trackBar = new TrackBar
                 {
-                    Minimum = BarViews.GetInt(edit, "Minimum", 0),
-                    Maximum = BarViews.GetInt(edit, "Maximum", 10),
+                    Minimum = 0,
+                    Maximum = 10,
                     TickStyle = TickStyle.BottomRight,
                     AutoSize = false,
                     Height = 32

@@ -270,12 +270,12 @@ namespace DevExpress.XtraLayout
             try
             {
                 var area = new Rectangle(Point.Empty, ClientSize);
-                Size content = m_root.IsTable ? LayoutTable(m_root, area) : LayoutRegular(m_root, area);
+                Size content = LayoutContent(m_root, area);
                 if (content.Height > area.Height && !VScroll && area.Width > SystemInformation.VerticalScrollBarWidth)
                 {
                     // the vertical scroll bar is about to take its share of the width
                     area.Width -= SystemInformation.VerticalScrollBarWidth;
-                    content = m_root.IsTable ? LayoutTable(m_root, area) : LayoutRegular(m_root, area);
+                    content = LayoutContent(m_root, area);
                 }
                 m_rootArea = area;
                 m_root.VirtualBounds = new Rectangle(Point.Empty, new Size(Math.Max(area.Width, content.Width), Math.Max(area.Height, content.Height)));
@@ -308,6 +308,9 @@ namespace DevExpress.XtraLayout
             }
             return new Size(width, height);
         }
+
+        /// <summary>Places the items of a group as a table or as rows, by its layout mode.</summary>
+        private Size LayoutContent(LayoutGroup group, Rectangle area) => group.IsTable ? LayoutTable(group, area) : LayoutRegular(group, area);
 
         /// <summary>Rows of items (a new row where an item starts one); each row shares the width.</summary>
         private Size LayoutRegular(LayoutGroup group, Rectangle area)
@@ -436,12 +439,7 @@ namespace DevExpress.XtraLayout
             item.Size = bounds.Size;
             item.IsPlaced = true;
             if (item is LayoutGroup nested)
-            {
-                if (nested.IsTable)
-                    LayoutTable(nested, bounds);
-                else
-                    LayoutRegular(nested, bounds);
-            }
+                LayoutContent(nested, bounds);
         }
 
         private void PlaceControls(LayoutGroup group)
@@ -477,13 +475,7 @@ namespace DevExpress.XtraLayout
                     Collect(child, into);
         }
 
-        private int CountItems()
-        {
-            var all = new List<BaseLayoutItem>();
-            if (m_root != null)
-                Collect(m_root, all);
-            return all.Count(i => i is LayoutControlItem);
-        }
+        private int CountItems() => Items.OfType<LayoutControlItem>().Count();
 
         // ---- customization mode -------------------------------------------------------------------------------
 

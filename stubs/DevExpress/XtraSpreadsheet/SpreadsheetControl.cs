@@ -88,10 +88,7 @@ namespace DevExpress.XtraSpreadsheet
             {
                 var fields = lines[r].Split('\t');
                 for (int c = 0; c < fields.Length; c++)
-                {
-                    m_sheet.SetValue(row0 + r, col0 + c, fields[c]);
-                    m_sheet.DataBindings.WriteBack(row0 + r, col0 + c, fields[c]);
-                }
+                    SetCell(row0 + r, col0 + c, fields[c]);
             }
         }
 
@@ -105,11 +102,31 @@ namespace DevExpress.XtraSpreadsheet
             Sheet_LayoutChanged(-1);
         }
 
-        private void EnsureSize(int row, int column)
+        /// <summary>Runs a change of the grid or sheet made here, so that the grid's change events ignore it.</summary>
+        private void Syncing(Action action)
         {
             bool was = m_syncing;
             m_syncing = true;
             try
+            {
+                action();
+            }
+            finally
+            {
+                m_syncing = was;
+            }
+        }
+
+        /// <summary>Sets a cell from the control (paste, delete): the sheet and bound data sources follow.</summary>
+        private void SetCell(int row, int column, object value)
+        {
+            m_sheet.SetValue(row, column, value);
+            m_sheet.DataBindings.WriteBack(row, column, value);
+        }
+
+        private void EnsureSize(int row, int column)
+        {
+            Syncing(() =>
             {
                 while (m_grid.ColumnCount <= column)
                 {
@@ -130,44 +147,25 @@ namespace DevExpress.XtraSpreadsheet
                     for (int r = first; r < m_grid.RowCount; r++)
                         m_grid.Rows[r].HeaderCell.Value = (r + 1).ToString();
                 }
-            }
-            finally
-            {
-                m_syncing = was;
-            }
+            });
         }
 
         private void Sheet_CellChanged(int row, int column)
         {
             EnsureSize(row, column);
-            bool was = m_syncing;
-            m_syncing = true;
-            try
-            {
-                m_grid.Rows[row].Cells[column].Value = m_sheet.GetDisplayText(row, column);
-            }
-            finally
-            {
-                m_syncing = was;
-            }
+            Syncing(() => m_grid.Rows[row].Cells[column].Value = m_sheet.GetDisplayText(row, column));
         }
 
         private void Sheet_LayoutChanged(int column)
         {
-            bool was = m_syncing;
-            m_syncing = true;
-            try
+            Syncing(() =>
             {
                 for (int c = 0; c < m_grid.ColumnCount; c++)
                     if (column < 0 || column == c)
                         m_grid.Columns[c].Width = ToPixels(m_sheet.GetColumnWidth(c));
                 if (column >= m_grid.ColumnCount)
                     EnsureSize(0, column);
-            }
-            finally
-            {
-                m_syncing = was;
-            }
+            });
         }
 
         private void Sheet_AutoFitRequested(int firstColumn, int lastColumn)
@@ -176,16 +174,7 @@ namespace DevExpress.XtraSpreadsheet
             for (int c = Math.Max(0, firstColumn); c <= lastColumn; c++)
             {
                 m_grid.AutoResizeColumn(c, DataGridViewAutoSizeColumnMode.AllCells);
-                bool was = m_syncing;
-                m_syncing = true;
-                try
-                {
-                    m_sheet.SetColumnWidth(c, m_grid.Columns[c].Width * 300f / 96f);
-                }
-                finally
-                {
-                    m_syncing = was;
-                }
+                Syncing(() => m_sheet.SetColumnWidth(c, ToUnits(m_grid.Columns[c].Width)));
             }
         }
 
@@ -203,15 +192,7 @@ namespace DevExpress.XtraSpreadsheet
         {
             if (m_syncing)
                 return;
-            m_syncing = true;
-            try
-            {
-                m_sheet.SetColumnWidth(e.Column.Index, e.Column.Width * 300f / 96f);
-            }
-            finally
-            {
-                m_syncing = false;
-            }
+            Syncing(() => m_sheet.SetColumnWidth(e.Column.Index, ToUnits(e.Column.Width)));
         }
 
         private void Grid_KeyDown(object sender, KeyEventArgs e)
@@ -239,16 +220,16 @@ namespace DevExpress.XtraSpreadsheet
                 foreach (DataGridViewCell cell in m_grid.SelectedCells)
                     cells.Add(cell);
                 foreach (var cell in cells)
-                {
-                    m_sheet.SetValue(cell.RowIndex, cell.ColumnIndex, null);
-                    m_sheet.DataBindings.WriteBack(cell.RowIndex, cell.ColumnIndex, null);
-                }
+                    SetCell(cell.RowIndex, cell.ColumnIndex, null);
                 e.Handled = true;
             }
         }
 
         /// <summary>Document units (1/300 inch) to pixels at 96 dpi.</summary>
         private static int ToPixels(float width) => Math.Max(5, (int)Math.Round(width * 96f / 300f));
+
+        /// <summary>Pixels at 96 dpi to document units (1/300 inch).</summary>
+        private static float ToUnits(int pixels) => pixels * 300f / 96f;
 
         private static string ColumnName(int index)
         {

@@ -82,7 +82,7 @@ namespace DevExpress.Spreadsheet
         /// <summary>The range from the first to the last used row and column (A1 when the sheet is empty).</summary>
         public CellRange GetUsedRange()
         {
-            var used = m_values.Where(kv => !IsEmpty(kv.Value)).Select(kv => kv.Key).ToList();
+            var used = m_values.Keys.ToList();
             if (used.Count == 0)
                 return new CellRange(this, 0, 0, 1, 1);
             int top = used.Min(k => k.row), bottom = used.Max(k => k.row);
@@ -154,22 +154,8 @@ namespace DevExpress.Spreadsheet
             LayoutChanged?.Invoke(column);
         }
 
-        /// <summary>Fits columns to their text: through the control when one shows the sheet, else estimated.</summary>
-        internal void AutoFit(int firstColumn, int lastColumn, int firstRow, int lastRow)
-        {
-            if (AutoFitRequested != null)
-            {
-                AutoFitRequested(firstColumn, lastColumn);
-                return;
-            }
-            for (int c = firstColumn; c <= lastColumn; c++)
-            {
-                int chars = 0;
-                for (int r = firstRow; r <= lastRow; r++)
-                    chars = Math.Max(chars, GetDisplayText(r, c).Length);
-                m_columnWidths[c] = Math.Max(StandardColumnWidth / 2, (chars * 8 + 10) * 300f / 96f);
-            }
-        }
+        /// <summary>Fits columns to their text through the control that shows the sheet.</summary>
+        internal void AutoFit(int firstColumn, int lastColumn) => AutoFitRequested?.Invoke(firstColumn, lastColumn);
 
         private static bool IsEmpty(object value) => value == null || value == DBNull.Value || (value is string s && s.Length == 0);
     }
@@ -194,7 +180,7 @@ namespace DevExpress.Spreadsheet
 
         public void AutoFitColumns()
         {
-            Worksheet.AutoFit(LeftColumnIndex, LeftColumnIndex + ColumnCount - 1, TopRowIndex, TopRowIndex + RowCount - 1);
+            Worksheet.AutoFit(LeftColumnIndex, LeftColumnIndex + ColumnCount - 1);
         }
     }
 

@@ -37,18 +37,16 @@ namespace DevExpress.XtraBars.Alerter
 
     public partial class AlertInfo
     {
-        internal AlertInfo(string caption, string text, string hotTrackedText, Image image, object tag)
+        internal AlertInfo(string caption, string text, Image image, object tag)
         {
             Caption = caption ?? "";
             Text = text ?? "";
-            HotTrackedText = hotTrackedText ?? "";
             Image = image;
             Tag = tag;
         }
 
         internal string Caption { get; }
         internal string Text { get; }
-        internal string HotTrackedText { get; }
         internal Image Image { get; }
         public object Tag { get; }
     }
@@ -147,7 +145,7 @@ namespace DevExpress.XtraBars.Alerter
                 owner.BeginInvoke((MethodInvoker)(() => Show(owner, caption, text, hotTrackedText, image, tag)));
                 return;
             }
-            var form = new AlertForm(this, new AlertInfo(caption, text, hotTrackedText, image, tag));
+            var form = new AlertForm(this, new AlertInfo(caption, text, image, tag));
             BeforeFormShow?.Invoke(this, new AlertFormEventArgs(form));
             Rectangle area = owner != null ? Screen.FromControl(owner).WorkingArea : Screen.PrimaryScreen.WorkingArea;
             int stacked = 0;

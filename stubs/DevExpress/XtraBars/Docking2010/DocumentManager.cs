@@ -18,14 +18,12 @@ namespace DevExpress.XtraBars.Docking2010
 
     public partial class CustomDrawBackgroundEventArgs : EventArgs
     {
-        internal CustomDrawBackgroundEventArgs(Graphics graphics, Rectangle bounds)
+        internal CustomDrawBackgroundEventArgs(Graphics graphics)
         {
             Graphics = graphics;
-            Bounds = bounds;
         }
 
         public Graphics Graphics { get; }
-        internal Rectangle Bounds { get; }
     }
 
     public partial class DocumentManager : Component, ISupportInitialize
@@ -80,7 +78,6 @@ namespace DevExpress.XtraBars.Docking2010
         {
             if (m_initCount > 0 || m_view == null)
                 return;
-            m_view.m_manager = this;
             m_view.Attach(this);
         }
 
@@ -137,8 +134,6 @@ namespace DevExpress.XtraBars.Docking2010.Views
 
     public abstract partial class BaseView : Component, ISupportInitialize
     {
-        internal DocumentManager m_manager;
-
         public virtual void BeginInit() { }
         public virtual void EndInit() { }
 

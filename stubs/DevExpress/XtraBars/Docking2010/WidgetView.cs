@@ -46,7 +46,6 @@ namespace DevExpress.XtraBars.Docking2010.Views.Widget
 
         protected override void InsertItem(int index, ColumnDefinition item) { base.InsertItem(index, item); m_view.RequestLayout(); }
         protected override void RemoveItem(int index) { base.RemoveItem(index); m_view.RequestLayout(); }
-        protected override void ClearItems() { base.ClearItems(); m_view.RequestLayout(); }
     }
 
     public partial class RowDefinitionCollection : Collection<RowDefinition>
@@ -67,7 +66,6 @@ namespace DevExpress.XtraBars.Docking2010.Views.Widget
 
         protected override void InsertItem(int index, RowDefinition item) { base.InsertItem(index, item); m_view.RequestLayout(); }
         protected override void RemoveItem(int index) { base.RemoveItem(index); m_view.RequestLayout(); }
-        protected override void ClearItems() { base.ClearItems(); m_view.RequestLayout(); }
     }
 
     public partial class ColumnDefinitionInfo
@@ -488,7 +486,7 @@ namespace DevExpress.XtraBars.Docking2010.Views.Widget
 
         internal void RaiseCustomDrawBackground(Graphics graphics)
         {
-            CustomDrawBackground?.Invoke(this, new CustomDrawBackgroundEventArgs(graphics, Bounds));
+            CustomDrawBackground?.Invoke(this, new CustomDrawBackgroundEventArgs(graphics));
         }
 
         internal void RaisePopupMenuShowing()
@@ -501,13 +499,11 @@ namespace DevExpress.XtraBars.Docking2010.Views.Widget
         {
             if (m_inActivation || document == ActiveDocument || !Documents.Contains(document))
                 return;
-            BarViews.OnUi(m_host, () =>
-            {
-                if (m_host == null || !m_host.IsHandleCreated)
-                    Activate(document);
-                else
-                    m_host.BeginInvoke((MethodInvoker)(() => Activate(document)));
-            });
+            // called from MouseDown handlers, on the UI thread: activates after the click has been handled
+            if (m_host == null || !m_host.IsHandleCreated)
+                Activate(document);
+            else
+                m_host.BeginInvoke((MethodInvoker)(() => Activate(document)));
         }
 
         private void Activate(Document document)

@@ -147,12 +147,6 @@ namespace DevExpress.XtraBars.Ribbon
             page.RebuildGroups();
         }
 
-        internal void OnPageRemoved(RibbonPage page)
-        {
-            page.m_ribbon = null;
-            m_tabs.TabPages.Remove(page.TabPage);
-        }
-
         private void RebuildGroups()
         {
             foreach (RibbonPage page in Pages)
@@ -231,21 +225,6 @@ namespace DevExpress.XtraBars.Ribbon
             base.InsertItem(index, item);
             m_ribbon.OnPageInserted(item, index);
         }
-
-        protected override void RemoveItem(int index)
-        {
-            RibbonPage page = this[index];
-            base.RemoveItem(index);
-            m_ribbon.OnPageRemoved(page);
-        }
-
-        protected override void ClearItems()
-        {
-            RibbonPage[] pages = this.ToArray();
-            base.ClearItems();
-            foreach (RibbonPage page in pages)
-                m_ribbon.OnPageRemoved(page);
-        }
     }
 
     public partial class RibbonPage : Component
@@ -277,12 +256,6 @@ namespace DevExpress.XtraBars.Ribbon
             m_groupsPanel.Controls.Add(group.View);
             m_groupsPanel.Controls.SetChildIndex(group.View, Math.Min(index, m_groupsPanel.Controls.Count - 1));
             group.Rebuild();
-        }
-
-        internal void OnGroupRemoved(RibbonPageGroup group)
-        {
-            group.m_page = null;
-            m_groupsPanel.Controls.Remove(group.View);
         }
 
         internal void RebuildGroups()
@@ -318,13 +291,6 @@ namespace DevExpress.XtraBars.Ribbon
         {
             base.InsertItem(index, item);
             m_page.OnGroupInserted(item, index);
-        }
-
-        protected override void RemoveItem(int index)
-        {
-            RibbonPageGroup group = this[index];
-            base.RemoveItem(index);
-            m_page.OnGroupRemoved(group);
         }
     }
 
