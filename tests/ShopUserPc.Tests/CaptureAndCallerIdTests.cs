@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
@@ -7,8 +6,6 @@ using System.IO;
 using System.IO.Ports;
 using System.Linq;
 using System.Net;
-using System.Reflection;
-using System.Runtime.InteropServices;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -38,7 +35,6 @@ namespace ShopUserPc.Tests
     [Collection("program")]
     public class CaptureAndCallerIdTests
     {
-        private const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
         private static readonly Encoding Cp949 = Encoding.GetEncoding(949);
 
         // a Baemin order sheet ("배달 주문전표", ParsingEngineCommonBaemin_Type_02) between the parser's SOD (ESC @) and EOD (ESC i)
@@ -49,31 +45,27 @@ namespace ShopUserPc.Tests
             return new byte[] { 0x1B, 0x40 }.Concat(Cp949.GetBytes(text)).Concat(new byte[] { 0x1B, 0x69 }).ToArray();
         }
 
-        public CaptureAndCallerIdTests(ProgramFixture _program)
-        {
-        }
-
         #region 32-35 caller ID
 
         [Fact]
         public void SerialCidBoxCallOpensTheCallOrderWindowWithTheNumber()
         {
             using (var pair = new PtyPair())
-            using (new LocalSettings())
+            using (new FileSnapshot(FileSnapshot.LocalSettings))
             {
                 string login_id = AppCore.Instance.LoginUserObj.m_login_id;
                 new ModelDevice().writeConfigLong("CID", login_id, "cid", 9600);
                 new ModelDevice().writeConfigString("CID", login_id, "port", pair.A);
 
-                using (var main = new MainWindow())
+                using (var main = new UnshownMainWindow())
                 {
                     IntPtr handle = main.Form.Handle; // as when shown: the reader thread's call comes over to the window's thread
                     pair.WriteToB(Encoding.ASCII.GetBytes("RING\r\nNumber:01098765432\r\n"));
 
-                    Assert.True(WaitUntil(() => main.ShownCallers().Any(), 5000));
+                    Assert.True(Wait.Until(() => main.ShownCallers().Any(), 5000));
                     Assert.Equal(new[] { "01098765432" }, main.ShownCallers());
                     // the pooled window waits hidden (Opacity 0) until showDlgCallOrder has filled it in
-                    Assert.True(WaitUntil(() => main.ShownCallWindows().All(d => d.Opacity > 0), 2000), "the call-order window stays transparent");
+                    Assert.True(Wait.Until(() => main.ShownCallWindows().All(d => d.Opacity > 0), 2000), "the call-order window stays transparent");
                 }
             }
         }
@@ -84,7 +76,7 @@ namespace ShopUserPc.Tests
             var numbers = new List<string>();
             var usb = new ControllerUsbHid(null, IntPtr.Zero, _cid => numbers.Add(_cid));
             Assert.True(usb.tryConnectToDevice(0xD001, 0xD001));
-            var port = (UsbLibrary.UsbHidPort)typeof(ControllerUsbHid).GetField("m_usb_hid_port", Any).GetValue(usb);
+            var port = Reflect.Get<UsbLibrary.UsbHidPort>(usb, "m_usb_hid_port");
 
             // first report: id, STX, length, the first 6 digits; second report: id, the rest
             port.SimulateDataReceived(new byte[] { 0, 0x02, 11 }.Concat(Encoding.ASCII.GetBytes("010123")).ToArray());
@@ -113,16 +105,16 @@ namespace ShopUserPc.Tests
         [Fact]
         public void KtSettingsLoginShowsTheFailureAndKeepsNoCredentials()
         {
-            using (new LocalSettings())
-            using (var main = new MainWindow())
+            using (new FileSnapshot(FileSnapshot.LocalSettings))
+            using (var main = new UnshownMainWindow())
             using (var dlg = new FormDlgKtOpenApiSetting(main.Form))
             {
-                Field<TextEdit>(dlg, "ctrTxt_UserID").Text = "kt_shop01";
-                Field<TextEdit>(dlg, "ctrTxt_UserPW").Text = "kt_pw";
+                Reflect.Get<TextEdit>(dlg, "ctrTxt_UserID").Text = "kt_shop01";
+                Reflect.Get<TextEdit>(dlg, "ctrTxt_UserPW").Text = "kt_pw";
 
-                Call(dlg, "ctrBtn_Login_Click", null, EventArgs.Empty);
+                Reflect.Call(dlg, "ctrBtn_Login_Click", null, EventArgs.Empty);
 
-                Assert.StartsWith("로그인 실패: KT 통화매니저 모듈을 사용할 수 없습니다.", Field<Control>(dlg, "ctrTxt_ConnectionStatus").Text);
+                Assert.StartsWith("로그인 실패: KT 통화매니저 모듈을 사용할 수 없습니다.", Reflect.Get<Control>(dlg, "ctrTxt_ConnectionStatus").Text);
                 Assert.Equal("", new ModelDevice().readConfigString("KtOpenApi", AppCore.Instance.LoginUserObj.m_login_id, "id", ""));
             }
         }
@@ -134,15 +126,15 @@ namespace ShopUserPc.Tests
         [Fact]
         public void OrderLinkSettingsAreSavedAndReadBack()
         {
-            using (new LocalSettings())
+            using (new FileSnapshot(FileSnapshot.LocalSettings))
             {
                 using (var dlg = new FormDlgExternOrderInputSetting(null))
                 {
-                    Field<CheckEdit>(dlg, "CtrlChk_order_parsing_is_use").Checked = true;
-                    Field<ComboBoxEdit>(dlg, "CtrlCbx_OrderParsingVersion").ComboBoxSetSelectByKey("3");
-                    Field<RadioButton>(dlg, "CtrlRdo_order_parsing_reg_type_2").Checked = true;
-                    Field<ComboBoxEdit>(dlg, "CtrlCbx_BufferSize").ComboBoxSetSelectByKey("8192");
-                    Call(dlg, "SaveSettings");
+                    Reflect.Get<CheckEdit>(dlg, "CtrlChk_order_parsing_is_use").Checked = true;
+                    Reflect.Get<ComboBoxEdit>(dlg, "CtrlCbx_OrderParsingVersion").ComboBoxSetSelectByKey("3");
+                    Reflect.Get<RadioButton>(dlg, "CtrlRdo_order_parsing_reg_type_2").Checked = true;
+                    Reflect.Get<ComboBoxEdit>(dlg, "CtrlCbx_BufferSize").ComboBoxSetSelectByKey("8192");
+                    Reflect.Call(dlg, "SaveSettings");
                 }
 
                 Assert.True(ObjConfigOrderInput.loadIsUseOrderInputParsing());
@@ -150,10 +142,10 @@ namespace ShopUserPc.Tests
                 Assert.Equal(2, ObjConfigOrderInput.loadIsUseOrderInputShowPopupWindow());
                 using (var dlg = new FormDlgExternOrderInputSetting(null))
                 {
-                    Assert.True(Field<CheckEdit>(dlg, "CtrlChk_order_parsing_is_use").Checked);
-                    Assert.Equal("3", Field<ComboBoxEdit>(dlg, "CtrlCbx_OrderParsingVersion").ComboBoxGetSelectedItemKey());
-                    Assert.True(Field<RadioButton>(dlg, "CtrlRdo_order_parsing_reg_type_2").Checked);
-                    Assert.Equal("8192", Field<ComboBoxEdit>(dlg, "CtrlCbx_BufferSize").ComboBoxGetSelectedItemKey());
+                    Assert.True(Reflect.Get<CheckEdit>(dlg, "CtrlChk_order_parsing_is_use").Checked);
+                    Assert.Equal("3", Reflect.Get<ComboBoxEdit>(dlg, "CtrlCbx_OrderParsingVersion").ComboBoxGetSelectedItemKey());
+                    Assert.True(Reflect.Get<RadioButton>(dlg, "CtrlRdo_order_parsing_reg_type_2").Checked);
+                    Assert.Equal("8192", Reflect.Get<ComboBoxEdit>(dlg, "CtrlCbx_BufferSize").ComboBoxGetSelectedItemKey());
                 }
             }
         }
@@ -162,17 +154,10 @@ namespace ShopUserPc.Tests
         public void PortConnectTurnsAReceiptIntoAnOrderAndRawData()
         {
             using (var pair = new PtyPair())
-            using (new LocalSettings())
+            using (new FileSnapshot(FileSnapshot.LocalSettings))
             {
                 // V1: the POS prints into the input port (A), the program reads its twin (B)
-                var config = new ObjConfigOrderInput();
-                config.loadFromDevice(0);
-                config.input_type = "11";
-                config.connect_is_use = 1;
-                config.input_port_num = pair.A;
-                config.listen_port_num = pair.B;
-                config.saveToDevice();
-                ObjConfigOrderInput.saveOrderInputParsingVersion(1);
+                ConfigureV1(pair);
 
                 var notes = new Notes();
                 var controller = new ControllerOrderInput();
@@ -183,7 +168,7 @@ namespace ShopUserPc.Tests
                     Assert.True(controller.IS_RUNNING);
                     pair.WriteToA(BaeminReceipt("010-2345-6789"));
 
-                    Assert.True(WaitUntil(() => notes.Orders.Any(), 5000), string.Join(" / ", notes.Texts));
+                    Assert.True(Wait.Until(() => notes.Orders.Any(), 5000), string.Join(" / ", notes.Texts));
                     ObjOrder order = notes.Orders.Single();
                     Assert.Equal("01023456789", order.arv_person_tel_num);
                     Assert.Equal("서울특별시 강남구 역삼동 736-1", order.arv_locate_address);
@@ -202,14 +187,14 @@ namespace ShopUserPc.Tests
         {
             // the monitoring dialog offers COM1 … COM29: COM27 is a pty link in the working folder, where Mono opens "COM27"
             using (var pair = new PtyPair(Path.Combine(Environment.CurrentDirectory, "COM27")))
-            using (new LocalSettings())
+            using (new FileSnapshot(FileSnapshot.LocalSettings))
             {
                 using (var dlg = new FormDlgConfigOrderInputMonitor(null))
                 {
-                    Call(dlg, "FormDlg_Load", null, EventArgs.Empty);
-                    Field<CheckEdit>(dlg, "ctr_chk_monitor_is_use_0").Checked = true;
-                    Field<ComboBoxEdit>(dlg, "ctr_cbx_order_input_type_0").ComboBoxSetSelectByKey("11");
-                    Field<ComboBoxEdit>(dlg, "ctr_cbx_order_monitor_port_num_0").ComboBoxSetSelectByKey("COM27");
+                    Reflect.Call(dlg, "FormDlg_Load", null, EventArgs.Empty);
+                    Reflect.Get<CheckEdit>(dlg, "ctr_chk_monitor_is_use_0").Checked = true;
+                    Reflect.Get<ComboBoxEdit>(dlg, "ctr_cbx_order_input_type_0").ComboBoxSetSelectByKey("11");
+                    Reflect.Get<ComboBoxEdit>(dlg, "ctr_cbx_order_monitor_port_num_0").ComboBoxSetSelectByKey("COM27");
                     Assert.True(dlg.saveDlgObjectData());
                 }
                 ObjConfigOrderInput.saveOrderInputParsingVersion(2);
@@ -223,7 +208,7 @@ namespace ShopUserPc.Tests
                     Assert.Equal(1, controller.CONNECTED_INPUT_PORT_COUNT);
                     pair.WriteToB(BaeminReceipt("010-3456-7890"));
 
-                    Assert.True(WaitUntil(() => notes.Orders.Any(), 5000), string.Join(" / ", notes.Texts));
+                    Assert.True(Wait.Until(() => notes.Orders.Any(), 5000), string.Join(" / ", notes.Texts));
                     Assert.Equal("01034567890", notes.Orders.Single().arv_person_tel_num);
                 }
                 finally
@@ -236,34 +221,34 @@ namespace ShopUserPc.Tests
         [Fact]
         public void V3SettingsKeepTheBillAndPortsOfEachPipeline()
         {
-            using (new LocalSettings())
-            using (new OrderParserConfigFile())
+            using (new FileSnapshot(FileSnapshot.LocalSettings))
+            using (new FileSnapshot(FileSnapshot.OrderParserConfig))
             {
                 try
                 {
                     using (var dlg = new FormDlgConfigOrderInputV3(null))
                     {
-                        var bills = Field<ComboBoxEdit>(dlg, "CtrlCbx_BillParser_1");
+                        var bills = Reflect.Get<ComboBoxEdit>(dlg, "CtrlCbx_BillParser_1");
                         Assert.Contains(bills.Properties.Items.Cast<object>(), i => i.ToString().Contains("배달전표(기본 POS)"));
-                        Field<CheckEdit>(dlg, "CtrlChk_PipeLineEnabled_1").Checked = true;
+                        Reflect.Get<CheckEdit>(dlg, "CtrlChk_PipeLineEnabled_1").Checked = true;
                         bills.ComboBoxSetSelectByKey("11");
-                        Field<ComboBoxEdit>(dlg, "CtrlCbx_ListenWritePort_1").ComboBoxSetSelectByKey("COM5");
-                        Field<ComboBoxEdit>(dlg, "CtrlCbx_ListenReadPort_1").ComboBoxSetSelectByKey("COM6");
-                        Field<ComboBoxEdit>(dlg, "CtrlCbx_ListenBaudRate_1").ComboBoxSetSelectByKey("19200");
-                        Field<ComboBoxEdit>(dlg, "CtrlCbx_PrintWritePort_1").ComboBoxSetSelectByKey("COM7");
-                        Call(dlg, "SaveConfiguration");
+                        Reflect.Get<ComboBoxEdit>(dlg, "CtrlCbx_ListenWritePort_1").ComboBoxSetSelectByKey("COM5");
+                        Reflect.Get<ComboBoxEdit>(dlg, "CtrlCbx_ListenReadPort_1").ComboBoxSetSelectByKey("COM6");
+                        Reflect.Get<ComboBoxEdit>(dlg, "CtrlCbx_ListenBaudRate_1").ComboBoxSetSelectByKey("19200");
+                        Reflect.Get<ComboBoxEdit>(dlg, "CtrlCbx_PrintWritePort_1").ComboBoxSetSelectByKey("COM7");
+                        Reflect.Call(dlg, "SaveConfiguration");
                     }
 
                     using (var dlg = new FormDlgConfigOrderInputV3(null))
                     {
-                        Call(dlg, "OnLoad", EventArgs.Empty);
-                        Assert.True(Field<CheckEdit>(dlg, "CtrlChk_PipeLineEnabled_1").Checked);
-                        Assert.Equal("11", Field<ComboBoxEdit>(dlg, "CtrlCbx_BillParser_1").ComboBoxGetSelectedItemKey());
-                        Assert.Equal("COM5", Field<ComboBoxEdit>(dlg, "CtrlCbx_ListenWritePort_1").ComboBoxGetSelectedItemKey());
-                        Assert.Equal("COM6", Field<ComboBoxEdit>(dlg, "CtrlCbx_ListenReadPort_1").ComboBoxGetSelectedItemKey());
-                        Assert.Equal("19200", Field<ComboBoxEdit>(dlg, "CtrlCbx_ListenBaudRate_1").ComboBoxGetSelectedItemKey());
-                        Assert.Equal("COM7", Field<ComboBoxEdit>(dlg, "CtrlCbx_PrintWritePort_1").ComboBoxGetSelectedItemKey());
-                        Assert.False(Field<CheckEdit>(dlg, "CtrlChk_PipeLineEnabled_2").Checked);
+                        Reflect.Call(dlg, "OnLoad", EventArgs.Empty);
+                        Assert.True(Reflect.Get<CheckEdit>(dlg, "CtrlChk_PipeLineEnabled_1").Checked);
+                        Assert.Equal("11", Reflect.Get<ComboBoxEdit>(dlg, "CtrlCbx_BillParser_1").ComboBoxGetSelectedItemKey());
+                        Assert.Equal("COM5", Reflect.Get<ComboBoxEdit>(dlg, "CtrlCbx_ListenWritePort_1").ComboBoxGetSelectedItemKey());
+                        Assert.Equal("COM6", Reflect.Get<ComboBoxEdit>(dlg, "CtrlCbx_ListenReadPort_1").ComboBoxGetSelectedItemKey());
+                        Assert.Equal("19200", Reflect.Get<ComboBoxEdit>(dlg, "CtrlCbx_ListenBaudRate_1").ComboBoxGetSelectedItemKey());
+                        Assert.Equal("COM7", Reflect.Get<ComboBoxEdit>(dlg, "CtrlCbx_PrintWritePort_1").ComboBoxGetSelectedItemKey());
+                        Assert.False(Reflect.Get<CheckEdit>(dlg, "CtrlChk_PipeLineEnabled_2").Checked);
                     }
                 }
                 finally
@@ -279,11 +264,11 @@ namespace ShopUserPc.Tests
         {
             using (var dlg = new FormDlgConfigOrderInputV3(null))
             {
-                Field<CheckEdit>(dlg, "CtrlChk_PipeLineEnabled_1").Checked = true;
-                Field<ComboBoxEdit>(dlg, "CtrlCbx_ListenWritePort_1").ComboBoxSetSelectByKey("COM5");
-                Field<ComboBoxEdit>(dlg, "CtrlCbx_ListenReadPort_1").ComboBoxSetSelectByKey("COM5");
+                Reflect.Get<CheckEdit>(dlg, "CtrlChk_PipeLineEnabled_1").Checked = true;
+                Reflect.Get<ComboBoxEdit>(dlg, "CtrlCbx_ListenWritePort_1").ComboBoxSetSelectByKey("COM5");
+                Reflect.Get<ComboBoxEdit>(dlg, "CtrlCbx_ListenReadPort_1").ComboBoxSetSelectByKey("COM5");
 
-                var error = Assert.Throws<ArgumentException>(() => Call(dlg, "SaveConfiguration"));
+                var error = Assert.Throws<ArgumentException>(() => Reflect.Call(dlg, "SaveConfiguration"));
                 Assert.Contains("연동 대상을 지정해주세요.", error.Message);
                 Assert.Contains("중복된 포트가 있습니다.", error.Message);
             }
@@ -293,10 +278,10 @@ namespace ShopUserPc.Tests
         public void CaptureStopsStartsAndReconnectsWhenThePortComesBack()
         {
             using (var pair = new PtyPair())
-            using (new LocalSettings())
+            using (new FileSnapshot(FileSnapshot.LocalSettings))
             {
                 ConfigureV1(pair);
-                using (var main = new MainWindow())
+                using (var main = new UnshownMainWindow())
                 {
                     string Caption()
                     {
@@ -312,7 +297,7 @@ namespace ShopUserPc.Tests
 
                     pair.Kill(); // the virtual port disappears
                     var controller = main.Field<ControllerOrderInput>("m_controller_input_order_parsing");
-                    Assert.True(WaitUntil(() => !controller.IS_RUNNING, 5000));
+                    Assert.True(Wait.Until(() => !controller.IS_RUNNING, 5000));
                     Assert.Equal("연동끊김", Caption());
 
                     pair.Start();
@@ -331,11 +316,11 @@ namespace ShopUserPc.Tests
         public void V3StartLoadsTheBillPackagesIntoTheManager()
         {
             using (var pair = new PtyPair())
-            using (new LocalSettings())
-            using (new OrderParserConfigFile())
+            using (new FileSnapshot(FileSnapshot.LocalSettings))
+            using (new FileSnapshot(FileSnapshot.OrderParserConfig))
             {
                 ConfigureV3(pair);
-                using (new MainWindow())
+                using (new UnshownMainWindow())
                 {
                     Thread.Sleep(500); // the pipeline's start-up read waits out its read timeout
                     ISerialPipeline pipeline = Assert.Single(AppCore.Instance.ReceiptOrderParserManager.SerialPipelines);
@@ -359,22 +344,22 @@ namespace ShopUserPc.Tests
         public void FunctionTestSendsTheSampleReceiptThroughTheRunningV3Capture()
         {
             using (var pair = new PtyPair())
-            using (new LocalSettings())
-            using (new OrderParserConfigFile())
+            using (new FileSnapshot(FileSnapshot.LocalSettings))
+            using (new FileSnapshot(FileSnapshot.OrderParserConfig))
             {
                 ConfigureV3(pair);
-                using (var main = new MainWindow())
+                using (var main = new UnshownMainWindow())
                 using (var dlg = new FormDlgTestOrderInput(main.Form))
                 {
                     Thread.Sleep(500); // the pipeline's start-up read waits out its read timeout
                     var orders = new List<ReceiptParsedOrderEventArgs>();
                     AppCore.Instance.ReceiptOrderParserManager.OnReceiptParsedOrderReceived += (s, e) => orders.Add(e);
 
-                    Call(dlg, "FormDlgTestOrderInput_Load", null, EventArgs.Empty);
-                    Assert.Equal("V3|" + pair.B, Field<ComboBoxEdit>(dlg, "ctr_cbx_target").ComboBoxGetSelectedItemKey());
-                    Call(dlg, "ctr_btn_send_Click", null, EventArgs.Empty);
-                    Assert.Contains("전송했습니다.", Field<Control>(dlg, "ctr_lbl_result").Text);
-                    ReceiptCaptureTests.PortDataArrived(AppCore.Instance.ReceiptOrderParserManager.SerialPipelines.Single(), ((byte[])Call(dlg, "makeSendData")).Length);
+                    Reflect.Call(dlg, "FormDlgTestOrderInput_Load", null, EventArgs.Empty);
+                    Assert.Equal("V3|" + pair.B, Reflect.Get<ComboBoxEdit>(dlg, "ctr_cbx_target").ComboBoxGetSelectedItemKey());
+                    Reflect.Call(dlg, "ctr_btn_send_Click", null, EventArgs.Empty);
+                    Assert.Contains("전송했습니다.", Reflect.Get<Control>(dlg, "ctr_lbl_result").Text);
+                    ReceiptCaptureTests.PortDataArrived(AppCore.Instance.ReceiptOrderParserManager.SerialPipelines.Single(), ((byte[])Reflect.Call(dlg, "makeSendData")).Length);
 
                     ReceiptParsedOrderEventArgs order = Assert.Single(orders, o => o.IsValid);
                     Assert.Equal("010-1234-5678", order.PhoneNumber);
@@ -391,10 +376,10 @@ namespace ShopUserPc.Tests
         public void ShopAngelCopyDataMessageRegistersTheOrder()
         {
             string phone = UniquePhone();
-            using (new LocalSettings())
+            using (new FileSnapshot(FileSnapshot.LocalSettings))
             {
                 ObjConfigOrderInput.saveIsUseOrderInputShowPopupWindow(2); // save straight as accepted
-                using (var main = new MainWindow())
+                using (var main = new UnshownMainWindow())
                 {
                     IntPtr handle = main.Form.Handle;
                     string json = "{\"comp_name\":\"엔젤소프트_매장천사\",\"target_phone\":\"" + phone + "\",\"target_addr\":\"서울특별시 강남구 역삼동 736-1\","
@@ -429,7 +414,7 @@ namespace ShopUserPc.Tests
                                        + "&address=" + Uri.EscapeDataString("서울특별시 강남구 역삼동 736-1") + "&cost=18000&pay_type=1");
                 Assert.Contains("\"0000\"", answer);
 
-                Assert.True(WaitUntil(() => { lock (orders) return orders.Any(o => o.extern_data_string == "BM-" + order_no); }, 10000));
+                Assert.True(Wait.Until(() => { lock (orders) return orders.Any(o => o.extern_data_string == "BM-" + order_no); }, 10000));
                 ObjOrder order;
                 lock (orders) order = orders.Single(o => o.extern_data_string == "BM-" + order_no);
                 Assert.Equal(phone, order.arv_person_tel_num);
@@ -503,8 +488,8 @@ namespace ShopUserPc.Tests
 
             using (var dlg = new FormDlgExternOrderInputServerLinkExplain(null))
             {
-                string[] possible = Field<TextBox>(dlg, "tb_possible_open_api_list").Text.Split(new[] { Environment.NewLine }, StringSplitOptions.None);
-                string[] mine = Field<TextBox>(dlg, "tb_my_reg_open_api_list").Text.Split(new[] { Environment.NewLine }, StringSplitOptions.None);
+                string[] possible = Reflect.Get<TextBox>(dlg, "tb_possible_open_api_list").Text.Split(new[] { Environment.NewLine }, StringSplitOptions.None);
+                string[] mine = Reflect.Get<TextBox>(dlg, "tb_my_reg_open_api_list").Text.Split(new[] { Environment.NewLine }, StringSplitOptions.None);
                 Assert.Contains("POS11", possible);
                 Assert.Contains(extern_code, mine);
             }
@@ -513,17 +498,17 @@ namespace ShopUserPc.Tests
         [Fact]
         public void AutoStartDialogShowsAndKeepsTheChoice()
         {
-            using (new LocalSettings())
+            using (new FileSnapshot(FileSnapshot.LocalSettings))
             {
                 FenrelorEngine.Constants.APP_START_IS_EXE_AUTO_EX_ORDER_INPUT = FenrelorEngine.Constants.APP_START_EXECUTE_Y;
                 using (var dlg = new FormDlg_AppAutoStart_AUTO_EX_OrderInput(null))
                 {
-                    Assert.True(Field<CheckEdit>(dlg, "radio_use_auto_start").Checked);
-                    Assert.False(Field<CheckEdit>(dlg, "radio_non_use_auto_start").Checked);
+                    Assert.True(Reflect.Get<CheckEdit>(dlg, "radio_use_auto_start").Checked);
+                    Assert.False(Reflect.Get<CheckEdit>(dlg, "radio_non_use_auto_start").Checked);
                 }
                 FenrelorEngine.Constants.APP_START_IS_EXE_AUTO_EX_ORDER_INPUT = FenrelorEngine.Constants.APP_START_EXECUTE_N;
                 using (var dlg = new FormDlg_AppAutoStart_AUTO_EX_OrderInput(null))
-                    Assert.True(Field<CheckEdit>(dlg, "radio_non_use_auto_start").Checked);
+                    Assert.True(Reflect.Get<CheckEdit>(dlg, "radio_non_use_auto_start").Checked);
             }
         }
 
@@ -536,13 +521,13 @@ namespace ShopUserPc.Tests
         {
             using (var pos = new PtyPair())
             using (var printer = new PtyPair())
-            using (new LocalSettings())
+            using (new FileSnapshot(FileSnapshot.LocalSettings))
             {
                 ConfigureV1(pos);
                 string login_id = AppCore.Instance.LoginUserObj.m_login_id;
                 new ModelDevice().writeConfigString("RECEIPT_PRINT", login_id, "port", printer.A);
                 new ModelDevice().writeConfigLong("RECEIPT_PRINT", login_id, "speed", 9600);
-                using (var main = new MainWindow())
+                using (var main = new UnshownMainWindow())
                 using (var reader = printer.OpenB())
                 {
                     IntPtr handle = main.Form.Handle; // FormMain handles notifications once its window exists
@@ -604,11 +589,11 @@ namespace ShopUserPc.Tests
                     pair.WriteToA(Encoding.ASCII.GetBytes("xx\x1b@one\x1bi\x1b@two\x1bi\x1b@thr"));
                     Thread.Sleep(100);
                     pair.WriteToA(Encoding.ASCII.GetBytes("ee\x1bi"));
-                    Assert.True(WaitUntil(() => { lock (jobs) return jobs.Count >= 3; }, 3000));
+                    Assert.True(Wait.Until(() => { lock (jobs) return jobs.Count >= 3; }, 3000));
                     Thread.Sleep(500);
                     // without an EOD the job ends when the port goes quiet; control bytes alone are no job
                     pair.WriteToA(Encoding.ASCII.GetBytes("\x1b@four"));
-                    Assert.True(WaitUntil(() => { lock (jobs) return jobs.Count >= 4; }, 3000));
+                    Assert.True(Wait.Until(() => { lock (jobs) return jobs.Count >= 4; }, 3000));
                     pair.WriteToA(new byte[] { 0x0A, 0x0D, 0x0C, 0x0A });
                     Thread.Sleep(800);
 
@@ -630,8 +615,8 @@ namespace ShopUserPc.Tests
             Assert.Equal(ParserCidData.CID_DEVICE_TYPE.P_CALLSTAR, SerialPortCidInput.detectDeviceType(new byte[] { 0x02, 0x30 }));
             Assert.Equal(ParserCidData.CID_DEVICE_TYPE.P_NONE, SerialPortCidInput.detectDeviceType(Encoding.ASCII.GetBytes("RING")));
 
-            using (new LocalSettings())
-            using (var main = new MainWindow())
+            using (new FileSnapshot(FileSnapshot.LocalSettings))
+            using (var main = new UnshownMainWindow())
             {
                 IntPtr handle = main.Form.Handle;
                 var cid = new ParserCidData();
@@ -673,7 +658,7 @@ namespace ShopUserPc.Tests
         private static void ConfigureV3(PtyPair _pair)
         {
             var config = new SerialPipelineConfig(11, new SerialConfig(_pair.A, 9600, 100, 100), new SerialConfig(_pair.B, 9600, 100, 100)) { Enabled = true };
-            File.WriteAllText(OrderParserConfigFile.FilePath, JsonConvert.SerializeObject(new List<SerialPipelineConfig> { config }));
+            File.WriteAllText(FileSnapshot.OrderParserConfig, JsonConvert.SerializeObject(new List<SerialPipelineConfig> { config }));
             ObjConfigOrderInput.saveIsUseOrderInputParsing(true);
             ObjConfigOrderInput.saveOrderInputParsingVersion(3);
         }
@@ -727,38 +712,6 @@ namespace ShopUserPc.Tests
             return read.ToArray();
         }
 
-        /// <summary>Waits (pumping the window messages the code under test may post) until the condition holds.</summary>
-        private static bool WaitUntil(Func<bool> _condition, int _ms)
-        {
-            var watch = Stopwatch.StartNew();
-            while (!_condition())
-            {
-                if (watch.ElapsedMilliseconds > _ms)
-                    return false;
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-            return true;
-        }
-
-        private static T Field<T>(object _target, string _name)
-        {
-            return (T)_target.GetType().GetField(_name, Any).GetValue(_target);
-        }
-
-        private static object Call(object _target, string _name, params object[] _args)
-        {
-            MethodInfo method = _target.GetType().GetMethods(Any).First(m => m.Name == _name && m.GetParameters().Length == _args.Length);
-            try
-            {
-                return method.Invoke(_target, _args);
-            }
-            catch (TargetInvocationException ex)
-            {
-                throw ex.InnerException;
-            }
-        }
-
         /// <summary>ControllerOrderInput's notifications, by kind.</summary>
         private sealed class Notes
         {
@@ -783,108 +736,6 @@ namespace ShopUserPc.Tests
 
             public byte[] RawBytes() => Of(ControllerOrderInput.ORDER_INPUT_NOTIFY_WHAT.RAW_DATA_STREAM)
                 .Cast<SerialPortOrderInput.SerialRawDataBufInfo>().SelectMany(i => i.Buffer.Skip(i.Offset).Take(i.Length)).ToArray();
-        }
-
-        /// <summary>Keeps the local settings file (ModelDevice's ShopUserPc.ini) as it was before the test.</summary>
-        private sealed class LocalSettings : IDisposable
-        {
-            private static string FilePath => Path.Combine(ProgramFixture.TestFolder, ModelDevice.CONFIG_FILE_NAME);
-            private readonly byte[] m_saved;
-
-            public LocalSettings()
-            {
-                m_saved = File.Exists(FilePath) ? File.ReadAllBytes(FilePath) : null;
-            }
-
-            public void Dispose()
-            {
-                if (m_saved == null)
-                    File.Delete(FilePath);
-                else
-                    File.WriteAllBytes(FilePath, m_saved);
-            }
-        }
-
-        /// <summary>Keeps OrderParserConifg.json (beside Application.ExecutablePath, here the test host) as it was.</summary>
-        private sealed class OrderParserConfigFile : IDisposable
-        {
-            public static string FilePath => Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "OrderParserConifg.json");
-            private readonly string m_saved;
-
-            public OrderParserConfigFile()
-            {
-                m_saved = File.Exists(FilePath) ? File.ReadAllText(FilePath) : null;
-            }
-
-            public void Dispose()
-            {
-                if (m_saved == null)
-                    File.Delete(FilePath);
-                else
-                    File.WriteAllText(FilePath, m_saved);
-            }
-        }
-
-        /// <summary>
-        /// FormMain as its constructor leaves it (CID box, order capture and printer map started from the local settings),
-        /// not shown. On dispose its devices stop and AppCore gets back the main window it had.
-        /// </summary>
-        private sealed class MainWindow : IDisposable
-        {
-            private readonly FormMain m_before = AppCore.Instance.Mainform;
-
-            public FormMain Form { get; }
-
-            public MainWindow()
-            {
-                Form = new FormMain();
-            }
-
-            public T Field<T>(string _name) => CaptureAndCallerIdTests.Field<T>(Form, _name);
-
-            public object Call(string _name, params object[] _args) => CaptureAndCallerIdTests.Call(Form, _name, _args);
-
-            /// <summary>The caller numbers of the call-order windows FormMain has shown.</summary>
-            public IEnumerable<string> ShownCallers()
-            {
-                return Field<ArrayList>("m_list_dlg_call_order_add").Cast<FormDlgCallOrderAdd>().Where(d => d.Is_Show)
-                    .Select(d => CaptureAndCallerIdTests.Field<ObjShopCall>(d, "m_obj_ShopCall").m_caller_id).ToList();
-            }
-
-            public IEnumerable<FormDlgCallOrderAdd> ShownCallWindows()
-            {
-                return Field<ArrayList>("m_list_dlg_call_order_add").Cast<FormDlgCallOrderAdd>().Where(d => d.Is_Show).ToList();
-            }
-
-            /// <summary>WM_COPYDATA with the text, as another program sends it to FormMain's window.</summary>
-            public void SendCopyData(string _text)
-            {
-                var data = new Win32API.COPYDATASTRUCT { dwData = IntPtr.Zero, cbData = Encoding.UTF8.GetByteCount(_text) + 1, lpData = _text };
-                IntPtr lparam = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(Win32API.COPYDATASTRUCT)));
-                try
-                {
-                    Marshal.StructureToPtr(data, lparam, false);
-                    Message message = Message.Create(Form.Handle, Win32API.WM_COPYDATA, IntPtr.Zero, lparam);
-                    typeof(FormMain).GetMethod("WndProc", Any).Invoke(Form, new object[] { message });
-                }
-                finally
-                {
-                    Marshal.DestroyStructure(lparam, typeof(Win32API.COPYDATASTRUCT));
-                    Marshal.FreeHGlobal(lparam);
-                }
-            }
-
-            public void Dispose()
-            {
-                Call("stopCidInputDevice");
-                Call("stopOrderInputParsing");
-                Call("stopPrintOutputDevice");
-                foreach (Form dlg in Field<ArrayList>("m_list_dlg_call_order_add").Cast<Form>().ToList())
-                    dlg.Dispose();
-                Form.Dispose();
-                AppCore.Instance.Mainform = m_before;
-                AppCore.Instance.ReceiptOrderParserManager.ClearPipelineConfigs();
-            }
         }
 
         #endregion

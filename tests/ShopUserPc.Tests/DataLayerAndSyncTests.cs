@@ -23,13 +23,6 @@ namespace ShopUserPc.Tests
     [Collection("program")]
     public class DataLayerAndSyncTests
     {
-        private readonly ProgramFixture m_program;
-
-        public DataLayerAndSyncTests(ProgramFixture _program)
-        {
-            m_program = _program;
-        }
-
         /// <summary>A delivery order as the order dialogs fill it (address, phone, cost).</summary>
         private static ObjOrder NewOrder()
         {
@@ -46,7 +39,7 @@ namespace ShopUserPc.Tests
         }
 
         /// <summary>FormMain.startSyncServer's connection (login's sync address), its Notify packets collected.</summary>
-        private static ModelSyncServer StartSync(string _ip, int _port, BlockingCollection<Tuple<ushort, object>> _packets)
+        internal static ModelSyncServer StartSync(string _ip, int _port, BlockingCollection<Tuple<ushort, object>> _packets)
         {
             var sync = new ModelSyncServer(_ip, _port);
             // as FormMain.onNotifySyncServer: the command arrives as a boxed UInt16
@@ -55,19 +48,7 @@ namespace ShopUserPc.Tests
             return sync;
         }
 
-        private static bool WaitUntil(Func<bool> _condition, int _timeout_ms = 5000)
-        {
-            var watch = Stopwatch.StartNew();
-            while (!_condition())
-            {
-                if (watch.ElapsedMilliseconds > _timeout_ms)
-                    return false;
-                Thread.Sleep(50);
-            }
-            return true;
-        }
-
-        private static T WaitForPacket<T>(BlockingCollection<Tuple<ushort, object>> _packets, ushort _cmd, Func<T, bool> _match, int _timeout_ms = 8000)
+        internal static T WaitForPacket<T>(BlockingCollection<Tuple<ushort, object>> _packets, ushort _cmd, Func<T, bool> _match, int _timeout_ms = 8000)
             where T : class
         {
             var watch = Stopwatch.StartNew();
@@ -264,7 +245,7 @@ namespace ShopUserPc.Tests
             ModelSyncServer sync = StartSync(AppCore.Instance.SyncServerIP, AppCore.Instance.SyncServerPort, packets);
             try
             {
-                Assert.True(WaitUntil(sync.isRunning));
+                Assert.True(Wait.Until(sync.isRunning, 5000));
 
                 ObjOrder order = NewOrder();
                 Assert.True(order.saveToDB(1, 1).ResultCode > 0);
@@ -291,13 +272,13 @@ namespace ShopUserPc.Tests
             ModelSyncServer sync = StartSync(AppCore.Instance.SyncServerIP, AppCore.Instance.SyncServerPort, packets);
             try
             {
-                Assert.True(WaitUntil(sync.isRunning));
+                Assert.True(Wait.Until(sync.isRunning, 5000));
                 sync.stop();
                 Assert.False(sync.isRunning());
                 Assert.False(sync.sendAlive());
 
                 sync.start();
-                Assert.True(WaitUntil(sync.isRunning));
+                Assert.True(Wait.Until(sync.isRunning, 5000));
                 Assert.True(sync.sendAlive());
                 Assert.NotNull(WaitForPacket<ProtocolShopUserPc.PK_ALIVE>(packets, ProtocolShopUserPc.CMD_ALIVE, p => true));
                 Assert.True(sync.isRunning());
@@ -322,9 +303,9 @@ namespace ShopUserPc.Tests
                 using (TcpClient server_side = listener.AcceptTcpClient())
                 {
                     server_side.GetStream().Read(new byte[256], 0, 256); // the login packet
-                    Assert.True(WaitUntil(dropped.isRunning));
+                    Assert.True(Wait.Until(dropped.isRunning, 5000));
                 }
-                Assert.True(WaitUntil(() => !dropped.isRunning()));
+                Assert.True(Wait.Until(() => !dropped.isRunning(), 5000));
             }
             finally
             {

@@ -40,8 +40,8 @@ namespace ShopUserPc.Tests
         public void UpdateFindsTheTenantsSetupFileAndRefusesWhenNoneIsRegistered()
         {
             var dlg = MainWindow.Ui(() => new FormDlgUpdate(null, AppCore.Instance.WebRestApiUrl + "/legacy/object", AppCore.Instance.ApplicationBrandCode, "1.0.0.0", true, ""));
-            var refused = Assert.Throws<TargetInvocationException>(() => Call(dlg, "requestSetupFileUrl"));
-            Assert.Equal("설치 파일이 등록되지 않았습니다.", refused.InnerException.Message);
+            var refused = Assert.Throws<Exception>(() => Reflect.Call(dlg, "requestSetupFileUrl"));
+            Assert.Equal("설치 파일이 등록되지 않았습니다.", refused.Message);
 
             string name = "setup-" + Guid.NewGuid().ToString("N") + ".exe";
             string file = Path.Combine(BackendFilesFolder, "setup", name);
@@ -50,7 +50,7 @@ namespace ShopUserPc.Tests
             Sql("UPDATE tenant SET app_setup_file = @f WHERE app_key = @k", ("@f", name), ("@k", AppCore.Instance.ApplicationBrandCode));
             try
             {
-                Assert.Equal(AppCore.Instance.WebRestDownUri.TrimEnd('/') + "/setup/" + name, Call(dlg, "requestSetupFileUrl"));
+                Assert.Equal(AppCore.Instance.WebRestDownUri.TrimEnd('/') + "/setup/" + name, Reflect.Call(dlg, "requestSetupFileUrl"));
 
                 // the download itself (WebClient into %TEMP%, then run the setup program and exit) can't run inside the
                 // tests: see the report
@@ -70,24 +70,24 @@ namespace ShopUserPc.Tests
             using (new LocalConfigRestore())
             {
                 var login = new FormDlgLogin(null);
-                ((CheckBox)Get(login, "CtrlChk_AutoStart")).Checked = true;   // auto start saves the password too
-                Call(login, "saveLastLoginData", ProgramFixture.LoginId, ProgramFixture.LoginPw);
+                ((CheckBox)Reflect.Get(login, "CtrlChk_AutoStart")).Checked = true;   // auto start saves the password too
+                Reflect.Call(login, "saveLastLoginData", ProgramFixture.LoginId, ProgramFixture.LoginPw);
 
                 string saved = new ModelDevice().readConfigString("RUNNING_ENVIROMENT", "pc_login_pw", "");
                 Assert.NotEqual(ProgramFixture.LoginPw, saved);   // kept encrypted
                 Assert.NotEmpty(saved);
 
                 var next = new FormDlgLogin(null);
-                Assert.Equal(ProgramFixture.LoginId, ((Control)Get(next, "CtrlTxt_UserID")).Text);
-                Assert.Equal(ProgramFixture.LoginPw, ((Control)Get(next, "CtrlTxt_UserPW")).Text);
-                Assert.True(((CheckBox)Get(next, "CtrlChk_SavePassword")).Checked);
-                Assert.True((bool)Get(next, "m_is_auto_login"));
+                Assert.Equal(ProgramFixture.LoginId, ((Control)Reflect.Get(next, "CtrlTxt_UserID")).Text);
+                Assert.Equal(ProgramFixture.LoginPw, ((Control)Reflect.Get(next, "CtrlTxt_UserPW")).Text);
+                Assert.True(((CheckBox)Reflect.Get(next, "CtrlChk_SavePassword")).Checked);
+                Assert.True((bool)Reflect.Get(next, "m_is_auto_login"));
 
                 // a password saved on another PC (or damaged) can't be read: it is asked again, no auto login
                 new ModelDevice().writeConfigString("RUNNING_ENVIROMENT", "pc_login_pw", Convert.ToBase64String(new byte[48]));
                 var other = new FormDlgLogin(null);
-                Assert.Equal("", ((Control)Get(other, "CtrlTxt_UserPW")).Text);
-                Assert.False((bool)Get(other, "m_is_auto_login"));
+                Assert.Equal("", ((Control)Reflect.Get(other, "CtrlTxt_UserPW")).Text);
+                Assert.False((bool)Reflect.Get(other, "m_is_auto_login"));
             }
         }
 
@@ -97,15 +97,15 @@ namespace ShopUserPc.Tests
             using (new LocalConfigRestore())
             {
                 var login = new FormDlgLogin(null);
-                ((CheckBox)Get(login, "CtrlChk_AutoStart")).Checked = true;
-                Call(login, "saveLastLoginData", ProgramFixture.LoginId, ProgramFixture.LoginPw);
+                ((CheckBox)Reflect.Get(login, "CtrlChk_AutoStart")).Checked = true;
+                Reflect.Call(login, "saveLastLoginData", ProgramFixture.LoginId, ProgramFixture.LoginPw);
 
                 FormDlgLogin.clearAutoProgramStart();
 
                 var next = new FormDlgLogin(null);
-                Assert.False(((CheckBox)Get(next, "CtrlChk_AutoStart")).Checked);
-                Assert.False((bool)Get(next, "m_is_auto_login"));
-                Assert.Equal(ProgramFixture.LoginPw, ((Control)Get(next, "CtrlTxt_UserPW")).Text);
+                Assert.False(((CheckBox)Reflect.Get(next, "CtrlChk_AutoStart")).Checked);
+                Assert.False((bool)Reflect.Get(next, "m_is_auto_login"));
+                Assert.Equal(ProgramFixture.LoginPw, ((Control)Reflect.Get(next, "CtrlTxt_UserPW")).Text);
                 using (var run = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run"))
                     Assert.Null(run?.GetValue(AppCore.Instance.AppTitle));
             }
@@ -118,17 +118,17 @@ namespace ShopUserPc.Tests
             var kakao = Enum.Parse(typeof(FormDlgCertifyIdentity).GetNestedType("IdentityServiceProvider", BindingFlags.Public | BindingFlags.NonPublic), "Kakao");
             using (var boxes = new MessageBoxCatcher())
             {
-                string receipt = (string)Call(dlg, "RequestIdentityCertification", kakao);
+                string receipt = (string)Reflect.Call(dlg, "RequestIdentityCertification", kakao);
                 Assert.StartsWith("kakao-", receipt);
-                Assert.False((bool)Call(dlg, "CheckIdentityCertificationStatus", kakao, receipt));
-                Assert.True((bool)Call(dlg, "CheckIdentityCertificationStatus", kakao, receipt));
+                Assert.False((bool)Reflect.Call(dlg, "CheckIdentityCertificationStatus", kakao, receipt));
+                Assert.True((bool)Reflect.Call(dlg, "CheckIdentityCertificationStatus", kakao, receipt));
                 Assert.Contains(boxes.Messages, m => m.Contains("인증이 완료되지 않았습니다."));
                 Assert.Contains(boxes.Messages, m => m.Contains("본인인증이 완료되었습니다."));
             }
 
             var stranger = new FormDlgCertifyIdentity(null, FormDlgCertifyIdentity.ReceiverType.Shop, 999999, "010-0000-0000", "홍길동", "19800101");
-            var refused = Assert.Throws<TargetInvocationException>(() => Call(stranger, "RequestIdentityCertification", kakao));
-            Assert.Equal("등록되지 않은 사용자입니다.", refused.InnerException.Message);
+            var refused = Assert.Throws<Exception>(() => Reflect.Call(stranger, "RequestIdentityCertification", kakao));
+            Assert.Equal("등록되지 않은 사용자입니다.", refused.Message);
         }
 
         [Fact]
@@ -160,7 +160,7 @@ namespace ShopUserPc.Tests
             try
             {
                 var dlg = MainWindow.Ui(() => new FormDlgShopTaxManagementAgreeement());
-                MainWindow.Ui(() => Call(dlg, "ctr_btn_save_Click", null, EventArgs.Empty));
+                MainWindow.Ui(() => Reflect.Call(dlg, "ctr_btn_save_Click", null, EventArgs.Empty));
                 Assert.Equal(DialogResult.OK, MainWindow.Ui(() => dlg.DialogResult));
 
                 var user = new ObjLoginUser();
@@ -189,19 +189,19 @@ namespace ShopUserPc.Tests
                     {
                         foreach (var van in Application.OpenForms.OfType<FormDlgShopPaymentVanCompanyAgreement>().Where(f => f.Visible).ToList())
                         {
-                            var agreement = (ObjShopPaymentVanCompanyAgreement)Get(van, "m_obj_agreement");
+                            var agreement = (ObjShopPaymentVanCompanyAgreement)Reflect.Get(van, "m_obj_agreement");
                             if (agreement.req_id == req)
                             {
                                 using (var boxes = new MessageBoxCatcher())
                                 {
-                                    Call(van, "ctr_btn_agree_Click", null, EventArgs.Empty);   // not ticked: refused
-                                    ((CheckBox)Get(van, "ctr_chk_agree")).Checked = true;
-                                    Call(van, "ctr_btn_agree_Click", null, EventArgs.Empty);
+                                    Reflect.Call(van, "ctr_btn_agree_Click", null, EventArgs.Empty);   // not ticked: refused
+                                    ((CheckBox)Reflect.Get(van, "ctr_chk_agree")).Checked = true;
+                                    Reflect.Call(van, "ctr_btn_agree_Click", null, EventArgs.Empty);
                                     messages.AddRange(boxes.Messages);
                                 }
                             }
                             else
-                                Call(van, "ctr_btn_close_Click", null, EventArgs.Empty);
+                                Reflect.Call(van, "ctr_btn_close_Click", null, EventArgs.Empty);
                         }
                     };
                     answer.Start();
@@ -378,9 +378,9 @@ namespace ShopUserPc.Tests
                 int[] shown = MainWindow.Ui(() =>
                 {
                     FormViewDeliveryList list = DeliveryList();
-                    Call(list, "ctr_check_state_Click", Get(list, "ctr_check_state_all"), EventArgs.Empty);   // all off
-                    Call(list, "ctr_check_state_Click", Get(list, "ctr_check_state_2"), EventArgs.Empty);     // accepted on
-                    var view = (DevExpress.XtraGrid.Views.Grid.GridView)Get(list, "gridView");
+                    Reflect.Call(list, "ctr_check_state_Click", Reflect.Get(list, "ctr_check_state_all"), EventArgs.Empty);   // all off
+                    Reflect.Call(list, "ctr_check_state_Click", Reflect.Get(list, "ctr_check_state_2"), EventArgs.Empty);     // accepted on
+                    var view = (DevExpress.XtraGrid.Views.Grid.GridView)Reflect.Get(list, "gridView");
                     return Enumerable.Range(0, view.RowCount).Select(i => Convert.ToInt32(view.GetRowCellValue(i, "state_cd"))).ToArray();
                 });
                 Assert.NotEmpty(shown);   // seeded 900002 is accepted
@@ -391,7 +391,7 @@ namespace ShopUserPc.Tests
                 MainWindow.Ui(() =>
                 {
                     DeliveryList().clearFilterState();
-                    Call(DeliveryList(), "setFilterState");
+                    Reflect.Call(DeliveryList(), "setFilterState");
                 });
             }
         }
@@ -405,9 +405,9 @@ namespace ShopUserPc.Tests
             MainWindow.Ui(() =>
             {
                 FocusRow(order_id);
-                Call(DeliveryList(), "changeOrderState_0_to_2");
+                Reflect.Call(DeliveryList(), "changeOrderState_0_to_2");
             });
-            List<string> messages = MainWindow.UiCatching(() => Call(DeliveryList(), "changeOrderState_0_to_2"));   // no longer waiting: refused
+            List<string> messages = MainWindow.UiCatching(() => Reflect.Call(DeliveryList(), "changeOrderState_0_to_2"));   // no longer waiting: refused
             Assert.Equal(2, MainWindow.Ui(() => ListState(order_id)));
             var order = new ObjOrder();
             Assert.True(order.loadFromDB(order_id));
@@ -458,15 +458,15 @@ namespace ShopUserPc.Tests
             string[] callers = MainWindow.Ui(() =>
             {
                 cid.loadReportControlData();
-                return ((DataTable)Get(Get(cid, "gridControl"), "DataSource")).AsEnumerable().Select(r => r["caller_id"].ToString()).ToArray();
+                return ((DataTable)Reflect.Get(Reflect.Get(cid, "gridControl"), "DataSource")).AsEnumerable().Select(r => r["caller_id"].ToString()).ToArray();
             });
             Assert.Contains("01012345678", callers);
 
             // the "전화수신 목록" toggle of the 전화주문 page shows and hides the panel
             MainWindow.Ui(() => MainWindow.Get().Ribbon.SelectPage((DevExpress.XtraBars.Ribbon.RibbonPage)MainWindow.Field("rbp_call_order")));
-            bool before = MainWindow.Ui(() => ((SplitContainer)Get(callList, "splitContainer")).Panel2Collapsed);
+            bool before = MainWindow.Ui(() => ((SplitContainer)Reflect.Get(callList, "splitContainer")).Panel2Collapsed);
             MainWindow.Ui(() => MainWindow.Call("button_cid_list_ItemClick", null, null));
-            Assert.NotEqual(before, MainWindow.Ui(() => ((SplitContainer)Get(callList, "splitContainer")).Panel2Collapsed));
+            Assert.NotEqual(before, MainWindow.Ui(() => ((SplitContainer)Reflect.Get(callList, "splitContainer")).Panel2Collapsed));
             MainWindow.Ui(() =>
             {
                 callList.showToggleCIDListWindow();
@@ -482,11 +482,11 @@ namespace ShopUserPc.Tests
             string label = MainWindow.Ui(() =>
             {
                 var dlg = new FormDlgWaitCallList(MainWindow.Get(), AppCore.Instance.LoginUserShopID, false);
-                Call(dlg, "loadReportControlData");
-                var rows = ((DataTable)Get(Get(dlg, "gridControl"), "DataSource")).AsEnumerable().ToList();
+                Reflect.Call(dlg, "loadReportControlData");
+                var rows = ((DataTable)Reflect.Get(Reflect.Get(dlg, "gridControl"), "DataSource")).AsEnumerable().ToList();
                 Assert.Contains(rows, r => Convert.ToInt64(r["order_id"]) == order_id);
                 int wait = rows.Count(r => Convert.ToInt32(r["state_cd"]) < 4);
-                string text = ((Control)Get(dlg, "ctr_lbl_count")).Text;
+                string text = ((Control)Reflect.Get(dlg, "ctr_lbl_count")).Text;
                 dlg.Dispose();
                 return text.StartsWith(string.Format("배차대기 {0}건 / 운행 {1}건", wait, rows.Count - wait)) ? "ok" : text;
             });
@@ -500,9 +500,9 @@ namespace ShopUserPc.Tests
             var statistics = MainWindow.Ui(() => (FormViewStatistics)MainWindow.Field("m_form_statistics"));
             Func<DataRow> today = () => MainWindow.Ui(() =>
             {
-                Call(statistics, "setSearchPeriod", DateTime.Today, DateTime.Today);
-                Call(statistics, "ctr_btn_search_Click", null, EventArgs.Empty);
-                return ((DataTable)Get(Get(statistics, "gridControl_daily"), "DataSource")).AsEnumerable().Single();
+                Reflect.Call(statistics, "setSearchPeriod", DateTime.Today, DateTime.Today);
+                Reflect.Call(statistics, "ctr_btn_search_Click", null, EventArgs.Empty);
+                return ((DataTable)Reflect.Get(Reflect.Get(statistics, "gridControl_daily"), "DataSource")).AsEnumerable().Single();
             });
             DataRow before = today();
             long order_id = CreateWaitingOrder(DateTime.Now, 17000);
@@ -515,8 +515,8 @@ namespace ShopUserPc.Tests
             // a reversed range is refused
             List<string> refused = MainWindow.UiCatching(() =>
             {
-                Call(statistics, "setSearchPeriod", DateTime.Today, DateTime.Today.AddDays(-1));
-                Call(statistics, "searchData");
+                Reflect.Call(statistics, "setSearchPeriod", DateTime.Today, DateTime.Today.AddDays(-1));
+                Reflect.Call(statistics, "searchData");
             });
             Assert.Contains(refused, m => m.Contains("조회 시작일이 종료일보다 늦습니다."));
         }
@@ -533,23 +533,23 @@ namespace ShopUserPc.Tests
                 Func<DataRow> row = () => MainWindow.Ui(() =>
                 {
                     notice.loadReportControlData();
-                    return ((DataTable)Get(Get(notice, "gridControl"), "DataSource")).AsEnumerable().Single(r => Convert.ToInt64(r["nid"]) == nid);
+                    return ((DataTable)Reflect.Get(Reflect.Get(notice, "gridControl"), "DataSource")).AsEnumerable().Single(r => Convert.ToInt64(r["nid"]) == nid);
                 });
                 Assert.Equal("테스트 공지", row()["notice_head"].ToString());
                 Assert.Equal(0, Convert.ToInt32(row()["is_read"]));
 
-                DataTable popups = PopupNotices();
+                DataTable popups = Db.Proc("csp_NoticeBoard_PopupList");
                 Assert.Contains(popups.AsEnumerable(), r => Convert.ToInt64(r["nid"]) == nid);
 
                 MainWindow.Ui(() =>
                 {
                     var detail = new FormDlgNoticeDetail(MainWindow.Get(), nid);
                     detail.Show();
-                    Assert.Equal("테스트 공지 본문", ((Control)Get(detail, "ctr_tbx_notice_body")).Text);
+                    Assert.Equal("테스트 공지 본문", ((Control)Reflect.Get(detail, "ctr_tbx_notice_body")).Text);
                     detail.Close();
                 });
                 Assert.Equal(1, Convert.ToInt32(row()["is_read"]));
-                Assert.DoesNotContain(PopupNotices().AsEnumerable(), r => Convert.ToInt64(r["nid"]) == nid);
+                Assert.DoesNotContain(Db.Proc("csp_NoticeBoard_PopupList").AsEnumerable(), r => Convert.ToInt64(r["nid"]) == nid);
             }
             finally
             {
@@ -590,7 +590,7 @@ namespace ShopUserPc.Tests
             MainWindow.Get();
             string body = "테스트 알림 " + Guid.NewGuid().ToString("N").Substring(0, 8);
             long nid;
-            using (var conn = OpenSql())
+            using (var conn = Db.OpenSql())
             using (var cmd = new MySqlCommand("sp_talk_message_company_to_shop", conn) { CommandType = CommandType.StoredProcedure })
             {
                 cmd.Parameters.AddWithValue("p_shop_id", 2001);
@@ -603,13 +603,13 @@ namespace ShopUserPc.Tests
             }
 
             Func<Form> alert = () => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "AlertForm" &&
-                Get(Get(f, "Info"), "Tag") is ObjTalkMessage m && m.nid == nid);
+                Reflect.Get(Reflect.Get(f, "Info"), "Tag") is ObjTalkMessage m && m.nid == nid);
             Assert.True(MainWindow.WaitFor(() => alert() != null));
             MainWindow.Ui(() =>
             {
-                object info = Get(alert(), "Info");
-                Assert.Equal("대리점▶상점 메세지", Get(info, "Caption"));
-                Assert.Contains(body, (string)Get(info, "Text"));
+                object info = Reflect.Get(alert(), "Info");
+                Assert.Equal("대리점▶상점 메세지", Reflect.Get(info, "Caption"));
+                Assert.Contains(body, (string)Reflect.Get(info, "Text"));
                 alert().Close();
             });
         }
@@ -624,8 +624,8 @@ namespace ShopUserPc.Tests
             {
                 var dlg = new FormDlgTalkMessageToAllCompany(MainWindow.Get(), message);
                 dlg.Show();
-                Assert.Equal("이번 달 정산 내역이 등록되었습니다. 확인 부탁드립니다.", ((Control)Get(dlg, "ctr_tbx_recv_message")).Text);
-                Assert.Equal("벨레노르 강남대리점", Convert.ToString(Get(Get(dlg, "ctr_tbx_shop_company_name"), "EditValue")));
+                Assert.Equal("이번 달 정산 내역이 등록되었습니다. 확인 부탁드립니다.", ((Control)Reflect.Get(dlg, "ctr_tbx_recv_message")).Text);
+                Assert.Equal("벨레노르 강남대리점", Convert.ToString(Reflect.Get(Reflect.Get(dlg, "ctr_tbx_shop_company_name"), "EditValue")));
                 dlg.Close();
             });
         }
@@ -643,9 +643,9 @@ namespace ShopUserPc.Tests
                     dlg.Show();
                     Assert.Empty(boxes.Messages);
                 }
-                Assert.Equal("맛나치킨 역삼점", ((Control)Get(dlg, "ctr_tbx_shop_name")).Text);
-                Assert.Equal("120-12-34567", ((Control)Get(dlg, "ctr_tbx_biz_num")).Text);
-                Assert.NotEmpty(((Control)Get(dlg, "ctr_tbx_contract")).Text);
+                Assert.Equal("맛나치킨 역삼점", ((Control)Reflect.Get(dlg, "ctr_tbx_shop_name")).Text);
+                Assert.Equal("120-12-34567", ((Control)Reflect.Get(dlg, "ctr_tbx_biz_num")).Text);
+                Assert.NotEmpty(((Control)Reflect.Get(dlg, "ctr_tbx_contract")).Text);
                 dlg.Close();
             });
         }
@@ -695,7 +695,7 @@ namespace ShopUserPc.Tests
 
         private static void FocusRow(long _order_id)
         {
-            var view = (DevExpress.XtraGrid.Views.Grid.GridView)Get(DeliveryList(), "gridView");
+            var view = (DevExpress.XtraGrid.Views.Grid.GridView)Reflect.Get(DeliveryList(), "gridView");
             view.FocusedRowHandle = view.LocateByValue("order_id", _order_id);
         }
 
@@ -720,26 +720,8 @@ namespace ShopUserPc.Tests
             return order.order_id;
         }
 
-        private static DataTable PopupNotices()
-        {
-            using (ModelDBServer.MyDbConnection conn = ModelDBServer.getConnection())
-            {
-                Assert.True(conn.openDB());
-                conn.addParameter("login_key", AppCore.Instance.LoginUserLoginKey);
-                return conn.execDatatableProcedure("csp_NoticeBoard_PopupList");
-            }
-        }
-
         /// <summary>stubs/Backend/files: the stand-in's file server (b_files).</summary>
         private static string BackendFilesFolder => Path.Combine(ProgramFixture.CheckoutFolder, "stubs", "Backend", "files");
-
-        private static MySqlConnection OpenSql()
-        {
-            ObjLoginUser u = AppCore.Instance.LoginUserObj;
-            var conn = new MySqlConnection($"Server={u.m_db_ip};Port={u.m_db_port};Database={u.m_db_name};User ID={u.m_db_user};Password={u.m_db_pwd};CharSet=utf8mb4");
-            conn.Open();
-            return conn;
-        }
 
         private static MySqlCommand Command(MySqlConnection _conn, string _sql, (string, object)[] _args)
         {
@@ -751,14 +733,14 @@ namespace ShopUserPc.Tests
 
         private static void Sql(string _sql, params (string, object)[] _args)
         {
-            using (var conn = OpenSql())
+            using (var conn = Db.OpenSql())
             using (var cmd = Command(conn, _sql, _args))
                 cmd.ExecuteNonQuery();
         }
 
         private static long SqlInsert(string _sql, params (string, object)[] _args)
         {
-            using (var conn = OpenSql())
+            using (var conn = Db.OpenSql())
             using (var cmd = Command(conn, _sql, _args))
             {
                 cmd.ExecuteNonQuery();
@@ -768,62 +750,20 @@ namespace ShopUserPc.Tests
 
         private static long SqlScalar(string _sql, params (string, object)[] _args)
         {
-            using (var conn = OpenSql())
+            using (var conn = Db.OpenSql())
             using (var cmd = Command(conn, _sql, _args))
                 return Convert.ToInt64(cmd.ExecuteScalar());
         }
 
-        private static FieldInfo FindField(Type _type, string _name)
-        {
-            for (Type t = _type; t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(_name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
-                if (f != null)
-                    return f;
-            }
-            return null;
-        }
-
-        private static object Get(object _target, string _name)
-        {
-            FieldInfo field = FindField(_target.GetType(), _name);
-            if (field != null)
-                return field.GetValue(_target);
-            PropertyInfo prop = _target.GetType().GetProperty(_name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
-            return prop?.GetValue(_target);
-        }
-
-        private static object Call(object _target, string _name, params object[] _args)
-        {
-            MethodInfo method = _target.GetType().GetMethods(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance)
-                .First(m => m.Name == _name && m.GetParameters().Length == _args.Length);
-            return method.Invoke(_target, _args);
-        }
-
-        /// <summary>Puts back the login keys of the local config (beside the tests) that a test changes.</summary>
+        /// <summary>Puts the local config (beside the tests) back as it was, and takes out the auto start a test registered.</summary>
         private sealed class LocalConfigRestore : IDisposable
         {
-            private readonly int m_save_pw, m_auto;
-            private readonly string m_id, m_pw;
-
-            public LocalConfigRestore()
-            {
-                var device = new ModelDevice();
-                m_save_pw = device.readConfigInt("RUNNING_ENVIROMENT", "is_save_login_pw", 0);
-                m_auto = device.readConfigInt("RUNNING_ENVIROMENT", "is_auto_program_start", 0);
-                m_id = device.readConfigString("RUNNING_ENVIROMENT", "pc_login_id", "");
-                m_pw = device.readConfigString("RUNNING_ENVIROMENT", "pc_login_pw", "");
-            }
+            private readonly FileSnapshot m_settings = new FileSnapshot(FileSnapshot.LocalSettings);
 
             public void Dispose()
             {
-                var device = new ModelDevice();
-                device.writeConfigLong("RUNNING_ENVIROMENT", "is_save_login_pw", m_save_pw);
-                device.writeConfigLong("RUNNING_ENVIROMENT", "is_auto_program_start", m_auto);
-                device.writeConfigString("RUNNING_ENVIROMENT", "pc_login_id", m_id);
-                device.writeConfigString("RUNNING_ENVIROMENT", "pc_login_pw", m_pw);
                 FormDlgLogin.clearAutoProgramStart();
-                device.writeConfigLong("RUNNING_ENVIROMENT", "is_auto_program_start", m_auto);
+                m_settings.Dispose();
             }
         }
     }
@@ -905,18 +845,9 @@ namespace ShopUserPc.Tests
             });
         }
 
-        public static object Field(string _name)
-        {
-            FieldInfo field = typeof(FormMain).GetField(_name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public);
-            return field != null ? field.GetValue(s_main)
-                : typeof(FormMain).GetProperty(_name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(s_main);
-        }
+        public static object Field(string _name) => Reflect.Get(s_main, _name);
 
-        public static object Call(string _name, params object[] _args)
-        {
-            return typeof(FormMain).GetMethods(BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public)
-                .First(m => m.Name == _name && m.GetParameters().Length == _args.Length).Invoke(s_main, _args);
-        }
+        public static object Call(string _name, params object[] _args) => Reflect.Call(s_main, _name, _args);
 
         /// <summary>Waits (the UI thread keeps running) until the condition, read on the UI thread, holds.</summary>
         public static bool WaitFor(Func<bool> _condition, int _seconds = 20)

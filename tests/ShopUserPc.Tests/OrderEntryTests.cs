@@ -37,13 +37,6 @@ namespace ShopUserPc.Tests
         private const string CoexAddress = "서울특별시 강남구 삼성동 159";      // ~2.3 km from the shop
         private const string NearAddress = "서울특별시 강남구 역삼동 737";      // ~50 m from the shop
 
-        private readonly ProgramFixture m_program;
-
-        public OrderEntryTests(ProgramFixture _program)
-        {
-            m_program = _program;
-        }
-
         // ------------------------------------------------------------------------------------------ jobs
 
         [Fact]
@@ -131,7 +124,7 @@ namespace ShopUserPc.Tests
             using (var detail = new FormDlgDeliveryOrderDetail(null))
             {
                 detail.setDlgObject(orderId);
-                var ret = (ObjProcedureResult)Call(detail, "changeOrderState", orderId, 0, 7, 2, "");
+                var ret = (ObjProcedureResult)Reflect.Call(detail, "changeOrderState", orderId, 0, 7, 2, "");
                 Assert.Equal(1, ret.ResultCode);
                 detail.setDlgObject(orderId);
                 Assert.Equal("[취소]", Ctl<TextEdit>(detail, "textedit_state_cd").Text);
@@ -168,7 +161,7 @@ namespace ShopUserPc.Tests
             using (var boxes = new MessageBoxCatcher())
             using (var dlg = new FormDlgBindOrder(null, new[] { Load(first), Load(second) }))
             {
-                Call(dlg, "SaveToDatabase", new List<long> { first, second }, ObjShopOrderSetup.REQ_ORDER_TIME_FLAG.MIN_30,
+                Reflect.Call(dlg, "SaveToDatabase", new List<long> { first, second }, ObjShopOrderSetup.REQ_ORDER_TIME_FLAG.MIN_30,
                     ObjOrder.STATE_TYPE.ORDER_STATE_2);
                 Assert.Contains(boxes.Messages, m => m.Contains("2건의 주문이 묶음배송으로 등록되었습니다."));
                 Assert.Equal(DialogResult.OK, dlg.DialogResult);
@@ -194,7 +187,7 @@ namespace ShopUserPc.Tests
             long orderId;
             using (var dlg = new FormDlgDeliveryOneclickOrderAdd(null, null))
             {
-                DataTable tiles = Field<DataTable>(dlg, "m_dt_oneclick_delivery_locate");
+                DataTable tiles = Reflect.Get<DataTable>(dlg, "m_dt_oneclick_delivery_locate");
                 DataRow row = tiles.Rows.Cast<DataRow>().Single(r => r["locate_name"].ToString() == tile);
                 var locate = new ObjOneclickDeliveryLocate();
                 locate.setObj(row);
@@ -213,14 +206,14 @@ namespace ShopUserPc.Tests
 
                 // 편집 → colour the tile → 저장 : the layout is written back (clear list + one save per tile)
                 Click(dlg, "button_edit_Click", null);
-                var item = Field<List<DevExpress.XtraLayout.LayoutControlItem>>(dlg, "itemlist").Single(i => i.Name == tile);
+                var item = Reflect.Get<List<DevExpress.XtraLayout.LayoutControlItem>>(dlg, "itemlist").Single(i => i.Name == tile);
                 item.Control.ForeColor = Color.Red;
                 Click(dlg, "button_edit_Click", null);
             }
 
             using (var reread = new FormDlgDeliveryOneclickOrderAdd(null, null))
             {
-                DataTable tiles = Field<DataTable>(reread, "m_dt_oneclick_delivery_locate");
+                DataTable tiles = Reflect.Get<DataTable>(reread, "m_dt_oneclick_delivery_locate");
                 DataRow mine = tiles.Rows.Cast<DataRow>().Single(r => r["locate_name"].ToString() == tile);
                 Assert.Equal(Color.Red.ToArgb(), Convert.ToInt32(mine["table_color"]));
                 Assert.Equal(4200, Convert.ToInt32(mine["delivery_cost"]));
@@ -253,7 +246,7 @@ namespace ShopUserPc.Tests
                 dlg.setDialogCIDData(phone);
                 Assert.Equal("신규고객", Ctl<TextEdit>(dlg, "textedit_customer_type").Text);
                 Ctl<TextEdit>(dlg, "textedit_arv_locate_name").Text = "코엑스";
-                Call(dlg, "onSelectAddressCallBack", Search(CoexAddress), true);
+                Reflect.Call(dlg, "onSelectAddressCallBack", Search(CoexAddress), true);
                 Ctl<ComboBoxEdit>(dlg, "combo_customer_request_memo").EditValue = "문앞에 놓아주세요.";
                 ClickMenu(dlg, 1004);
                 ClickMenu(dlg, 1004);
@@ -269,7 +262,7 @@ namespace ShopUserPc.Tests
             Assert.Equal(127.0590, call.m_arv_locate_crypt_x, 4);
             Assert.Equal("문앞에 놓아주세요.", call.m_customer_request_memo);
             Assert.Equal(2 * 4000 + 2500, call.m_customer_cost);
-            DataTable products = ReadProc("csp_ShopCallProduct_list", ("call_id", firstCall));
+            DataTable products = Db.Proc("csp_ShopCallProduct_list", ("call_id", firstCall));
             Assert.Equal(new[] { "치즈볼(5개):2:8000", "콜라 1.25L:1:2500" },
                 products.Rows.Cast<DataRow>().Select(r => $"{r["shop_product_name"]}:{r["shop_product_qty"]}:{r["shop_product_price"]}"));
 
@@ -346,7 +339,7 @@ namespace ShopUserPc.Tests
             }
 
             // the customer is found by its phone number the way a caller-ID pop-up finds it
-            DataRow found = Assert.Single(ReadProc("csp_Shop_Cid_CustomerFind", ("shop_id", 2001), ("caller_id", phone)).Rows.Cast<DataRow>());
+            DataRow found = Assert.Single(Db.Proc("csp_Shop_Cid_CustomerFind", ("shop_id", 2001), ("caller_id", phone)).Rows.Cast<DataRow>());
             Assert.True(Convert.ToInt64(found["customer_id"]) > 0);
             Assert.Equal("업로드고객", found["customer_info"].ToString());
             Assert.Equal(CoexAddress, found["arv_locate_address"].ToString());
@@ -359,6 +352,7 @@ namespace ShopUserPc.Tests
         public void CallOrderSheetReachesThePrinterAsEscPosCp949() // job 48
         {
             var pair = new PtyPair();
+            var settings = new FileSnapshot(FileSnapshot.LocalSettings);
             FormMain oldMain = AppCore.Instance.Mainform;
             var device = new ModelDevice();
             string login = AppCore.Instance.LoginUserObj.m_login_id;
@@ -381,7 +375,7 @@ namespace ShopUserPc.Tests
                     dlg.setDialogBasicData(0); // 전화주문 접수
                     Ctl<TextEdit>(dlg, "textedit_customer_phone").Text = NewPhone();
                     Ctl<TextEdit>(dlg, "textedit_arv_locate_name").Text = "코엑스";
-                    Call(dlg, "onSelectAddressCallBack", Search(CoexAddress), true);
+                    Reflect.Call(dlg, "onSelectAddressCallBack", Search(CoexAddress), true);
                     Ctl<ComboBoxEdit>(dlg, "combo_customer_request_memo").EditValue = "배송 전 연락바랍니다.";
                     ClickMenu(dlg, 1004);
                     Click(dlg, "button_print_Click", null);
@@ -399,9 +393,7 @@ namespace ShopUserPc.Tests
             finally
             {
                 AppCore.Instance.Mainform = oldMain;
-                device.writeConfigString("RECEIPT_PRINT", login, "port", "");
-                device.writeConfigLong("RECEIPT_PRINT", login, "speed", 0);
-                device.writeConfigLong("RECEIPT_PRINT", login, "orderform_use", 0);
+                settings.Dispose();
                 pair.Dispose();
             }
         }
@@ -472,7 +464,7 @@ namespace ShopUserPc.Tests
             using (var dlg = NewDeliveryDialog(new List<long>()))
             {
                 dlg.setDialogBasicData(0, FormDlgDeliveryOrderAdd.ADD_FROM_TYPE.ORDER);
-                ObjOrder order = Field<ObjOrder>(dlg, "m_obj_order");
+                ObjOrder order = Reflect.Get<ObjOrder>(dlg, "m_obj_order");
                 var info = Ctl<LabelControl>(dlg, "ctr_lbl_shop_cost_info");
 
                 // within the basic 1.5 km: basic cost only; VAT 10 %, agency margin 200 (+20) on top in the fields
@@ -492,12 +484,12 @@ namespace ShopUserPc.Tests
                 Assert.Equal("3.03 Km", Ctl<TextEdit>(dlg, "textedit_locate_distance").Text);
 
                 // beyond the 8 km limit: refused with the limit, no cost
-                Call(dlg, "onSelectAddressCallBack", new ObjWebMapSearchResult { x = 127.1200, y = 37.5500, address = "경기도 하남시 어딘가 1" }, true);
+                Reflect.Call(dlg, "onSelectAddressCallBack", new ObjWebMapSearchResult { x = 127.1200, y = 37.5500, address = "경기도 하남시 어딘가 1" }, true);
                 Assert.Equal("배달 가능 거리(8.0km)를 벗어난 지역입니다.", info.Text);
                 Assert.Equal(0, order.shop_cost);
 
                 // no coordinates: no cost
-                Call(dlg, "onSelectAddressCallBack", new ObjWebMapSearchResult { address = "좌표없는 주소" }, true);
+                Reflect.Call(dlg, "onSelectAddressCallBack", new ObjWebMapSearchResult { address = "좌표없는 주소" }, true);
                 Assert.Equal("도착지 좌표가 없어 배달요금을 계산할 수 없습니다.", info.Text);
                 Assert.Equal(0, order.shop_cost);
             }
@@ -528,7 +520,7 @@ namespace ShopUserPc.Tests
                 // the detail's cancel of an order already cancelled
                 using (var detail = new FormDlgDeliveryOrderDetail(null))
                 {
-                    var ret = (ObjProcedureResult)Call(detail, "changeOrderState", cancelled, 0, 7, 2, "");
+                    var ret = (ObjProcedureResult)Reflect.Call(detail, "changeOrderState", cancelled, 0, 7, 2, "");
                     Assert.Equal("주문 상태가 이미 변경되었습니다. 목록을 확인해 주세요.", ret.ResultMessage);
                 }
 
@@ -537,8 +529,8 @@ namespace ShopUserPc.Tests
                 {
                     GridView grid = Grid(dlg, "gridView");
                     SelectRows(grid, 0);
-                    Call(dlg, "SaveBindingOrders", ObjOrder.STATE_TYPE.ORDER_STATE_2);
-                    Call(dlg, "SaveToDatabase", new List<long> { waiting, cancelled }, ObjShopOrderSetup.REQ_ORDER_TIME_FLAG.NOW,
+                    Reflect.Call(dlg, "SaveBindingOrders", ObjOrder.STATE_TYPE.ORDER_STATE_2);
+                    Reflect.Call(dlg, "SaveToDatabase", new List<long> { waiting, cancelled }, ObjShopOrderSetup.REQ_ORDER_TIME_FLAG.NOW,
                         ObjOrder.STATE_TYPE.ORDER_STATE_2);
                 }
                 Assert.Equal(0, Load(waiting).bind_order_id);
@@ -559,9 +551,9 @@ namespace ShopUserPc.Tests
                 using (var dlg = NewCallDialog(null))
                 {
                     dlg.setDialogBasicData(0);
-                    Call(dlg, "saveObject", true, false);            // no phone number
+                    Reflect.Call(dlg, "saveObject", true, false);            // no phone number
                     Ctl<TextEdit>(dlg, "textedit_customer_phone").Text = NewPhone();
-                    Call(dlg, "saveObject", true, false);            // no menu item
+                    Reflect.Call(dlg, "saveObject", true, false);            // no menu item
                 }
                 using (var dlg = new FormDlgTableAdd(null, Rnd.Next(100, 9000), "빈테이블"))
                     Click(dlg, "Button_completed_Click", null);     // nothing ordered
@@ -628,7 +620,7 @@ namespace ShopUserPc.Tests
         /// <summary>The address popup's selection, as FormPopupAddressSearch reports it to the dialog.</summary>
         private static void SelectAddress(FormDlgDeliveryOrderAdd _dlg, string _address)
         {
-            Call(_dlg, "onSelectAddressCallBack", Search(_address), true);
+            Reflect.Call(_dlg, "onSelectAddressCallBack", Search(_address), true);
         }
 
         private static void PayBy(FormDlgDeliveryOrderAdd _dlg, bool card)
@@ -641,7 +633,7 @@ namespace ShopUserPc.Tests
         private static ObjProcedureResult StateChange(long _order_id, int _old, int _new)
         {
             using (var detail = new FormDlgDeliveryOrderDetail(null))
-                return (ObjProcedureResult)Call(detail, "changeOrderState", _order_id, _old, _new, 2, "");
+                return (ObjProcedureResult)Reflect.Call(detail, "changeOrderState", _order_id, _old, _new, 2, "");
         }
 
         /// <summary>Clicks the menu tile (a SimpleButton whose Tag is the product) of a call or table dialog.</summary>
@@ -685,55 +677,14 @@ namespace ShopUserPc.Tests
             return bytes.ToArray();
         }
 
-        private static DataTable ReadProc(string _proc, params (string name, object value)[] _params)
-        {
-            using (ModelDBServer.MyDbConnection conn = ModelDBServer.getConnection())
-            {
-                Assert.True(conn.openDB());
-                conn.addParameter("login_key", AppCore.Instance.LoginUserLoginKey);
-                foreach (var p in _params)
-                    conn.addParameter(p.name, p.value);
-                return conn.execDatatableProcedure(_proc);
-            }
-        }
-
         private static GridView Grid(Control _owner, string _name) => Ctl<GridView>(_owner, _name);
 
-        private static T Ctl<T>(object _owner, string _name) where T : class => Field<T>(_owner, _name);
-
-        private static T Field<T>(object _owner, string _name)
-        {
-            for (Type t = _owner.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(_name, AnyInstance | BindingFlags.DeclaredOnly);
-                if (f != null)
-                    return (T)f.GetValue(_owner);
-                PropertyInfo p = t.GetProperty(_name, AnyInstance | BindingFlags.DeclaredOnly);
-                if (p != null)
-                    return (T)p.GetValue(_owner);
-            }
-            throw new MissingMemberException(_owner.GetType().Name, _name);
-        }
-
-        private static object Call(object _owner, string _method, params object[] _args)
-        {
-            MethodInfo m = _owner.GetType().GetMethods(AnyInstance)
-                .First(x => x.Name == _method && x.GetParameters().Length == _args.Length);
-            try
-            {
-                return m.Invoke(_owner, _args);
-            }
-            catch (TargetInvocationException ex)
-            {
-                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex.InnerException).Throw();
-                throw;
-            }
-        }
+        private static T Ctl<T>(object _owner, string _name) where T : class => Reflect.Get<T>(_owner, _name);
 
         /// <summary>A button handler, called as the button's click calls it.</summary>
         private static void Click(object _owner, string _handler, object _sender)
         {
-            Call(_owner, _handler, _sender, EventArgs.Empty);
+            Reflect.Call(_owner, _handler, _sender, EventArgs.Empty);
         }
     }
 }

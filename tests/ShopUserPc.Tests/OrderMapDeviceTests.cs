@@ -13,13 +13,6 @@ namespace ShopUserPc.Tests
     [Collection("program")]
     public class OrderMapDeviceTests
     {
-        private readonly ProgramFixture m_program;
-
-        public OrderMapDeviceTests(ProgramFixture _program)
-        {
-            m_program = _program;
-        }
-
         /// <summary>A receipt-linked order as the capture fills it (FormMain: LINK_ETC, extern code and data).</summary>
         private static ObjOrder NewLinkedOrder(string _extern_data)
         {

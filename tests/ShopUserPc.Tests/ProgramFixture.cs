@@ -91,15 +91,19 @@ namespace ShopUserPc.Tests
             {
                 foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
                 {
-                    // the text of Mono's message box is drawn, not a control: read it from the form's string fields
-                    var texts = form.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
-                        .Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(form))
-                        .Concat(AllControls(form).Select(c => c.Text));
+                    var texts = DrawnTexts(form).Concat(AllControls(form).Select(c => c.Text));
                     Messages.Add(string.Join("\n", texts.Where(t => !string.IsNullOrEmpty(t))));
                     form.Close();
                 }
             };
             m_timer.Start();
+        }
+
+        /// <summary>The text of Mono's message box is drawn, not a control: it is in the form's string fields.</summary>
+        internal static IEnumerable<string> DrawnTexts(Form _box)
+        {
+            return _box.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
+                .Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(_box));
         }
 
         internal static IEnumerable<Control> AllControls(Control _parent)

@@ -39,14 +39,7 @@ namespace ShopUserPc.Tests
   ] }";
 
         private static readonly Encoding Cp949 = Encoding.GetEncoding(949);
-        private readonly PtyPair _pair = new PtyPair();
-        private readonly string _listenRead, _listenWrite;
-
-        public ReceiptCaptureTests()
-        {
-            _listenRead = _pair.A;
-            _listenWrite = _pair.B;
-        }
+        private readonly PtyPair _pair = new PtyPair();   // the pipeline reads A (listen read); the POS prints into B (listen write)
 
         public void Dispose()
         {
@@ -55,7 +48,7 @@ namespace ShopUserPc.Tests
 
         private ReceiptOrderParserManager StartManager(List<ReceiptParsedOrderEventArgs> orders)
         {
-            var config = new SerialPipelineConfig(7, new SerialConfig(_listenRead, 9600, 100, 100), new SerialConfig(_listenWrite, 9600, 100, 100)) { Enabled = true };
+            var config = new SerialPipelineConfig(7, new SerialConfig(_pair.A, 9600, 100, 100), new SerialConfig(_pair.B, 9600, 100, 100)) { Enabled = true };
             config.SetComposite(new ReceiptParserComposite(7, new List<ParserPackageModel> { JsonConvert.DeserializeObject<ParserPackageModel>(PackageJson) }));
             var manager = new ReceiptOrderParserManager();
             manager.RegisterPipelineConfig(config);
@@ -101,7 +94,7 @@ namespace ShopUserPc.Tests
             var manager = StartManager(orders);
             try
             {
-                PrintReceipt(manager, _listenWrite, "[배달주문]\r\n연락처: 010-1234-5678\r\n주소: 서울시 강남구 역삼동 123-4\r\n합계: 23,000원\r\n");
+                PrintReceipt(manager, _pair.B, "[배달주문]\r\n연락처: 010-1234-5678\r\n주소: 서울시 강남구 역삼동 123-4\r\n합계: 23,000원\r\n");
 
                 var order = Assert.Single(orders);
                 Assert.True(order.IsValid);
@@ -124,7 +117,7 @@ namespace ShopUserPc.Tests
             var manager = StartManager(orders);
             try
             {
-                PrintReceipt(manager, _listenWrite, "[포장주문]\r\n연락처: 010-1234-5678\r\n합계: 9,000원\r\n");
+                PrintReceipt(manager, _pair.B, "[포장주문]\r\n연락처: 010-1234-5678\r\n합계: 9,000원\r\n");
 
                 Assert.DoesNotContain(orders, o => o.IsValid);
             }
@@ -138,8 +131,8 @@ namespace ShopUserPc.Tests
         public void PipelinesChangeOnlyWhileStoppedAndTakeTestDataOnlyWhileListening()
         {
             var manager = new ReceiptOrderParserManager();
-            var config = new SerialPipelineConfig(7, new SerialConfig(_listenRead, 9600, 100, 100), new SerialConfig(_listenWrite, 9600, 100, 100));
-            Assert.Throws<InvalidOperationException>(() => manager.WriteTestData(_listenWrite, "x"));
+            var config = new SerialPipelineConfig(7, new SerialConfig(_pair.A, 9600, 100, 100), new SerialConfig(_pair.B, 9600, 100, 100));
+            Assert.Throws<InvalidOperationException>(() => manager.WriteTestData(_pair.B, "x"));
             manager.RegisterPipelineConfig(config);
             manager.Listen();
             Assert.Empty(manager.SerialPipelines); // a disabled config opens no port

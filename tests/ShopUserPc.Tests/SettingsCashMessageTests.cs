@@ -10,7 +10,6 @@ using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Text;
-using System.Threading;
 using System.Windows.Forms;
 using BelleNor.ShopUserPc;
 using BelleNor.ShopUserPc.AppMain;
@@ -93,10 +92,10 @@ namespace ShopUserPc.Tests
         private static FormDlgChangePassword ChangePassword(string _cur, string _new, string _re)
         {
             var dlg = new FormDlgChangePassword(null);
-            Get<TextEdit>(dlg, "ctr_tbx_cur_pw").Text = _cur;
-            Get<TextEdit>(dlg, "ctr_tbx_new_pw").Text = _new;
-            Get<TextEdit>(dlg, "ctr_tbx_re_pw").Text = _re;
-            Call(dlg, "ctr_btn_save_Click", null, EventArgs.Empty);
+            Reflect.Get<TextEdit>(dlg, "ctr_tbx_cur_pw").Text = _cur;
+            Reflect.Get<TextEdit>(dlg, "ctr_tbx_new_pw").Text = _new;
+            Reflect.Get<TextEdit>(dlg, "ctr_tbx_re_pw").Text = _re;
+            Reflect.Call(dlg, "ctr_btn_save_Click", null, EventArgs.Empty);
             return dlg;
         }
 
@@ -109,22 +108,22 @@ namespace ShopUserPc.Tests
             using (var ui = new Ui())
             {
                 var add = new FormDlgShopDenyDriverAdd(null, AppCore.Instance.LoginUserShopID, OwnDriver);
-                Get<TextEdit>(add, "ctr_tbx_deny_memo").Text = memo;
-                Call(add, "ctr_btn_save_Click", null, EventArgs.Empty);
+                Reflect.Get<TextEdit>(add, "ctr_tbx_deny_memo").Text = memo;
+                Reflect.Call(add, "ctr_btn_save_Click", null, EventArgs.Empty);
                 Assert.Equal(DialogResult.OK, add.DialogResult);
                 Assert.Contains(ui.Messages, m => m.Contains("[윤기사] 기사를 배차거부 기사로 등록하시겠습니까?"));
                 Assert.Contains(ui.Messages, m => m.Contains("배차 제한 기사로 등록되었습니다."));
 
                 using (var list = new FormDlgShopDenyDriverList(null))
                 {
-                    var view = Get<GridView>(list, "gridView");
+                    var view = Reflect.Get<GridView>(list, "gridView");
                     int handle = view.LocateByValue("deny_driver_id", OwnDriver);
                     Assert.True(handle >= 0);
                     Assert.Equal(memo, view.GetDataRow(handle)["deny_memo"].ToString());
                     Assert.Equal("윤기사", view.GetDataRow(handle)["driver_name"].ToString());
 
                     view.FocusedRowHandle = handle;
-                    Call(list, "ctr_btn_remove_Click", null, EventArgs.Empty);
+                    Reflect.Call(list, "ctr_btn_remove_Click", null, EventArgs.Empty);
                     Assert.Contains(ui.Messages, m => m.Contains("[윤기사] 항목을 삭제하시겠습니까?"));
                     Assert.True(view.LocateByValue("deny_driver_id", OwnDriver) < 0);
                     Assert.True(view.LocateByValue("deny_driver_id", 4004) >= 0);   // the seeded one stays
@@ -138,11 +137,11 @@ namespace ShopUserPc.Tests
             using (var ui = new Ui())
             {
                 var noDriver = new FormDlgShopDenyDriverAdd(null, 0, 0);
-                Get<TextEdit>(noDriver, "ctr_tbx_deny_memo").Text = "사유";
-                Call(noDriver, "ctr_btn_save_Click", null, EventArgs.Empty);
+                Reflect.Get<TextEdit>(noDriver, "ctr_tbx_deny_memo").Text = "사유";
+                Reflect.Call(noDriver, "ctr_btn_save_Click", null, EventArgs.Empty);
                 var noMemo = new FormDlgShopDenyDriverAdd(null, 0, OwnDriver);
-                Get<TextEdit>(noMemo, "ctr_tbx_deny_memo").Text = "   ";
-                Call(noMemo, "ctr_btn_save_Click", null, EventArgs.Empty);
+                Reflect.Get<TextEdit>(noMemo, "ctr_tbx_deny_memo").Text = "   ";
+                Reflect.Call(noMemo, "ctr_btn_save_Click", null, EventArgs.Empty);
 
                 Assert.Equal(new[] { "기사 정보가 없습니다.", "배차거부 사유를 입력해 주십시오." }, ui.Messages.Select(FirstLine));
                 Assert.Equal(DialogResult.None, noMemo.DialogResult);
@@ -157,21 +156,21 @@ namespace ShopUserPc.Tests
             var shop = new ObjShop();
             shop.loadFromDB(0);
             int openTime = shop.order_list_open_time;
-            using (new IniSnapshot())
-            using (var main = new MainWindow())
+            using (new FileSnapshot(FileSnapshot.LocalSettings))
+            using (var main = new UnshownMainWindow())
             using (var ui = new Ui())
             {
                 try
                 {
                     var callback = (MyCallbackFunc)Delegate.CreateDelegate(typeof(MyCallbackFunc), main.Form, "onCallbackFormDlg");
                     var dlg = new FormDlgScreenSetting(main.Form, callback);
-                    Get<CheckEdit>(dlg, "checkedit_table").Checked = true;
-                    Get<CheckEdit>(dlg, "ctr_chk_message_sound").Checked = true;
-                    Get<CheckEdit>(dlg, "checkedit_state_0_auto_cancel").Checked = true;
-                    KnDevexpressFunc.ComboBoxSetSelectByKey(Get<ComboBoxEdit>(dlg, "combo_state_0_auto_cancel_min"), "20", true);
-                    KnDevexpressFunc.ComboBoxSetSelectByKey(Get<ComboBoxEdit>(dlg, "combo_keyboard"), "1", true);
-                    KnDevexpressFunc.ComboBoxSetSelectByKey(Get<ComboBoxEdit>(dlg, "combo_order_list_open_time"), (openTime == 5 ? 6 : 5).ToString(), true);
-                    Call(dlg, "button_save_Click", null, EventArgs.Empty);
+                    Reflect.Get<CheckEdit>(dlg, "checkedit_table").Checked = true;
+                    Reflect.Get<CheckEdit>(dlg, "ctr_chk_message_sound").Checked = true;
+                    Reflect.Get<CheckEdit>(dlg, "checkedit_state_0_auto_cancel").Checked = true;
+                    KnDevexpressFunc.ComboBoxSetSelectByKey(Reflect.Get<ComboBoxEdit>(dlg, "combo_state_0_auto_cancel_min"), "20", true);
+                    KnDevexpressFunc.ComboBoxSetSelectByKey(Reflect.Get<ComboBoxEdit>(dlg, "combo_keyboard"), "1", true);
+                    KnDevexpressFunc.ComboBoxSetSelectByKey(Reflect.Get<ComboBoxEdit>(dlg, "combo_order_list_open_time"), (openTime == 5 ? 6 : 5).ToString(), true);
+                    Reflect.Call(dlg, "button_save_Click", null, EventArgs.Empty);
                     Assert.Contains(ui.Messages, m => m.StartsWith("저장되었습니다."));
 
                     var device = new ModelDevice();
@@ -179,19 +178,19 @@ namespace ShopUserPc.Tests
                     Assert.Equal(1, device.readConfigInt("PROGRAM_SETUP", Login, "check_keyboard", 0));
                     Assert.Equal(1, device.readConfigInt("RUNNING_ENVIROMENT", Login, "is_use_state_0_auto_cancel", 0));
                     Assert.Equal(20, device.readConfigInt("RUNNING_ENVIROMENT", Login, "state_0_auto_cancel_min", 0));
-                    Assert.True(Get<bool>(main.Form, "m_is_use_message_sound"));   // the callback reloaded the sounds
+                    Assert.True(Reflect.Get<bool>(main.Form, "m_is_use_message_sound"));   // the callback reloaded the sounds
 
                     shop.loadFromDB(0);
                     Assert.Equal(openTime == 5 ? 6 : 5, shop.order_list_open_time);
 
                     var again = new FormDlgScreenSetting(main.Form, null);
-                    Assert.True(Get<CheckEdit>(again, "checkedit_table").Checked);
-                    Assert.Equal("20", KnDevexpressFunc.ComboBoxGetSelectedItemKey(Get<ComboBoxEdit>(again, "combo_state_0_auto_cancel_min")));
+                    Assert.True(Reflect.Get<CheckEdit>(again, "checkedit_table").Checked);
+                    Assert.Equal("20", KnDevexpressFunc.ComboBoxGetSelectedItemKey(Reflect.Get<ComboBoxEdit>(again, "combo_state_0_auto_cancel_min")));
                     again.Dispose();
                 }
                 finally
                 {
-                    Proc("csp_Shop_OrderListOpenTime_Set", ("shop_id", AppCore.Instance.LoginUserShopID), ("order_list_open_time", openTime));
+                    Db.Proc("csp_Shop_OrderListOpenTime_Set", ("shop_id", AppCore.Instance.LoginUserShopID), ("order_list_open_time", openTime));
                 }
             }
         }
@@ -212,31 +211,31 @@ namespace ShopUserPc.Tests
                     // the group, through the group dialog the [그룹] button opens
                     ui.When<FormDlgMenuGroup>(g =>
                     {
-                        Get<TextEdit>(g, "ctr_tbx_major_name").Text = groupName;
-                        Call(g, "ctr_btn_major_add_Click", null, EventArgs.Empty);
-                        Call(g, "ctr_btn_close_Click", null, EventArgs.Empty);
+                        Reflect.Get<TextEdit>(g, "ctr_tbx_major_name").Text = groupName;
+                        Reflect.Call(g, "ctr_btn_major_add_Click", null, EventArgs.Empty);
+                        Reflect.Call(g, "ctr_btn_close_Click", null, EventArgs.Empty);
                     });
-                    Call(dlg, "Button_ProductGroup_Click", null, EventArgs.Empty);
+                    Reflect.Call(dlg, "Button_ProductGroup_Click", null, EventArgs.Empty);
                     groupId = ObjShopProductGroup.loadShopProductGroupList().Single(g => g.m_product_group_name == groupName).m_product_group_id;
-                    KnDevexpressFunc.ComboBoxSetSelectByKey(Get<ComboBoxEdit>(dlg, "combo_major"), groupId.ToString(), true);
-                    Assert.Equal(groupId.ToString(), KnDevexpressFunc.ComboBoxGetSelectedItemKey(Get<ComboBoxEdit>(dlg, "combo_major")));
+                    KnDevexpressFunc.ComboBoxSetSelectByKey(Reflect.Get<ComboBoxEdit>(dlg, "combo_major"), groupId.ToString(), true);
+                    Assert.Equal(groupId.ToString(), KnDevexpressFunc.ComboBoxGetSelectedItemKey(Reflect.Get<ComboBoxEdit>(dlg, "combo_major")));
 
                     // two products of the group
                     SaveProduct(dlg, "상품A" + tag, "1000");
-                    KnDevexpressFunc.ComboBoxSetSelectByKey(Get<ComboBoxEdit>(dlg, "combo_major"), groupId.ToString(), true);
+                    KnDevexpressFunc.ComboBoxSetSelectByKey(Reflect.Get<ComboBoxEdit>(dlg, "combo_major"), groupId.ToString(), true);
                     SaveProduct(dlg, "상품B" + tag, "2000");
-                    Get<CheckEdit>(dlg, "checkEdit_basicmanu").Checked = true;
-                    KnDevexpressFunc.ComboBoxSetSelectByKey(Get<ComboBoxEdit>(dlg, "combo_major_search"), groupId.ToString(), true);
-                    var view = Get<GridView>(dlg, "gridView");
+                    Reflect.Get<CheckEdit>(dlg, "checkEdit_basicmanu").Checked = true;
+                    KnDevexpressFunc.ComboBoxSetSelectByKey(Reflect.Get<ComboBoxEdit>(dlg, "combo_major_search"), groupId.ToString(), true);
+                    var view = Reflect.Get<GridView>(dlg, "gridView");
                     Assert.Equal(new[] { "상품A" + tag, "상품B" + tag }, Names(view));
 
                     // an option of A
                     Focus(view, 0);
                     int productA = KnUtil.parseInt32(view.GetDataRow(0)["product_id"].ToString());
-                    Get<TextEdit>(dlg, "textEdit_option_name").EditValue = "곱빼기";
-                    Get<TextEdit>(dlg, "textEdit_option_price").EditValue = "500";
-                    Get<TextEdit>(dlg, "textEdit_memo").EditValue = "";
-                    Call(dlg, "Button_option_save_Click", null, EventArgs.Empty);
+                    Reflect.Get<TextEdit>(dlg, "textEdit_option_name").EditValue = "곱빼기";
+                    Reflect.Get<TextEdit>(dlg, "textEdit_option_price").EditValue = "500";
+                    Reflect.Get<TextEdit>(dlg, "textEdit_memo").EditValue = "";
+                    Reflect.Call(dlg, "Button_option_save_Click", null, EventArgs.Empty);
                     var option = new ObjShopProductOption();
                     Assert.True(option.loadFromDB(productA));
                     Assert.Equal("곱빼기", option.m_option_name);
@@ -244,7 +243,7 @@ namespace ShopUserPc.Tests
 
                     // B up: csp_ShopProduct_Seq_Change twice, the list in the new order
                     Focus(view, 1);
-                    Call(dlg, "Button_up_Click", null, EventArgs.Empty);
+                    Reflect.Call(dlg, "Button_up_Click", null, EventArgs.Empty);
                     Assert.Equal(new[] { "상품B" + tag, "상품A" + tag }, Names(view));
                     Assert.True(dlg.isUpdate);
 
@@ -252,17 +251,17 @@ namespace ShopUserPc.Tests
                     while (view.DataRowCount > 0)
                     {
                         Focus(view, 0);
-                        Call(dlg, "Button_menu_delete_Click", null, EventArgs.Empty);
+                        Reflect.Call(dlg, "Button_menu_delete_Click", null, EventArgs.Empty);
                     }
                     Assert.False(new ObjShopProductOption().loadFromDB(productA));
                     ui.When<FormDlgMenuGroup>(g =>
                     {
-                        var major = Get<GridView>(g, "gridView_major");
+                        var major = Reflect.Get<GridView>(g, "gridView_major");
                         major.FocusedRowHandle = major.LocateByValue("product_group_id", groupId);
-                        Call(g, "ctr_btn_major_delete_Click", null, EventArgs.Empty);
-                        Call(g, "ctr_btn_close_Click", null, EventArgs.Empty);
+                        Reflect.Call(g, "ctr_btn_major_delete_Click", null, EventArgs.Empty);
+                        Reflect.Call(g, "ctr_btn_close_Click", null, EventArgs.Empty);
                     });
-                    Call(dlg, "Button_ProductGroup_Click", null, EventArgs.Empty);
+                    Reflect.Call(dlg, "Button_ProductGroup_Click", null, EventArgs.Empty);
                     Assert.DoesNotContain(ObjShopProductGroup.loadShopProductGroupList(), g => g.m_product_group_id == groupId);
                     Assert.Empty(ui.Messages.Where(m => m.Contains("실패")));
                 }
@@ -280,19 +279,19 @@ namespace ShopUserPc.Tests
             using (var dlg = new FormDlgMenuSetting(null))
             {
                 dlg.Show();
-                Get<TextEdit>(dlg, "textEdit_product_name").EditValue = "";
-                Get<TextEdit>(dlg, "textEdit_product_price").EditValue = "1000";
-                Call(dlg, "Button_menu_save_Click", null, EventArgs.Empty);
+                Reflect.Get<TextEdit>(dlg, "textEdit_product_name").EditValue = "";
+                Reflect.Get<TextEdit>(dlg, "textEdit_product_price").EditValue = "1000";
+                Reflect.Call(dlg, "Button_menu_save_Click", null, EventArgs.Empty);
 
                 // the seeded group 사이드 (102) has products: the server refuses, the group stays
                 ui.When<FormDlgMenuGroup>(g =>
                 {
-                    var major = Get<GridView>(g, "gridView_major");
+                    var major = Reflect.Get<GridView>(g, "gridView_major");
                     major.FocusedRowHandle = major.LocateByValue("product_group_id", 102);
-                    Call(g, "ctr_btn_major_delete_Click", null, EventArgs.Empty);
-                    Call(g, "ctr_btn_close_Click", null, EventArgs.Empty);
+                    Reflect.Call(g, "ctr_btn_major_delete_Click", null, EventArgs.Empty);
+                    Reflect.Call(g, "ctr_btn_close_Click", null, EventArgs.Empty);
                 });
-                Call(dlg, "Button_ProductGroup_Click", null, EventArgs.Empty);
+                Reflect.Call(dlg, "Button_ProductGroup_Click", null, EventArgs.Empty);
 
                 Assert.Equal("품명을 입력하여 주십시오.", FirstLine(ui.Messages[0]));
                 Assert.Contains(ui.Messages, m => m.Contains("상품이 등록된 그룹은 삭제할 수 없습니다."));
@@ -303,10 +302,10 @@ namespace ShopUserPc.Tests
 
         private static void SaveProduct(FormDlgMenuSetting _dlg, string _name, string _price)
         {
-            Get<TextEdit>(_dlg, "textEdit_product_name").EditValue = _name;
-            Get<TextEdit>(_dlg, "textEdit_product_price").EditValue = _price;
-            Get<TextEdit>(_dlg, "textEdit_product_memo").EditValue = "";
-            Call(_dlg, "Button_menu_save_Click", null, EventArgs.Empty);
+            Reflect.Get<TextEdit>(_dlg, "textEdit_product_name").EditValue = _name;
+            Reflect.Get<TextEdit>(_dlg, "textEdit_product_price").EditValue = _price;
+            Reflect.Get<TextEdit>(_dlg, "textEdit_product_memo").EditValue = "";
+            Reflect.Call(_dlg, "Button_menu_save_Click", null, EventArgs.Empty);
         }
 
         private static string[] Names(GridView _view)
@@ -316,7 +315,7 @@ namespace ShopUserPc.Tests
 
         private static void DeleteMenuLeftovers(string _tag, int _group_id)
         {
-            var products = Proc("csp_ShopProduct_list", ("shop_id", AppCore.Instance.LoginUserShopID), ("product_group_id", -1), ("product_parent_id", -1));
+            var products = Db.Proc("csp_ShopProduct_list", ("shop_id", AppCore.Instance.LoginUserShopID), ("product_group_id", -1), ("product_parent_id", -1));
             foreach (DataRow row in products.Rows.Cast<DataRow>().Where(r => r["product_name"].ToString().EndsWith(_tag)))
                 new ObjShopProduct { m_product_id = KnUtil.parseInt32(row["product_id"].ToString()), m_shop_id = AppCore.Instance.LoginUserShopID }.deleteToDB();
             if (_group_id > 0)
@@ -326,19 +325,19 @@ namespace ShopUserPc.Tests
         [Fact]
         public void CommunicationSettingsAreSavedInTheLoginsSections()   // job 51
         {
-            using (new IniSnapshot())
+            using (new FileSnapshot(FileSnapshot.LocalSettings))
             using (var ui = new Ui())
             {
                 var dlg = new FormDlgCommunicationSetting(null);
                 SelectPort(dlg, "ctr_cbx_cid_port", "COM7");
-                KnDevexpressFunc.ComboBoxSetSelectByKey(Get<ComboBoxEdit>(dlg, "ctr_cbx_cid_speed"), "9600", true);
+                KnDevexpressFunc.ComboBoxSetSelectByKey(Reflect.Get<ComboBoxEdit>(dlg, "ctr_cbx_cid_speed"), "9600", true);
                 SelectPort(dlg, "ctr_cbx_print_port", "COM8");
-                KnDevexpressFunc.ComboBoxSetSelectByKey(Get<ComboBoxEdit>(dlg, "ctr_cbx_print_speed"), "19200", true);
-                KnDevexpressFunc.ComboBoxSetSelectByKey(Get<ComboBoxEdit>(dlg, "ctr_cbx_print_type"), "3", true);
-                Get<CheckEdit>(dlg, "ctr_chk_orderform_use").Checked = true;
-                Get<TextEdit>(dlg, "ctr_tbx_kt_id").Text = "kt_user";
-                Get<TextEdit>(dlg, "ctr_tbx_kt_pw").Text = "kt_pw!";
-                Call(dlg, "ctr_btn_save_Click", null, EventArgs.Empty);
+                KnDevexpressFunc.ComboBoxSetSelectByKey(Reflect.Get<ComboBoxEdit>(dlg, "ctr_cbx_print_speed"), "19200", true);
+                KnDevexpressFunc.ComboBoxSetSelectByKey(Reflect.Get<ComboBoxEdit>(dlg, "ctr_cbx_print_type"), "3", true);
+                Reflect.Get<CheckEdit>(dlg, "ctr_chk_orderform_use").Checked = true;
+                Reflect.Get<TextEdit>(dlg, "ctr_tbx_kt_id").Text = "kt_user";
+                Reflect.Get<TextEdit>(dlg, "ctr_tbx_kt_pw").Text = "kt_pw!";
+                Reflect.Call(dlg, "ctr_btn_save_Click", null, EventArgs.Empty);
 
                 Assert.Equal(DialogResult.OK, dlg.DialogResult);
                 Assert.False(dlg.m_cid_hid_old_use || dlg.m_cid_hid_new_use);
@@ -355,9 +354,9 @@ namespace ShopUserPc.Tests
 
                 // the dialog opens with what was saved, a port that is not on this PC included
                 var again = new FormDlgCommunicationSetting(null);
-                Assert.Equal("COM7", KnDevexpressFunc.ComboBoxGetSelectedItemKey(Get<ComboBoxEdit>(again, "ctr_cbx_cid_port")));
-                Assert.Equal("19200", KnDevexpressFunc.ComboBoxGetSelectedItemKey(Get<ComboBoxEdit>(again, "ctr_cbx_print_speed")));
-                Assert.Equal("kt_user", Get<TextEdit>(again, "ctr_tbx_kt_id").Text);
+                Assert.Equal("COM7", KnDevexpressFunc.ComboBoxGetSelectedItemKey(Reflect.Get<ComboBoxEdit>(again, "ctr_cbx_cid_port")));
+                Assert.Equal("19200", KnDevexpressFunc.ComboBoxGetSelectedItemKey(Reflect.Get<ComboBoxEdit>(again, "ctr_cbx_print_speed")));
+                Assert.Equal("kt_user", Reflect.Get<TextEdit>(again, "ctr_tbx_kt_id").Text);
                 again.Dispose();
             }
         }
@@ -365,25 +364,25 @@ namespace ShopUserPc.Tests
         [Fact]
         public void CommunicationSettingsRefuseConflictsAndReportAUsbCidChange()   // rules of job 51
         {
-            using (new IniSnapshot())
+            using (new FileSnapshot(FileSnapshot.LocalSettings))
             using (var ui = new Ui())
             {
                 var samePort = new FormDlgCommunicationSetting(null);
                 SelectPort(samePort, "ctr_cbx_cid_port", "COM7");
-                KnDevexpressFunc.ComboBoxSetSelectByKey(Get<ComboBoxEdit>(samePort, "ctr_cbx_cid_speed"), "9600", true);
+                KnDevexpressFunc.ComboBoxSetSelectByKey(Reflect.Get<ComboBoxEdit>(samePort, "ctr_cbx_cid_speed"), "9600", true);
                 SelectPort(samePort, "ctr_cbx_print_port", "COM7");
-                KnDevexpressFunc.ComboBoxSetSelectByKey(Get<ComboBoxEdit>(samePort, "ctr_cbx_print_speed"), "9600", true);
-                Call(samePort, "ctr_btn_save_Click", null, EventArgs.Empty);
+                KnDevexpressFunc.ComboBoxSetSelectByKey(Reflect.Get<ComboBoxEdit>(samePort, "ctr_cbx_print_speed"), "9600", true);
+                Reflect.Call(samePort, "ctr_btn_save_Click", null, EventArgs.Empty);
 
                 var ktHalf = new FormDlgCommunicationSetting(null);
-                Get<TextEdit>(ktHalf, "ctr_tbx_kt_id").Text = "kt_user";
-                Get<TextEdit>(ktHalf, "ctr_tbx_kt_pw").Text = "";
-                Call(ktHalf, "ctr_btn_save_Click", null, EventArgs.Empty);
+                Reflect.Get<TextEdit>(ktHalf, "ctr_tbx_kt_id").Text = "kt_user";
+                Reflect.Get<TextEdit>(ktHalf, "ctr_tbx_kt_pw").Text = "";
+                Reflect.Call(ktHalf, "ctr_btn_save_Click", null, EventArgs.Empty);
 
                 var noSpeed = new FormDlgCommunicationSetting(null);
                 SelectPort(noSpeed, "ctr_cbx_cid_port", "COM7");
-                KnDevexpressFunc.ComboBoxSetSelectByKey(Get<ComboBoxEdit>(noSpeed, "ctr_cbx_cid_speed"), "0", true);
-                Call(noSpeed, "ctr_btn_save_Click", null, EventArgs.Empty);
+                KnDevexpressFunc.ComboBoxSetSelectByKey(Reflect.Get<ComboBoxEdit>(noSpeed, "ctr_cbx_cid_speed"), "0", true);
+                Reflect.Call(noSpeed, "ctr_btn_save_Click", null, EventArgs.Empty);
 
                 Assert.Equal(new[]
                 {
@@ -395,8 +394,8 @@ namespace ShopUserPc.Tests
 
                 // turning the USB caller-ID box on tells the caller to restart the program
                 var usb = new FormDlgCommunicationSetting(null);
-                Get<RadioButton>(usb, "ctr_rdo_usb_ad101").Checked = true;
-                Call(usb, "ctr_btn_save_Click", null, EventArgs.Empty);
+                Reflect.Get<RadioButton>(usb, "ctr_rdo_usb_ad101").Checked = true;
+                Reflect.Call(usb, "ctr_btn_save_Click", null, EventArgs.Empty);
                 Assert.True(usb.m_cid_hid_new_use);
                 Assert.False(usb.m_cid_hid_old_use);
                 Assert.Contains(ui.Messages, m => m.StartsWith("USB 발신자표시기 설정이 바뀌었습니다."));
@@ -407,7 +406,7 @@ namespace ShopUserPc.Tests
         private static void SelectPort(FormDlgCommunicationSetting _dlg, string _combo, string _port)
         {
             // as the dialog lists a saved port that is not on this PC
-            Call(_dlg, "selectPort", Get<ComboBoxEdit>(_dlg, _combo), _port);
+            Reflect.Call(_dlg, "selectPort", Reflect.Get<ComboBoxEdit>(_dlg, _combo), _port);
         }
 
         [Fact]
@@ -418,15 +417,15 @@ namespace ShopUserPc.Tests
             using (var dlg = new FormDlgDeliveryMemoSetting(null))
             {
                 dlg.Show();   // Load: the shop's presets
-                var view = Get<GridView>(dlg, "gridView");
-                Get<TextEdit>(dlg, "textEdit_delivery_memo").EditValue = memo;
-                Call(dlg, "button_delivery_memo_add_Click", null, EventArgs.Empty);
+                var view = Reflect.Get<GridView>(dlg, "gridView");
+                Reflect.Get<TextEdit>(dlg, "textEdit_delivery_memo").EditValue = memo;
+                Reflect.Call(dlg, "button_delivery_memo_add_Click", null, EventArgs.Empty);
                 int handle = view.LocateByValue("delivery_memo", memo);
                 Assert.True(handle >= 0);
                 Assert.True(view.LocateByValue("delivery_memo", "문 앞에 두고 벨 눌러주세요") >= 0);
 
                 Focus(view, handle);
-                Call(dlg, "button_delivery_memo_delete_Click", null, EventArgs.Empty);
+                Reflect.Call(dlg, "button_delivery_memo_delete_Click", null, EventArgs.Empty);
                 Assert.True(view.LocateByValue("delivery_memo", memo) < 0);
                 Assert.Empty(ui.Messages);
             }
@@ -437,7 +436,7 @@ namespace ShopUserPc.Tests
         {
             int appTimeout = AppCore.Instance.LoginUserObj.m_application_timeout;
             int crmTimeout = AppCore.Instance.LoginUserObj.m_crm_timeout;
-            using (var main = new MainWindow())
+            using (var main = new UnshownMainWindow())
             using (var ui = new Ui())
             {
                 try
@@ -446,32 +445,32 @@ namespace ShopUserPc.Tests
                     ui.When<FormDlgSMSCertify>(sms =>
                     {
                         smsShown = true;
-                        Get<TextEdit>(sms, "CtrlTbx_CertificationCode").Text = SmsCode(AppCore.Instance.LoginUserLoginKey);
-                        Call(sms, "CtrlBtn_Confirm_Click", null, EventArgs.Empty);
+                        Reflect.Get<TextEdit>(sms, "CtrlTbx_CertificationCode").Text = SmsCode(AppCore.Instance.LoginUserLoginKey);
+                        Reflect.Call(sms, "CtrlBtn_Confirm_Click", null, EventArgs.Empty);
                     });
                     ui.When<FormDlgSessionTimeoutSetting>(setting =>
                     {
                         settingShown = true;
-                        Assert.True(Get<CheckEdit>(setting, "CtrlChk_Disable2FactorAuth").Checked);   // the seeded shop logs in without SMS
-                        KnDevexpressFunc.ComboBoxSetSelectByKey(Get<ComboBoxEdit>(setting, "CtrlCbx_SessionTimeout"), "3600", true);
-                        KnDevexpressFunc.ComboBoxSetSelectByKey(Get<ComboBoxEdit>(setting, "CtrlCbx_CrmTimeout"), "600", true);
-                        Call(setting, "CtrlBtn_Save_Click", null, EventArgs.Empty);
+                        Assert.True(Reflect.Get<CheckEdit>(setting, "CtrlChk_Disable2FactorAuth").Checked);   // the seeded shop logs in without SMS
+                        KnDevexpressFunc.ComboBoxSetSelectByKey(Reflect.Get<ComboBoxEdit>(setting, "CtrlCbx_SessionTimeout"), "3600", true);
+                        KnDevexpressFunc.ComboBoxSetSelectByKey(Reflect.Get<ComboBoxEdit>(setting, "CtrlCbx_CrmTimeout"), "600", true);
+                        Reflect.Call(setting, "CtrlBtn_Save_Click", null, EventArgs.Empty);
                     });
-                    Call(main.Form, "button_maintenance_ItemClick", null, null);
+                    Reflect.Call(main.Form, "button_maintenance_ItemClick", null, null);
 
                     Assert.True(smsShown && settingShown);
                     Assert.Contains(ui.Messages, m => m.Contains("인증이 완료되었습니다."));
                     Assert.DoesNotContain(ui.Messages, m => m.Contains("오류"));
                     Assert.Equal(3600, AppCore.Instance.LoginUserObj.m_application_timeout);
                     Assert.Equal(600, AppCore.Instance.LoginUserObj.m_crm_timeout);
-                    DataRow saved = Proc("csp_Shop_SessionTimeout_ObjLoad").Rows[0];
+                    DataRow saved = Db.Proc("csp_Shop_SessionTimeout_ObjLoad").Rows[0];
                     Assert.Equal(3600, KnUtil.parseInt32(saved["application_timeout"].ToString()));
                     Assert.Equal(600, KnUtil.parseInt32(saved["crm_timeout"].ToString()));
                     Assert.True(AppCore.Instance.LoginShopObj.getShopConfigFlag(ObjShop.SHOP_CONFIG_FLAG.NO_USING_2FACTOR_AUTH));
                 }
                 finally
                 {
-                    Proc("csp_Shop_SessionTimeout_ObjSave", ("application_timeout", 0), ("crm_timeout", 0));
+                    Db.Proc("csp_Shop_SessionTimeout_ObjSave", ("application_timeout", 0), ("crm_timeout", 0));
                     AppCore.Instance.LoginUserObj.m_application_timeout = appTimeout;
                     AppCore.Instance.LoginUserObj.m_crm_timeout = crmTimeout;
                 }
@@ -487,11 +486,11 @@ namespace ShopUserPc.Tests
                 var sms = new FormDlgSMSCertify(null, AppCore.Instance.LoginUserLoginKey, device, true);
                 sms.Show();   // OnLoad requests the code
                 string code = SmsCode(AppCore.Instance.LoginUserLoginKey);
-                var box = Get<TextEdit>(sms, "CtrlTbx_CertificationCode");
+                var box = Reflect.Get<TextEdit>(sms, "CtrlTbx_CertificationCode");
                 box.Text = "123";
-                Call(sms, "CtrlBtn_Confirm_Click", null, EventArgs.Empty);
+                Reflect.Call(sms, "CtrlBtn_Confirm_Click", null, EventArgs.Empty);
                 box.Text = code == "000000" ? "111111" : "000000";
-                Call(sms, "CtrlBtn_Confirm_Click", null, EventArgs.Empty);
+                Reflect.Call(sms, "CtrlBtn_Confirm_Click", null, EventArgs.Empty);
 
                 Assert.Equal(6, code.Length);
                 Assert.Contains(ui.Messages, m => m.StartsWith("인증번호는 숫자 6자리 입니다."));
@@ -504,21 +503,21 @@ namespace ShopUserPc.Tests
         [Fact]
         public void ProgramVolumeGoesToWaveOut()   // job 55
         {
-            using (var main = new MainWindow())
+            using (var main = new UnshownMainWindow())
             {
-                var item = Get<DevExpress.XtraBars.BarEditItem>(main.Form, "trb_volume_control");
+                var item = Reflect.Get<DevExpress.XtraBars.BarEditItem>(main.Form, "trb_volume_control");
                 uint before = WaveOutVolume();
                 Assert.Equal((int)((before & 0xFFFF) / 6553), KnUtil.parseInt32(item.EditValue.ToString()));   // the start value
 
                 item.EditValue = 3;
-                Call(main.Form, "trackBar_volume_ValueChanged", Get<object>(main.Form, "TrackBar"), EventArgs.Empty);
+                Reflect.Call(main.Form, "trackBar_volume_ValueChanged", Reflect.Get<object>(main.Form, "TrackBar"), EventArgs.Empty);
                 uint after = WaveOutVolume();
                 Assert.Equal(6553u * 3, after & 0xFFFF);
                 Assert.Equal(6553u * 3, after >> 16);
             }
         }
 
-        /// <summary>FormMain's own winmm import, called only once MainWindow has put the stand-in beside the program.</summary>
+        /// <summary>FormMain's own winmm import, called only once UnshownMainWindow has put the stand-in beside the program.</summary>
         private static uint WaveOutVolume()
         {
             var args = new object[] { IntPtr.Zero, 0u };
@@ -529,12 +528,12 @@ namespace ShopUserPc.Tests
         [Fact]
         public void SearchButtonLabelIsSavedForTheLogin()   // job 70
         {
-            using (new IniSnapshot())
+            using (new FileSnapshot(FileSnapshot.LocalSettings))
             {
                 var popup = new FormPopupAddressNameSetting("button_place_1", "역삼역");
                 Assert.Equal("검색어 [역삼역] 수정", popup.Text);
-                Get<TextEdit>(popup, "textEdit_search_name").Text = "강남역";
-                Call(popup, "Button_ok_Click", null, EventArgs.Empty);
+                Reflect.Get<TextEdit>(popup, "textEdit_search_name").Text = "강남역";
+                Reflect.Call(popup, "Button_ok_Click", null, EventArgs.Empty);
 
                 Assert.Equal(DialogResult.OK, popup.DialogResult);
                 Assert.Equal("강남역", popup.m_button_text);
@@ -554,19 +553,19 @@ namespace ShopUserPc.Tests
                 int agency = 0;
                 ui.When<FormDlgCardChargeGuide>(guide =>
                 {
-                    guideUrl = Get<string>(guide, "m_guide_url");
+                    guideUrl = Reflect.Get<string>(guide, "m_guide_url");
                     guide.ConfirmCharge();   // the guide page's [충전하기]
                 });
                 ui.When<FormDlgChargeCashPointCardPayKicc>(kicc =>
                 {
-                    agency = Get<int>(kicc, "m_shop_card_charge_agency_cd");
-                    price = Get<TextBox>(kicc, "ctr_tbx_req_product_amt").Text;
-                    Call(kicc, "ctr_btn_close_Click", null, EventArgs.Empty);
+                    agency = Reflect.Get<int>(kicc, "m_shop_card_charge_agency_cd");
+                    price = Reflect.Get<TextBox>(kicc, "ctr_tbx_req_product_amt").Text;
+                    Reflect.Call(kicc, "ctr_btn_close_Click", null, EventArgs.Empty);
                 });
                 using (var dlg = new FormDlgChargeCashPoint(AppCore.Instance.LoginShopObj.vaccount_num))
                 {
-                    Get<TextBox>(dlg, "textEdit_input_cash_amount").Text = "10000";
-                    Call(dlg, "ctr_btn_start_cardpayment_charge_Click", null, EventArgs.Empty);
+                    Reflect.Get<TextBox>(dlg, "textEdit_input_cash_amount").Text = "10000";
+                    Reflect.Call(dlg, "ctr_btn_start_cardpayment_charge_Click", null, EventArgs.Empty);
                 }
                 Assert.Contains("cardchargeguide.html", guideUrl);
                 Assert.Equal(51, agency);
@@ -581,30 +580,10 @@ namespace ShopUserPc.Tests
             using (var ui = new Ui())
             using (var kicc = KiccDialog("10,000"))
             {
-                Call(kicc, "ctr_btn_request_Click", null, EventArgs.Empty);
+                Reflect.Call(kicc, "ctr_btn_request_Click", null, EventArgs.Empty);
                 Assert.Equal(new[] { "카드 승인이 거절되었습니다. (미결제)" }, ui.Messages.Select(FirstLine));
             }
             Assert.Equal(cash, Cash());
-        }
-
-        [Fact]
-        public void KiccChargeApprovedThroughTheTestRouteAddsTheCash()   // job 58, approved
-        {
-            using (var main = new MainWindow())
-            using (var billing = new BillingServer())
-            using (new AppSetting("cardPayKiccUrl", billing.Url + "/billing/kicc/easypay_request.aspx"))
-            using (var ui = new Ui())
-            {
-                Assert.Equal(billing.Url + "/billing/kicc/easypay_request.aspx", ConfigurationManager.AppSettings["cardPayKiccUrl"]);
-                long cash = Cash();
-                billing.Approve("kicc");
-                using (var kicc = KiccDialog("10,000"))
-                    Call(kicc, "ctr_btn_request_Click", null, EventArgs.Empty);
-
-                Assert.Equal(new[] { "카드결제 요청을 완료 하였습니다. 약 30초 후 캐쉬 충전금액을 확인 해 주십시오." }, ui.Messages.Select(FirstLine));
-                Assert.Equal(cash + 10000, Cash());
-                Assert.Equal("적립금: " + (cash + 10000).formatMoney() + "원", Get<DevExpress.XtraBars.BarStaticItem>(main.Form, "status_shop_cash_amount").Caption);
-            }
         }
 
         [Fact]
@@ -613,16 +592,16 @@ namespace ShopUserPc.Tests
             using (var ui = new Ui())
             {
                 using (var tooLittle = KiccDialog("500"))
-                    Call(tooLittle, "ctr_btn_request_Click", null, EventArgs.Empty);
+                    Reflect.Call(tooLittle, "ctr_btn_request_Click", null, EventArgs.Empty);
                 using (var noCard = KiccDialog("10,000"))
                 {
-                    KnDevexpressFunc.ComboBoxSetSelectByKey(Get<ComboBoxEdit>(noCard, "ctr_cbx_req_card_cd"), "-1", true);
-                    Call(noCard, "ctr_btn_request_Click", null, EventArgs.Empty);
+                    KnDevexpressFunc.ComboBoxSetSelectByKey(Reflect.Get<ComboBoxEdit>(noCard, "ctr_cbx_req_card_cd"), "-1", true);
+                    Reflect.Call(noCard, "ctr_btn_request_Click", null, EventArgs.Empty);
                 }
                 using (var shortNumber = KiccDialog("10,000"))
                 {
-                    Get<TextBox>(shortNumber, "ctr_tbx_req_card_no").Text = "1234-5678";
-                    Call(shortNumber, "ctr_btn_request_Click", null, EventArgs.Empty);
+                    Reflect.Get<TextBox>(shortNumber, "ctr_tbx_req_card_no").Text = "1234-5678";
+                    Reflect.Call(shortNumber, "ctr_btn_request_Click", null, EventArgs.Empty);
                 }
                 Assert.Equal(new[] { "올바른 결제 금액을 입력 해 주십시오", "카드사를 선택 해 주십시오", "올바른 카드번호를 입력 해 주십시오" },
                              ui.Messages.Select(FirstLine));
@@ -633,37 +612,37 @@ namespace ShopUserPc.Tests
         private static FormDlgChargeCashPointCardPayKicc KiccDialog(string _price)
         {
             var kicc = new FormDlgChargeCashPointCardPayKicc(AppCore.Instance.LoginShopObj.shop_card_charge_agency_cd, _price);
-            KnDevexpressFunc.ComboBoxSetSelectByKey(Get<ComboBoxEdit>(kicc, "ctr_cbx_req_card_cd"), "029", true);
-            Get<TextBox>(kicc, "ctr_tbx_req_card_no").Text = "9410-1234-5678-9012";
-            KnDevexpressFunc.ComboBoxSetSelectByKey(Get<ComboBoxEdit>(kicc, "ctr_cbx_req_expire_yy"), "29", true);
-            KnDevexpressFunc.ComboBoxSetSelectByKey(Get<ComboBoxEdit>(kicc, "ctr_cbx_req_expire_mm"), "12", true);
-            Get<TextBox>(kicc, "ctr_tbx_req_password").Text = "12";
-            Get<TextBox>(kicc, "ctr_tbx_req_auth_value").Text = "800101";
-            KnDevexpressFunc.ComboBoxSetSelectByKey(Get<ComboBoxEdit>(kicc, "ctr_cbx_req_user_type"), "0", true);
+            KnDevexpressFunc.ComboBoxSetSelectByKey(Reflect.Get<ComboBoxEdit>(kicc, "ctr_cbx_req_card_cd"), "029", true);
+            Reflect.Get<TextBox>(kicc, "ctr_tbx_req_card_no").Text = "9410-1234-5678-9012";
+            KnDevexpressFunc.ComboBoxSetSelectByKey(Reflect.Get<ComboBoxEdit>(kicc, "ctr_cbx_req_expire_yy"), "29", true);
+            KnDevexpressFunc.ComboBoxSetSelectByKey(Reflect.Get<ComboBoxEdit>(kicc, "ctr_cbx_req_expire_mm"), "12", true);
+            Reflect.Get<TextBox>(kicc, "ctr_tbx_req_password").Text = "12";
+            Reflect.Get<TextBox>(kicc, "ctr_tbx_req_auth_value").Text = "800101";
+            KnDevexpressFunc.ComboBoxSetSelectByKey(Reflect.Get<ComboBoxEdit>(kicc, "ctr_cbx_req_user_type"), "0", true);
             return kicc;
         }
 
         [Fact]
         public void NicepayAndDanalPagesAnswerUnpaidAndLeaveTheCash()   // jobs 59, 60
         {
-            using (var main = new MainWindow())
+            using (var main = new UnshownMainWindow())
             {
                 foreach (FormDlgBase dlg in new FormDlgBase[] { new FormDlgChargeCashPointCardPayNicepay(5000), new FormDlgChargeCashPointCardPayDanal(5000) })
                 {
                     long cash = Cash();
                     dlg.Show();   // Load: navigates to the payment page, the page calls back into the dialog
-                    Assert.Same(dlg, Get<WebBrowser>(dlg, "webBrowser").ObjectForScripting);
+                    Assert.Same(dlg, Reflect.Get<WebBrowser>(dlg, "webBrowser").ObjectForScripting);
 
                     // Mono's WebBrowser does not load pages: the test opens the page the dialog asks for
                     var user = AppCore.Instance.LoginUserObj;
-                    string url = (string)Call(dlg, "getChargeCashReqUrl") + "?LoginKey=" + user.m_login_unique_key + "&LoginType=0&ShopId=" + user.m_shop_id + "&Amt=5000";
+                    string url = (string)Reflect.Call(dlg, "getChargeCashReqUrl") + "?LoginKey=" + user.m_login_unique_key + "&LoginType=0&ShopId=" + user.m_shop_id + "&Amt=5000";
                     Assert.StartsWith("http://127.0.0.1:18080/billing/pg/", url);
                     string page = Get(url);
                     Assert.Contains("<td id=\"state\">미결제</td>", page);
                     Assert.Contains("5,000원", page);
                     Assert.Equal(cash, Cash());
 
-                    Call(dlg, "CloseFrom");   // the page's [닫기]
+                    Reflect.Call(dlg, "CloseFrom");   // the page's [닫기]
                     Assert.False(dlg.Visible);
                     dlg.Dispose();
                 }
@@ -678,12 +657,12 @@ namespace ShopUserPc.Tests
                 long cash = Cash();
                 using (var dlg = new FormDlgRequestCashPoint())
                 {
-                    Assert.Equal("국민은행", Get<TextEdit>(dlg, "ctr_tbx_account_bank_name").Text);
-                    Assert.Equal(cash.ToString(), Get<TextEdit>(dlg, "ctr_tbx_cash_remain").Text);
-                    Get<TextEdit>(dlg, "ctr_tbx_cash_withdraw_amount").EditValue = "1000";
-                    Get<MemoEdit>(dlg, "ctr_tbx_cash_withdraw_memo").Text = "테스트 출금";
-                    Get<CheckEdit>(dlg, "ctr_chk_request_agreement").Checked = true;
-                    Call(dlg, "ctr_btn_save_Click", null, EventArgs.Empty);
+                    Assert.Equal("국민은행", Reflect.Get<TextEdit>(dlg, "ctr_tbx_account_bank_name").Text);
+                    Assert.Equal(cash.ToString(), Reflect.Get<TextEdit>(dlg, "ctr_tbx_cash_remain").Text);
+                    Reflect.Get<TextEdit>(dlg, "ctr_tbx_cash_withdraw_amount").EditValue = "1000";
+                    Reflect.Get<MemoEdit>(dlg, "ctr_tbx_cash_withdraw_memo").Text = "테스트 출금";
+                    Reflect.Get<CheckEdit>(dlg, "ctr_chk_request_agreement").Checked = true;
+                    Reflect.Call(dlg, "ctr_btn_save_Click", null, EventArgs.Empty);
                 }
                 Assert.Contains(ui.Messages, m => m.StartsWith("출금요청을 진행하시겠습니까?"));
                 Assert.Contains(ui.Messages, m => m.StartsWith("출금 요청이 정상적으로 접수되었습니다."));
@@ -701,15 +680,15 @@ namespace ShopUserPc.Tests
                 {
                     using (var dlg = new FormDlgRequestCashPoint())
                     {
-                        Get<TextEdit>(dlg, "ctr_tbx_cash_withdraw_amount").EditValue = amount;
-                        Call(dlg, "ctr_btn_save_Click", null, EventArgs.Empty);
+                        Reflect.Get<TextEdit>(dlg, "ctr_tbx_cash_withdraw_amount").EditValue = amount;
+                        Reflect.Call(dlg, "ctr_btn_save_Click", null, EventArgs.Empty);
                     }
                 }
                 ui.Affirm = false;   // [취소] at the confirmation
                 using (var dlg = new FormDlgRequestCashPoint())
                 {
-                    Get<TextEdit>(dlg, "ctr_tbx_cash_withdraw_amount").EditValue = "1000";
-                    Call(dlg, "ctr_btn_save_Click", null, EventArgs.Empty);
+                    Reflect.Get<TextEdit>(dlg, "ctr_tbx_cash_withdraw_amount").EditValue = "1000";
+                    Reflect.Call(dlg, "ctr_btn_save_Click", null, EventArgs.Empty);
                 }
 
                 Assert.Contains(ui.Messages, m => m.StartsWith("출금 요청이 실패했습니다.") && m.Contains("출금 가능 금액(" + cash.formatMoney() + "원)을 초과하였습니다."));
@@ -721,46 +700,51 @@ namespace ShopUserPc.Tests
         }
 
         [Fact]
-        public void CashMoveNoticeIsListedAndConfirmed()   // job 62
+        public void CashMoveNoticeIsListedAndConfirmed()   // jobs 58 (approved), 62
         {
-            // an approved charge sends the shop a cash-move notice (company→shop message, config flag 1)
-            using (var main = new MainWindow())
+            // a charge approved through the test route adds the cash and sends the shop a cash-move notice (company→shop
+            // message, config flag 1)
+            using (var main = new UnshownMainWindow())
             using (var billing = new BillingServer())
             using (new AppSetting("cardPayKiccUrl", billing.Url + "/billing/kicc/easypay_request.aspx"))
             using (var ui = new Ui())
             {
+                Assert.Equal(billing.Url + "/billing/kicc/easypay_request.aspx", ConfigurationManager.AppSettings["cardPayKiccUrl"]);
+                long cash = Cash();
                 billing.Approve("kicc");
                 using (var kicc = KiccDialog("1,234"))
-                    Call(kicc, "ctr_btn_request_Click", null, EventArgs.Empty);
-                Assert.Contains(ui.Messages, m => m.StartsWith("카드결제 요청을 완료 하였습니다."));
+                    Reflect.Call(kicc, "ctr_btn_request_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { "카드결제 요청을 완료 하였습니다. 약 30초 후 캐쉬 충전금액을 확인 해 주십시오." }, ui.Messages.Select(FirstLine));
+                Assert.Equal(cash + 1234, Cash());
+                Assert.Equal("적립금: " + (cash + 1234).formatMoney() + "원", Reflect.Get<DevExpress.XtraBars.BarStaticItem>(main.Form, "status_shop_cash_amount").Caption);
 
                 long nid;
                 using (var notify = new FormDlgMoveCashNotify())
                 {
-                    var queue = Get<Queue<ObjTalkMessage>>(notify, "TalkMessages");
+                    var queue = Reflect.Get<Queue<ObjTalkMessage>>(notify, "TalkMessages");
                     nid = queue.Last(m => m.message_body.StartsWith("KICC 카드충전 승인으로 적립금 1,234원이 충전되었습니다.")).nid;
                     Assert.True(notify.Visible);
-                    Assert.Equal("남은 메시지: " + queue.Count, Get<Label>(notify, "ctr_label_left_message_count").Text);
-                    Assert.Equal(queue.Peek().message_body, Get<Control>(notify, "ctr_tbx_notice_body").Text);
+                    Assert.Equal("남은 메시지: " + queue.Count, Reflect.Get<Label>(notify, "ctr_label_left_message_count").Text);
+                    Assert.Equal(queue.Peek().message_body, Reflect.Get<Control>(notify, "ctr_tbx_notice_body").Text);
 
                     while (queue.Any(m => m.nid == nid))
-                        Call(notify, "ctr_btn_confirm_Click", null, EventArgs.Empty);
+                        Reflect.Call(notify, "ctr_btn_confirm_Click", null, EventArgs.Empty);
                 }
                 using (var again = new FormDlgMoveCashNotify())
-                    Assert.DoesNotContain(Get<Queue<ObjTalkMessage>>(again, "TalkMessages"), m => m.nid == nid);
+                    Assert.DoesNotContain(Reflect.Get<Queue<ObjTalkMessage>>(again, "TalkMessages"), m => m.nid == nid);
             }
         }
 
         [Fact]
         public void BalanceDisplayComesFromTheShopsCash()   // job 63
         {
-            using (var main = new MainWindow())
+            using (var main = new UnshownMainWindow())
             {
                 AppCore.Instance.LoginShopObj.shop_cash_amount = -1;
                 main.Form.setControlShopCashPoint();
                 long cash = Cash();
                 Assert.Equal(cash, AppCore.Instance.LoginShopObj.shop_cash_amount);
-                Assert.Equal("적립금: " + cash.formatMoney() + "원", Get<DevExpress.XtraBars.BarStaticItem>(main.Form, "status_shop_cash_amount").Caption);
+                Assert.Equal("적립금: " + cash.formatMoney() + "원", Reflect.Get<DevExpress.XtraBars.BarStaticItem>(main.Form, "status_shop_cash_amount").Caption);
             }
         }
 
@@ -778,26 +762,24 @@ namespace ShopUserPc.Tests
         public void MessageToTheCompanyIsListedAndPushed()   // job 64
         {
             string body = "테스트 대리점 메세지 " + Guid.NewGuid().ToString("N").Substring(0, 6);
-            var pushed = new ConcurrentQueue<ProtocolShopUserPc.PK_JOBLOG>();
-            var sync = new ModelSyncServer(AppCore.Instance.SyncServerIP, AppCore.Instance.SyncServerPort);
-            sync.Notify += (s, what, obj) => { if (obj is ProtocolShopUserPc.PK_JOBLOG job) pushed.Enqueue(job); };
-            sync.start();
+            var packets = new BlockingCollection<Tuple<ushort, object>>();
+            ModelSyncServer sync = DataLayerAndSyncTests.StartSync(AppCore.Instance.SyncServerIP, AppCore.Instance.SyncServerPort, packets);
             try
             {
-                Assert.True(WaitFor(sync.isRunning));
+                Assert.True(Wait.Until(sync.isRunning, 10000));
                 using (var ui = new Ui())
                 using (var dlg = new FormDlgTalkMessageToCompany(null))
                 {
                     dlg.Show();   // Load: the conversation
-                    var view = Get<GridView>(dlg, "gridView");
+                    var view = Reflect.Get<GridView>(dlg, "gridView");
                     Assert.True(view.LocateByValue("message_body", "오늘 저녁 비 예보로 배차가 지연될 수 있습니다.") >= 0);
 
-                    KnDevexpressFunc.ComboBoxSetSelectByKey(Get<ComboBoxEdit>(dlg, "ctr_cbx_shop_company_user_name"), ShopCompanyUser, true);
-                    Get<TextEdit>(dlg, "ctr_tbx_message").Text = body;
-                    Call(dlg, "button_save_Click", null, EventArgs.Empty);
+                    KnDevexpressFunc.ComboBoxSetSelectByKey(Reflect.Get<ComboBoxEdit>(dlg, "ctr_cbx_shop_company_user_name"), ShopCompanyUser, true);
+                    Reflect.Get<TextEdit>(dlg, "ctr_tbx_message").Text = body;
+                    Reflect.Call(dlg, "button_save_Click", null, EventArgs.Empty);
 
                     Assert.Equal(new[] { "메세지를 보냈습니다." }, ui.Messages.Select(FirstLine));
-                    Assert.Equal("", Get<TextEdit>(dlg, "ctr_tbx_message").Text);
+                    Assert.Equal("", Reflect.Get<TextEdit>(dlg, "ctr_tbx_message").Text);
                     int handle = view.LocateByValue("message_body", body);
                     Assert.True(handle >= 0);
                     DataRow row = view.GetDataRow(handle);
@@ -807,7 +789,8 @@ namespace ShopUserPc.Tests
                     var sent = new ObjTalkMessage(ObjTalkMessage.MESSAGE_DIRECTION.SHOP_TO_COMPANY);
                     Assert.True(sent.loadFromDB(nid));
                     Assert.Equal(501, sent.to_user_id);
-                    Assert.True(WaitFor(() => pushed.Any(j => j.job_type == 306 && j.data_key == nid)));
+                    Assert.NotNull(DataLayerAndSyncTests.WaitForPacket<ProtocolShopUserPc.PK_JOBLOG>(packets, ProtocolShopUserPc.CMD_JOBLOG,
+                        j => j.job_type == 306 && j.data_key == nid, 10000));
                 }
             }
             finally
@@ -824,12 +807,12 @@ namespace ShopUserPc.Tests
             using (var dlg = new FormDlgTalkMessageToDriver(null, MessageDriver))
             {
                 dlg.Show();   // Load: the driver and the conversation with him
-                var view = Get<GridView>(dlg, "gridView");
-                Assert.Equal("한기사", Get<TextEdit>(dlg, "ctr_tbx_driver_name").EditValue);
+                var view = Reflect.Get<GridView>(dlg, "gridView");
+                Assert.Equal("한기사", Reflect.Get<TextEdit>(dlg, "ctr_tbx_driver_name").EditValue);
                 Assert.True(view.LocateByValue("message_body", "5분 후 도착합니다.") >= 0);
 
-                Get<TextEdit>(dlg, "ctr_tbx_message").Text = body;
-                Call(dlg, "button_save_Click", null, EventArgs.Empty);
+                Reflect.Get<TextEdit>(dlg, "ctr_tbx_message").Text = body;
+                Reflect.Call(dlg, "button_save_Click", null, EventArgs.Empty);
 
                 Assert.Equal(new[] { "메세지를 보냈습니다." }, ui.Messages.Select(FirstLine));
                 int handle = view.LocateByValue("message_body", body);
@@ -846,23 +829,23 @@ namespace ShopUserPc.Tests
             {
                 using (var company = new FormDlgTalkMessageToCompany(null))
                 {
-                    Get<TextEdit>(company, "ctr_tbx_message").Text = "   ";
-                    Call(company, "button_save_Click", null, EventArgs.Empty);
+                    Reflect.Get<TextEdit>(company, "ctr_tbx_message").Text = "   ";
+                    Reflect.Call(company, "button_save_Click", null, EventArgs.Empty);
                 }
                 using (var driver = new FormDlgTalkMessageToDriver(null, MessageDriver))
                 {
-                    Get<TextEdit>(driver, "ctr_tbx_message").Text = "";
-                    Call(driver, "button_save_Click", null, EventArgs.Empty);
+                    Reflect.Get<TextEdit>(driver, "ctr_tbx_message").Text = "";
+                    Reflect.Call(driver, "button_save_Click", null, EventArgs.Empty);
                 }
                 using (var noDriver = new FormDlgTalkMessageToDriver(null, 0))
                 {
-                    Get<TextEdit>(noDriver, "ctr_tbx_message").Text = "안녕하세요";
-                    Call(noDriver, "button_save_Click", null, EventArgs.Empty);
+                    Reflect.Get<TextEdit>(noDriver, "ctr_tbx_message").Text = "안녕하세요";
+                    Reflect.Call(noDriver, "button_save_Click", null, EventArgs.Empty);
                 }
                 using (var otherDriver = new FormDlgTalkMessageToDriver(null, 999999))
                 {
-                    Get<TextEdit>(otherDriver, "ctr_tbx_message").Text = "안녕하세요";
-                    Call(otherDriver, "button_save_Click", null, EventArgs.Empty);
+                    Reflect.Get<TextEdit>(otherDriver, "ctr_tbx_message").Text = "안녕하세요";
+                    Reflect.Call(otherDriver, "button_save_Click", null, EventArgs.Empty);
                 }
                 Assert.Equal(new[]
                 {
@@ -878,42 +861,6 @@ namespace ShopUserPc.Tests
 
         private static string FirstLine(string _text) => _text.Split('\n')[0].TrimEnd('\r');
 
-        private static T Get<T>(object _obj, string _name)
-        {
-            for (Type type = _obj.GetType(); type != null; type = type.BaseType)
-            {
-                FieldInfo field = type.GetField(_name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
-                if (field != null)
-                    return (T)field.GetValue(_obj);
-                PropertyInfo property = type.GetProperty(_name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
-                if (property != null)
-                    return (T)property.GetValue(_obj);
-            }
-            throw new MissingMemberException(_obj.GetType().Name, _name);
-        }
-
-        /// <summary>A method of the program's object by name (button handlers are private), as its caller calls it.</summary>
-        private static object Call(object _obj, string _name, params object[] _args)
-        {
-            for (Type type = _obj.GetType(); type != null; type = type.BaseType)
-            {
-                MethodInfo method = type.GetMethods(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static | BindingFlags.DeclaredOnly)
-                    .FirstOrDefault(m => m.Name == _name && m.GetParameters().Length == _args.Length);
-                if (method != null)
-                {
-                    try
-                    {
-                        return method.Invoke(method.IsStatic ? null : _obj, _args);
-                    }
-                    catch (TargetInvocationException e)
-                    {
-                        System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw();
-                    }
-                }
-            }
-            throw new MissingMethodException(_obj.GetType().Name, _name);
-        }
-
         /// <summary>Focuses a grid row so that FocusedRowChanged runs even when the row already had the focus.</summary>
         private static void Focus(GridView _view, int _handle)
         {
@@ -922,46 +869,15 @@ namespace ShopUserPc.Tests
             _view.FocusedRowHandle = _handle;
         }
 
-        private static bool WaitFor(Func<bool> _condition, int _seconds = 10)
-        {
-            for (int i = 0; i < _seconds * 10; i++)
-            {
-                if (_condition())
-                    return true;
-                Thread.Sleep(100);
-                Application.DoEvents();
-            }
-            return _condition();
-        }
-
-        /// <summary>A stored procedure through the program's own database access (login_key first, as the program passes it).</summary>
-        private static DataTable Proc(string _name, params (string Name, object Value)[] _args)
-        {
-            using (ModelDBServer.MyDbConnection conn = ModelDBServer.getConnection())
-            {
-                Assert.True(conn.openDB());
-                conn.addParameter("login_key", AppCore.Instance.LoginUserLoginKey);
-                foreach (var arg in _args)
-                    conn.addParameter(arg.Name, arg.Value);
-                return conn.execDatatableProcedure(_name);
-            }
-        }
-
         /// <summary>
         /// The newest SMS code of the session: the stand-in sends no SMS, it keeps the code in sms_cert, and no program path
         /// shows it (the one query of this file that goes around the program).
         /// </summary>
         private static string SmsCode(string _login_key)
         {
-            ObjLoginUser user = AppCore.Instance.LoginUserObj;
-            var csb = new MySqlConnector.MySqlConnectionStringBuilder
-            {
-                Server = user.m_db_ip, Port = uint.Parse(user.m_db_port), Database = user.m_db_name, UserID = user.m_db_user, Password = user.m_db_pwd,
-            };
-            using (var conn = new MySqlConnector.MySqlConnection(csb.ConnectionString))
+            using (var conn = Db.OpenSql())
             using (var cmd = new MySqlConnector.MySqlCommand("SELECT c.code FROM sms_cert c WHERE c.login_key = @k ORDER BY c.cert_id DESC LIMIT 1", conn))
             {
-                conn.Open();
                 cmd.Parameters.AddWithValue("@k", _login_key);
                 return Convert.ToString(cmd.ExecuteScalar());
             }
@@ -1041,8 +957,7 @@ namespace ShopUserPc.Tests
                     return;
                 m_done.Add(_box);
                 // Mono's message box draws its text: it is in the form's string fields
-                string text = string.Join("\n", _box.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(_box)).Where(t => !string.IsNullOrEmpty(t)));
+                string text = string.Join("\n", MessageBoxCatcher.DrawnTexts(_box).Where(t => !string.IsNullOrEmpty(t)));
                 Messages.Add(text);
                 string[] wanted = Affirm ? new[] { "Yes", "OK", "예", "확인" } : new[] { "No", "Cancel", "아니오", "취소" };
                 Button button = _box.Controls.OfType<Button>().FirstOrDefault(b => wanted.Contains(b.Text.Replace("&", "")));
@@ -1055,45 +970,6 @@ namespace ShopUserPc.Tests
             public void Dispose()
             {
                 m_timer.Dispose();
-            }
-        }
-
-        /// <summary>FormMain as the program creates it after the login (its winmm.dll calls go to the stand-in libwinmm.so).</summary>
-        private sealed class MainWindow : IDisposable
-        {
-            private readonly FormMain m_before = AppCore.Instance.Mainform;
-
-            public FormMain Form { get; }
-
-            public MainWindow()
-            {
-                Form = new FormMain();
-            }
-
-            public void Dispose()
-            {
-                Form.Dispose();
-                AppCore.Instance.Mainform = m_before;
-            }
-        }
-
-        /// <summary>Puts the local settings file (ModelDevice) back as it was.</summary>
-        private sealed class IniSnapshot : IDisposable
-        {
-            private readonly string m_path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ModelDevice.CONFIG_FILE_NAME);
-            private readonly byte[] m_content;
-
-            public IniSnapshot()
-            {
-                m_content = File.Exists(m_path) ? File.ReadAllBytes(m_path) : null;
-            }
-
-            public void Dispose()
-            {
-                if (m_content == null)
-                    File.Delete(m_path);
-                else
-                    File.WriteAllBytes(m_path, m_content);
             }
         }
 
@@ -1158,7 +1034,7 @@ namespace ShopUserPc.Tests
                 m_process.ErrorDataReceived += (s, e) => { };
                 m_process.BeginOutputReadLine();
                 m_process.BeginErrorReadLine();
-                Assert.True(WaitFor(Answers, 30), "the second stand-in server did not start");
+                Assert.True(Wait.Until(Answers, 30000), "the second stand-in server did not start");
             }
 
             private bool Answers()
