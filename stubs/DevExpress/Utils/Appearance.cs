@@ -50,6 +50,12 @@ namespace DevExpress.Utils
         {
             return alignment == HorzAlignment.Center ? ContentAlignment.MiddleCenter : alignment == HorzAlignment.Far ? ContentAlignment.MiddleRight : ContentAlignment.MiddleLeft;
         }
+
+        public static System.Windows.Forms.HorizontalAlignment ToHorizontalAlignment(HorzAlignment alignment)
+        {
+            return alignment == HorzAlignment.Center ? System.Windows.Forms.HorizontalAlignment.Center
+                : alignment == HorzAlignment.Far ? System.Windows.Forms.HorizontalAlignment.Right : System.Windows.Forms.HorizontalAlignment.Left;
+        }
     }
 
     public partial class FormatInfo

@@ -13,21 +13,19 @@ namespace DevExpress.XtraEditors
     internal sealed class EditValueCore
     {
         public object Value;
-        public object OldValue;
 
         /// <summary>Raises EditValueChanging; false when a handler cancels.</summary>
-        public bool RaiseChanging(object sender, ChangingEventHandler handler, object newValue)
+        public static bool RaiseChanging(object sender, ChangingEventHandler handler, object newValue)
         {
             if (handler == null)
                 return true;
-            var args = new ChangingEventArgs(Value, newValue);
+            var args = new ChangingEventArgs(newValue);
             handler(sender, args);
             return !args.Cancel;
         }
 
         public void Commit(object newValue)
         {
-            OldValue = Value;
             Value = newValue;
         }
 
@@ -100,9 +98,7 @@ namespace DevExpress.XtraEditors
             {
                 if (EditValueCore.SameValue(value, m_editValue))
                     return;
-                var args = new ChangingEventArgs(m_editValue, value);
-                EditValueChanging?.Invoke(this, args);
-                if (args.Cancel)
+                if (!EditValueCore.RaiseChanging(this, EditValueChanging, value))
                     return;
                 m_editValue = value;
                 m_oldEditValue = value;
@@ -169,9 +165,7 @@ namespace DevExpress.XtraEditors
         {
             if (m_silent || EditValueCore.SameValue(newValue, m_editValue))
                 return;
-            var args = new ChangingEventArgs(m_editValue, newValue);
-            EditValueChanging?.Invoke(this, args);
-            if (args.Cancel)
+            if (!EditValueCore.RaiseChanging(this, EditValueChanging, newValue))
             {
                 ShowValue(m_editValue);
                 return;

@@ -11,7 +11,6 @@ namespace DevExpress.XtraEditors
     public partial class CheckEdit : CheckBox
     {
         private readonly RepositoryItemCheckEdit m_properties = new RepositoryItemCheckEdit();
-        private object m_oldEditValue;
         private bool m_inGroupUpdate;
 
         public event EventHandler EditValueChanged;
@@ -34,13 +33,11 @@ namespace DevExpress.XtraEditors
                 bool newValue = ToBool(value);
                 if (newValue == Checked)
                     return;
-                if (!RaiseChanging(newValue))
+                if (!EditValueCore.RaiseChanging(this, EditValueChanging, newValue))
                     return;
                 Checked = newValue;
             }
         }
-
-        internal object OldEditValue => m_oldEditValue;
 
         internal static bool ToBool(object value)
         {
@@ -61,15 +58,6 @@ namespace DevExpress.XtraEditors
             }
         }
 
-        private bool RaiseChanging(bool newValue)
-        {
-            if (EditValueChanging == null)
-                return true;
-            var args = new ChangingEventArgs(Checked, newValue);
-            EditValueChanging(this, args);
-            return !args.Cancel;
-        }
-
         private bool IsRadio => m_properties.RadioGroupIndex >= 0;
 
         protected override void OnClick(EventArgs e)
@@ -77,7 +65,7 @@ namespace DevExpress.XtraEditors
             if (!m_properties.ReadOnly)
             {
                 bool newValue = IsRadio ? true : !Checked;
-                if (newValue != Checked && RaiseChanging(newValue))
+                if (newValue != Checked && EditValueCore.RaiseChanging(this, EditValueChanging, newValue))
                     Checked = newValue;
             }
             base.OnClick(e);
@@ -85,7 +73,6 @@ namespace DevExpress.XtraEditors
 
         protected override void OnCheckedChanged(EventArgs e)
         {
-            m_oldEditValue = !Checked;
             if (Checked && IsRadio && Parent != null && !m_inGroupUpdate)
             {
                 foreach (Control sibling in Parent.Controls)

@@ -83,7 +83,7 @@ namespace DevExpress.XtraEditors
             {
                 if (EditValueCore.SameValue(value, m_value.Value))
                     return;
-                if (!m_value.RaiseChanging(this, EditValueChanging, value))
+                if (!EditValueCore.RaiseChanging(this, EditValueChanging, value))
                     return;
                 m_value.Commit(value);
                 ShowValue();
@@ -199,7 +199,7 @@ namespace DevExpress.XtraEditors
                 object newValue = SelectedItem;
                 if (!EditValueCore.SameValue(newValue, m_value.Value))
                 {
-                    if (!m_value.RaiseChanging(this, EditValueChanging, newValue))
+                    if (!EditValueCore.RaiseChanging(this, EditValueChanging, newValue))
                     {
                         Silently(() => SelectedIndex = m_lastIndex < Items.Count ? m_lastIndex : -1);
                         return;
@@ -223,7 +223,7 @@ namespace DevExpress.XtraEditors
             string text = Text;
             if (EditValueCore.SameValue(text, m_value.Value))
                 return;
-            if (!m_value.RaiseChanging(this, EditValueChanging, text))
+            if (!EditValueCore.RaiseChanging(this, EditValueChanging, text))
             {
                 ShowValue();
                 return;

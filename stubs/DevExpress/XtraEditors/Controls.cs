@@ -48,46 +48,30 @@ namespace DevExpress.XtraEditors.Controls
 
     public partial class ChangingEventArgs : CancelEventArgs
     {
-        public ChangingEventArgs(object oldValue, object newValue)
+        public ChangingEventArgs(object newValue)
         {
-            OldValue = oldValue;
             NewValue = newValue;
         }
 
-        internal object OldValue { get; }
         public object NewValue { get; }
     }
 
     public partial class ButtonPressedEventArgs : EventArgs
     {
-        public ButtonPressedEventArgs(EditorButton button)
-        {
-            Button = button;
-        }
-
-        public EditorButton Button { get; }
     }
 
     public partial class CustomDisplayTextEventArgs : EventArgs
     {
-        public CustomDisplayTextEventArgs(object value, string displayText)
+        public CustomDisplayTextEventArgs(string displayText)
         {
-            Value = value;
             DisplayText = displayText;
         }
 
-        internal object Value { get; }
         public string DisplayText { get; set; }
     }
 
     public partial class SpinEventArgs : EventArgs
     {
-        public SpinEventArgs(bool isSpinUp)
-        {
-            IsSpinUp = isSpinUp;
-        }
-
-        internal bool IsSpinUp { get; }
         public bool Handled { get; set; }
     }
 }

@@ -41,19 +41,19 @@ namespace DevExpress.XtraEditors.Mask
         }
 
         /// <summary>Characters a numeric mask lets through: digits, '-' and whatever the mask's format writes.</summary>
-        internal bool IsAllowedNumericChar(char c)
-        {
-            if (char.IsDigit(c) || c == '-')
-                return true;
-            string sample = FormatNumber(-1234567.891m) + FormatNumber(1234567.891m);
-            return sample.IndexOf(c) >= 0;
-        }
+        internal bool IsAllowedNumericChar(char c) => IsAllowedNumericChar(c, NumericSample());
+
+        private static bool IsAllowedNumericChar(char c, string sample) => char.IsDigit(c) || c == '-' || sample.IndexOf(c) >= 0;
+
+        /// <summary>Two sample numbers (negative and positive) as the mask's format writes them.</summary>
+        private string NumericSample() => FormatNumber(-1234567.891m) + FormatNumber(1234567.891m);
 
         internal string SanitizeNumeric(string text)
         {
+            string sample = NumericSample();
             var sb = new StringBuilder(text.Length);
             foreach (char c in text)
-                if (IsAllowedNumericChar(c))
+                if (IsAllowedNumericChar(c, sample))
                     sb.Append(c);
             return sb.ToString();
         }

@@ -12,12 +12,10 @@ namespace DevExpress.XtraEditors.Registrator
         public EditorClassInfo(string name, Type editorType, Type propertiesType)
         {
             Name = name;
-            EditorType = editorType;
             PropertiesType = propertiesType;
         }
 
         public string Name { get; }
-        public Type EditorType { get; }
         public Type PropertiesType { get; }
     }
 

@@ -1,6 +1,7 @@
 // Stand-in for DevExpress WinForms (DevExpress.XtraEditors.Repository): the RepositoryItem* settings objects of the
 // editors (TextEdit, ButtonEdit, ComboBox, CheckEdit, MemoEdit, SpinEdit, ColorPickEdit, FontEdit, TimeEdit, ...).
-// Every change raises PropertiesChanged so that the editor (or grid/bar cell) showing it updates.
+// Every change raises PropertiesChanged so that the editor (or grid/bar cell) showing it updates; a combo box's Items
+// reach its editor through their own events.
 using System;
 using System.Collections.ObjectModel;
 using System.Drawing;
@@ -106,9 +107,9 @@ namespace DevExpress.XtraEditors.Repository
         public TextEditStyles TextEditStyle { get => m_textEditStyle; set { m_textEditStyle = value; OnPropertiesChanged(); } }
 
         /// <summary>Raises ButtonClick (for the control that shows this item's buttons, e.g. a grid cell).</summary>
-        internal void RaiseButtonClick(object sender, EditorButton button)
+        internal void RaiseButtonClick(object sender)
         {
-            ButtonClick?.Invoke(sender, new ButtonPressedEventArgs(button));
+            ButtonClick?.Invoke(sender, new ButtonPressedEventArgs());
         }
 
         internal void RaiseMouseDown(object sender, MouseEventArgs e)
@@ -131,11 +132,6 @@ namespace DevExpress.XtraEditors.Repository
     {
         private int m_dropDownRows = 7;
 
-        public RepositoryItemComboBox()
-        {
-            Items.ListChanged += (s, e) => OnPropertiesChanged();
-        }
-
         public int DropDownRows { get => m_dropDownRows; set { m_dropDownRows = value; OnPropertiesChanged(); } }
         public ComboBoxItemCollection Items { get; } = new ComboBoxItemCollection();
     }
@@ -143,7 +139,6 @@ namespace DevExpress.XtraEditors.Repository
     /// <summary>The items of a combo box; editors showing them follow every change.</summary>
     public partial class ComboBoxItemCollection : Collection<object>
     {
-        internal event EventHandler ListChanged;
         internal event Action<int, object> ItemInserted;
         internal event Action<int> ItemRemoved;
         internal event Action<int, object> ItemSet;
@@ -167,28 +162,24 @@ namespace DevExpress.XtraEditors.Repository
         {
             base.InsertItem(index, item);
             ItemInserted?.Invoke(index, item);
-            ListChanged?.Invoke(this, EventArgs.Empty);
         }
 
         protected override void RemoveItem(int index)
         {
             base.RemoveItem(index);
             ItemRemoved?.Invoke(index);
-            ListChanged?.Invoke(this, EventArgs.Empty);
         }
 
         protected override void SetItem(int index, object item)
         {
             base.SetItem(index, item);
             ItemSet?.Invoke(index, item);
-            ListChanged?.Invoke(this, EventArgs.Empty);
         }
 
         protected override void ClearItems()
         {
             base.ClearItems();
             Cleared?.Invoke();
-            ListChanged?.Invoke(this, EventArgs.Empty);
         }
     }
 

@@ -50,7 +50,7 @@ namespace DevExpress.XtraEditors
                 number = Clamp(number);
                 if (EditValueCore.SameValue(number, m_value.Value))
                     return;
-                if (!m_value.RaiseChanging(this, EditValueChanging, number))
+                if (!EditValueCore.RaiseChanging(this, EditValueChanging, number))
                     return;
                 m_value.Commit(number);
                 m_silent = true;
@@ -69,7 +69,7 @@ namespace DevExpress.XtraEditors
             if (!m_silent && !EditValueCore.SameValue(base.Value, m_value.Value))
             {
                 decimal number = base.Value;
-                if (!m_value.RaiseChanging(this, EditValueChanging, number))
+                if (!EditValueCore.RaiseChanging(this, EditValueChanging, number))
                 {
                     m_silent = true;
                     try { base.Value = m_value.Value is decimal old ? Clamp(old) : Minimum; } finally { m_silent = false; }
@@ -105,7 +105,7 @@ namespace DevExpress.XtraEditors
             InterceptArrowKeys = !p.ReadOnly;
             p.Appearance.ApplyTo(this);
             if (p.Appearance.TextOptions.HAlignment != HorzAlignment.Default)
-                TextAlign = p.Appearance.TextOptions.HAlignment == HorzAlignment.Center ? HorizontalAlignment.Center : p.Appearance.TextOptions.HAlignment == HorzAlignment.Far ? HorizontalAlignment.Right : HorizontalAlignment.Left;
+                TextAlign = TextOptions.ToHorizontalAlignment(p.Appearance.TextOptions.HAlignment);
         }
 
         private static int DecimalsOf(string mask)
@@ -163,7 +163,7 @@ namespace DevExpress.XtraEditors
                 }
                 if (EditValueCore.SameValue(value, m_value.Value))
                     return;
-                if (!m_value.RaiseChanging(this, EditValueChanging, value))
+                if (!EditValueCore.RaiseChanging(this, EditValueChanging, value))
                     return;
                 m_value.Commit(value);
                 if (value is DateTime time && time >= MinDate && time <= MaxDate)
@@ -183,7 +183,7 @@ namespace DevExpress.XtraEditors
                 object newValue = base.Value;
                 if (!EditValueCore.SameValue(newValue, m_value.Value))
                 {
-                    if (!m_value.RaiseChanging(this, EditValueChanging, newValue))
+                    if (!EditValueCore.RaiseChanging(this, EditValueChanging, newValue))
                     {
                         m_silent = true;
                         try { if (m_value.Value is DateTime old && old >= MinDate && old <= MaxDate) base.Value = old; } finally { m_silent = false; }
@@ -226,7 +226,7 @@ namespace DevExpress.XtraEditors
             string format = GetFormat();
             object value = m_value.Value;
             string text = value is DateTime time && time != DateTime.MinValue ? time.ToString(format, CultureInfo.CurrentCulture) : "";
-            var args = new CustomDisplayTextEventArgs(value, text);
+            var args = new CustomDisplayTextEventArgs(text);
             CustomDisplayText?.Invoke(this, args);
             bool shown = value is DateTime t && t >= MinDate && t <= MaxDate;
             if (args.DisplayText != text || !shown)
@@ -270,7 +270,7 @@ namespace DevExpress.XtraEditors
                 Color color = value is Color c ? c : value is int argb ? Color.FromArgb(argb) : value == null || value == DBNull.Value ? Color.Empty : ColorFromText(Convert.ToString(value));
                 if (EditValueCore.SameValue(color, m_value.Value))
                     return;
-                if (!m_value.RaiseChanging(this, EditValueChanging, color))
+                if (!EditValueCore.RaiseChanging(this, EditValueChanging, color))
                     return;
                 m_value.Commit(color);
                 Invalidate();

@@ -1,13 +1,12 @@
 // Stand-in for DevExpress WinForms (DevExpress.XtraEditors): TextEdit (a TextBox driven by its Properties:
-// mask, formats, prompt, password char, max length, read-only, appearance), MemoEdit (multi-line TextEdit),
-// TextBoxMaskBox and PopupBaseEdit. EditValue follows the text (a number under a Numeric mask).
+// mask, formats, prompt, password char, max length, read-only, appearance), MemoEdit (multi-line TextEdit)
+// and TextBoxMaskBox. EditValue follows the text (a number under a Numeric mask).
 using System;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Mask;
-using DevExpress.XtraEditors.Popup;
 using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraEditors
@@ -55,15 +54,13 @@ namespace DevExpress.XtraEditors
                     ShowValue();
                     return;
                 }
-                if (!m_value.RaiseChanging(this, EditValueChanging, value))
+                if (!EditValueCore.RaiseChanging(this, EditValueChanging, value))
                     return;
                 m_value.Commit(value);
                 ShowValue();
                 OnEditValueChanged();
             }
         }
-
-        internal object OldEditValue => m_value.OldValue;
 
         /// <summary>Setting Text sets EditValue, also when the text stays the same (an empty editor gets "").</summary>
         public override string Text
@@ -134,7 +131,7 @@ namespace DevExpress.XtraEditors
                 object newValue = ParseText(Text);
                 if (!EditValueCore.SameValue(newValue, m_value.Value))
                 {
-                    if (!m_value.RaiseChanging(this, EditValueChanging, newValue))
+                    if (!EditValueCore.RaiseChanging(this, EditValueChanging, newValue))
                     {
                         int caret = SelectionStart;
                         SetTextSilently(m_lastText);
@@ -179,7 +176,7 @@ namespace DevExpress.XtraEditors
 
         private bool DoSpin(bool up)
         {
-            var args = new SpinEventArgs(up);
+            var args = new SpinEventArgs();
             Spin?.Invoke(this, args);
             if (args.Handled)
                 return true;
@@ -255,7 +252,7 @@ namespace DevExpress.XtraEditors
             var appearance = p.Appearance;
             appearance.ApplyTo(this);
             if (appearance.TextOptions.HAlignment != HorzAlignment.Default)
-                TextAlign = appearance.TextOptions.HAlignment == HorzAlignment.Center ? HorizontalAlignment.Center : appearance.TextOptions.HAlignment == HorzAlignment.Far ? HorizontalAlignment.Right : HorizontalAlignment.Left;
+                TextAlign = TextOptions.ToHorizontalAlignment(appearance.TextOptions.HAlignment);
             base.BorderStyle = p.BorderStyle == BorderStyles.NoBorder ? BorderStyle.None : p.BorderStyle == BorderStyles.Default || p.BorderStyle == BorderStyles.Style3D ? BorderStyle.Fixed3D : BorderStyle.FixedSingle;
             if (!Multiline)
                 AutoSize = p.AutoHeight;
@@ -290,14 +287,6 @@ namespace DevExpress.XtraEditors
             base.ApplyProperties();
             if (base.Properties is RepositoryItemMemoEdit memo && Multiline)
                 ScrollBars = memo.ScrollBars;
-        }
-    }
-
-    public partial class PopupBaseEdit : TextEdit
-    {
-        protected virtual PopupBaseForm CreatePopupForm()
-        {
-            return new PopupBaseForm();
         }
     }
 }

@@ -30,16 +30,12 @@ namespace DevExpress.XtraGrid.Views.Base
 
     public partial class CellValueChangedEventArgs : EventArgs
     {
-        public CellValueChangedEventArgs(int rowHandle, GridColumn column, object value)
+        public CellValueChangedEventArgs(GridColumn column)
         {
-            RowHandle = rowHandle;
             Column = column;
-            Value = value;
         }
 
-        public int RowHandle { get; }
         public GridColumn Column { get; }
-        public object Value { get; }
     }
 
     public partial class CustomColumnDisplayTextEventArgs : EventArgs
@@ -60,40 +56,27 @@ namespace DevExpress.XtraGrid.Views.Base
 
     public partial class CustomColumnSortEventArgs : EventArgs
     {
-        public CustomColumnSortEventArgs(GridColumn column, object value1, object value2, object rowObject1, object rowObject2,
-            int listSourceRowIndex1, int listSourceRowIndex2, ColumnSortOrder sortOrder)
+        public CustomColumnSortEventArgs(GridColumn column, object rowObject1, object rowObject2)
         {
             Column = column;
-            Value1 = value1;
-            Value2 = value2;
             RowObject1 = rowObject1;
             RowObject2 = rowObject2;
-            ListSourceRowIndex1 = listSourceRowIndex1;
-            ListSourceRowIndex2 = listSourceRowIndex2;
-            SortOrder = sortOrder;
         }
 
         public GridColumn Column { get; }
-        public object Value1 { get; }
-        public object Value2 { get; }
         public object RowObject1 { get; }
         public object RowObject2 { get; }
-        public int ListSourceRowIndex1 { get; }
-        public int ListSourceRowIndex2 { get; }
-        public ColumnSortOrder SortOrder { get; }
         public int Result { get; set; }
         public bool Handled { get; set; }
     }
 
     public partial class FocusedRowChangedEventArgs : EventArgs
     {
-        public FocusedRowChangedEventArgs(int prevFocusedRowHandle, int focusedRowHandle)
+        public FocusedRowChangedEventArgs(int focusedRowHandle)
         {
-            PrevFocusedRowHandle = prevFocusedRowHandle;
             FocusedRowHandle = focusedRowHandle;
         }
 
-        public int PrevFocusedRowHandle { get; }
         public int FocusedRowHandle { get; }
     }
 
@@ -251,11 +234,12 @@ namespace DevExpress.XtraGrid.Views.Base
             m_table.Columns.CollectionChanged -= OnTableSchemaChanged;
         }
 
-        private void AttachTable()
+        /// <summary>Follows the grid's table; true when it changed.</summary>
+        private bool AttachTable()
         {
             var table = IsMainView ? GridControl.DataTable : null;
             if (ReferenceEquals(table, m_table))
-                return;
+                return false;
             if (m_table != null)
                 UnhookTable();
             m_table = table;
@@ -271,6 +255,7 @@ namespace DevExpress.XtraGrid.Views.Base
             m_selected.Clear();
             m_focusedRow = null;
             m_dirty = true;
+            return true;
         }
 
         internal override void OnDataSourceChanged()
@@ -278,9 +263,7 @@ namespace DevExpress.XtraGrid.Views.Base
             if (IsInitializing)
                 return;
             int before = m_focused;
-            var table = IsMainView ? GridControl.DataTable : null;
-            bool changed = !ReferenceEquals(table, m_table);
-            AttachTable();
+            bool changed = AttachTable();
             m_dirty = true;
             if (changed)
                 m_focused = GridControl.InvalidRowHandle;
@@ -289,8 +272,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 SetFocusedRowCore(0, false);
             OnColumnsLayoutChanged();
             SyncDisplaySoon();
-            if (before != m_focused)
-                FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(before, m_focused));
+            RaiseFocusedRowChanged(before, m_focused);
         }
 
         private void OnTableRowChanged(object sender, DataRowChangeEventArgs e)
@@ -381,8 +363,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 m_rebuilding = false;
             }
             CalculateSummaries();
-            if (before != m_focused)
-                FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(before, m_focused));
+            RaiseFocusedRowChanged(before, m_focused);
         }
 
         private void RebuildRows()
@@ -405,7 +386,6 @@ namespace DevExpress.XtraGrid.Views.Base
                         continue;
                     rows.Add(row);
                 }
-                m_sourceIndex = sourceIndex;
                 if (m_sortColumns.Count > 0)
                     rows = rows.OrderBy(r => r, Comparer<DataRow>.Create(CompareRows)).ToList();
             }
@@ -533,8 +513,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 int result;
                 if (column.SortMode == ColumnSortMode.Custom && CustomColumnSort != null)
                 {
-                    var e = new CustomColumnSortEventArgs(column, v1, v2, GetRowView(a), GetRowView(b),
-                        SourceIndexOf(a), SourceIndexOf(b), column.SortOrder);
+                    var e = new CustomColumnSortEventArgs(column, GetRowView(a), GetRowView(b));
                     e.Result = CompareValues(v1, v2);
                     CustomColumnSort(this, e);
                     result = e.Result;
@@ -688,7 +667,7 @@ namespace DevExpress.XtraGrid.Views.Base
             }
             var column = Columns[fieldName];
             if (column != null)
-                CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle, column, converted));
+                CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(column));
             InvalidateDisplay();
         }
 
@@ -736,8 +715,7 @@ namespace DevExpress.XtraGrid.Views.Base
             int before = m_focused;
             m_focused = GridControl.NewItemRowHandle;
             m_focusedRow = null;
-            if (before != m_focused)
-                FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(before, m_focused));
+            RaiseFocusedRowChanged(before, m_focused);
         }
 
         /// <summary>Commits the pending new row (if any) to the table and focuses it.</summary>
@@ -838,8 +816,14 @@ namespace DevExpress.XtraGrid.Views.Base
             m_focused = handle;
             m_focusedRow = handle >= 0 ? m_rows[handle] : null;
             OnFocusedRowDisplayChanged();
-            if (raise && before != handle)
-                FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(before, handle));
+            if (raise)
+                RaiseFocusedRowChanged(before, handle);
+        }
+
+        private void RaiseFocusedRowChanged(int before, int focused)
+        {
+            if (before != focused)
+                FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(focused));
         }
 
         /// <summary>Lets the display follow the focused row.</summary>

@@ -43,11 +43,6 @@ namespace DevExpress.XtraGrid
             get => m_dataSource;
             set
             {
-                if (ReferenceEquals(m_dataSource, value))
-                {
-                    m_mainView?.OnDataSourceChanged();
-                    return;
-                }
                 m_dataSource = value;
                 m_mainView?.OnDataSourceChanged();
             }
@@ -89,8 +84,6 @@ namespace DevExpress.XtraGrid
                 }
             }
         }
-
-        internal Control Display => m_display;
 
         public void BeginInit()
         {

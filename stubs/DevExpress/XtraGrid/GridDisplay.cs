@@ -59,6 +59,8 @@ namespace DevExpress.XtraGrid.Views.Grid
                 RowHeadersWidthSizeMode = DataGridViewRowHeadersWidthSizeMode.DisableResizing,
                 ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing,
                 GridColor = LineColor,
+                AllowUserToOrderColumns = true,
+                AllowUserToResizeColumns = true,
             };
             m_footer = new FooterPanel(this) { Dock = DockStyle.Bottom, Visible = false };
             Controls.Add(m_table);
@@ -232,8 +234,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             m_table.RowHeadersVisible = options.ShowIndicator;
             m_table.RowHeadersWidth = Math.Max(4, m_view.IndicatorWidth > 0 ? m_view.IndicatorWidth : 30);
             m_table.ScrollBars = m_view.HorzScrollVisibility == ScrollVisibility.Never ? ScrollBars.Vertical : ScrollBars.Both;
-            m_table.AllowUserToOrderColumns = m_view.OptionsCustomization.AllowColumnMoving;
-            m_table.AllowUserToResizeColumns = m_view.OptionsCustomization.AllowColumnResizing;
             m_table.ColumnHeadersHeight = Math.Max(m_table.ColumnHeadersDefaultCellStyle.Font.Height + 10, 20);
 
             int rowHeight = m_view.RowHeight > 0 ? m_view.RowHeight : rowFont.Height + 8;
@@ -327,22 +327,11 @@ namespace DevExpress.XtraGrid.Views.Grid
             return RowVisibleState.Hidden;
         }
 
-        public Rectangle GetCellBounds(int rowHandle, GridColumn column)
-        {
-            int columnIndex = IndexOfColumn(column);
-            if (columnIndex < 0 || rowHandle < 0 || rowHandle >= m_table.RowCount)
-                return Rectangle.Empty;
-            var rect = m_table.GetCellDisplayRectangle(columnIndex, rowHandle, false);
-            rect.Offset(m_table.Location);
-            return rect;
-        }
-
         public GridHitInfo CalcHitInfo(Point point)
         {
-            var info = new GridHitInfo(point);
+            var info = new GridHitInfo();
             if (m_footer.Visible && m_footer.Bounds.Contains(point))
             {
-                info.InFooter = true;
                 info.Column = ColumnAtX(point.X);
                 return info;
             }
@@ -352,17 +341,13 @@ namespace DevExpress.XtraGrid.Views.Grid
                 case DataGridViewHitTestType.Cell:
                     info.RowHandle = hit.RowIndex;
                     info.Column = ColumnAt(hit.ColumnIndex);
-                    info.InRow = true;
                     info.InRowCell = info.Column != null;
                     break;
                 case DataGridViewHitTestType.RowHeader:
                     info.RowHandle = hit.RowIndex;
-                    info.InRow = true;
-                    info.InRowIndicator = true;
                     break;
                 case DataGridViewHitTestType.ColumnHeader:
                     info.Column = ColumnAt(hit.ColumnIndex);
-                    info.InColumn = true;
                     break;
             }
             return info;
@@ -574,11 +559,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             using (var brush = new SolidBrush(SystemColors.Control))
                 g.FillRectangle(brush, bounds);
             DrawCellLines(g, bounds);
-            var info = new IndicatorObjectInfoArgs(IndicatorKind.Row, bounds);
+            var info = new IndicatorObjectInfoArgs(IndicatorKind.Row);
             info.Appearance.Font = m_table.Font;
-            var args = new RowIndicatorCustomDrawEventArgs(new GraphicsCache(g), rowHandle, info);
-            if (m_view.RaiseCustomDrawRowIndicator(args))
-                return;
+            m_view.RaiseCustomDrawRowIndicator(new RowIndicatorCustomDrawEventArgs(rowHandle, info));
             if (!string.IsNullOrEmpty(info.DisplayText))
             {
                 DrawText(g, bounds, info.Appearance, info.DisplayText, m_table.Font);
@@ -613,8 +596,8 @@ namespace DevExpress.XtraGrid.Views.Grid
                 if (!panel.Options.UseTextOptions || panel.TextOptions.HAlignment == HorzAlignment.Default)
                     appearance.TextOptions.HAlignment = DefaultAlignment(column) == HorzAlignment.Far || column.AppearanceCell.TextOptions.HAlignment == HorzAlignment.Far
                         ? HorzAlignment.Far : column.AppearanceCell.TextOptions.HAlignment;
-                var info = new FooterCellInfoArgs(column, column.SummaryItem, bounds);
-                var args = new FooterCellCustomDrawEventArgs(new GraphicsCache(g), bounds, appearance, column, info);
+                var info = new FooterCellInfoArgs(column.SummaryItem);
+                var args = new FooterCellCustomDrawEventArgs(new GraphicsCache(g), bounds, appearance, info);
                 var state = g.Save();
                 try
                 {
@@ -706,8 +689,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
             if (e.Button == MouseButtons.Right)
             {
-                var menuArgs = new PopupMenuShowingEventArgs(GridMenuType.Row, CalcHitInfo(ToGrid(e.Location)));
-                m_view.RaisePopupMenuShowing(menuArgs);
+                m_view.RaisePopupMenuShowing(new PopupMenuShowingEventArgs(GridMenuType.Row));
             }
             if (column == null)
                 return;
@@ -738,7 +720,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 && ButtonBounds(cellRect, buttonItem).Contains(e.Location))
             {
                 if (m_view.OptionsBehavior.Editable && column.OptionsColumn.AllowEdit && m_view.RaiseShowingEditor() && buttonItem.Buttons.Count > 0)
-                    buttonItem.RaiseButtonClick(m_view, buttonItem.Buttons[0]);
+                    buttonItem.RaiseButtonClick(m_view);
                 return;
             }
             // Like DevExpress' MouseDownFocused mode: a click on the focused cell opens its editor, so that
@@ -800,8 +782,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         private void ShowColumnMenu(Point location, int columnIndex)
         {
-            var info = CalcHitInfo(ToGrid(location));
-            if (!m_view.RaisePopupMenuShowing(new PopupMenuShowingEventArgs(GridMenuType.Column, info)) || !m_view.OptionsMenu.EnableColumnMenu)
+            if (!m_view.RaisePopupMenuShowing(new PopupMenuShowingEventArgs(GridMenuType.Column)) || !m_view.OptionsMenu.EnableColumnMenu)
                 return;
             var column = ColumnAt(columnIndex);
             var menu = new ContextMenuStrip();

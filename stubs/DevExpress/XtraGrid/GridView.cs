@@ -52,51 +52,42 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public partial class FooterCellInfoArgs
     {
-        internal FooterCellInfoArgs(GridColumn column, GridSummaryItem summaryItem, Rectangle bounds)
+        internal FooterCellInfoArgs(GridSummaryItem summaryItem)
         {
-            Column = column;
             SummaryItem = summaryItem;
-            Bounds = bounds;
             DisplayText = summaryItem?.GetDisplayText() ?? "";
         }
 
-        public GridColumn Column { get; }
         public GridSummaryItem SummaryItem { get; }
-        public Rectangle Bounds { get; }
         public string DisplayText { get; set; }
     }
 
     public partial class FooterCellCustomDrawEventArgs : EventArgs
     {
-        public FooterCellCustomDrawEventArgs(GraphicsCache cache, Rectangle bounds, AppearanceObject appearance, GridColumn column, FooterCellInfoArgs info)
+        public FooterCellCustomDrawEventArgs(GraphicsCache cache, Rectangle bounds, AppearanceObject appearance, FooterCellInfoArgs info)
         {
             Cache = cache;
             Bounds = bounds;
             Appearance = appearance;
-            Column = column;
             Info = info;
         }
 
         public GraphicsCache Cache { get; }
-        public Graphics Graphics => Cache.Graphics;
         public Rectangle Bounds { get; }
         public AppearanceObject Appearance { get; }
-        public GridColumn Column { get; }
         public FooterCellInfoArgs Info { get; }
         public bool Handled { get; set; }
     }
 
     public partial class PopupMenuShowingEventArgs : EventArgs
     {
-        public PopupMenuShowingEventArgs(GridMenuType menuType, GridHitInfo hitInfo)
+        public PopupMenuShowingEventArgs(GridMenuType menuType)
         {
             MenuType = menuType;
-            HitInfo = hitInfo;
         }
 
         public bool Allow { get; set; } = true;
         public GridMenuType MenuType { get; }
-        public GridHitInfo HitInfo { get; }
     }
 
     public partial class RowClickEventArgs : MouseEventArgs
@@ -108,7 +99,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         public int RowHandle { get; }
-        public bool Handled { get; set; }
     }
 
     public partial class RowCellClickEventArgs : MouseEventArgs
@@ -152,33 +142,26 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public partial class IndicatorObjectInfoArgs
     {
-        internal IndicatorObjectInfoArgs(IndicatorKind kind, Rectangle bounds)
+        internal IndicatorObjectInfoArgs(IndicatorKind kind)
         {
             Kind = kind;
-            Bounds = bounds;
         }
 
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public Rectangle Bounds { get; }
         public string DisplayText { get; set; } = "";
         public IndicatorKind Kind { get; }
     }
 
     public partial class RowIndicatorCustomDrawEventArgs : EventArgs
     {
-        public RowIndicatorCustomDrawEventArgs(GraphicsCache cache, int rowHandle, IndicatorObjectInfoArgs info)
+        public RowIndicatorCustomDrawEventArgs(int rowHandle, IndicatorObjectInfoArgs info)
         {
-            Cache = cache;
             RowHandle = rowHandle;
             Info = info;
         }
 
-        public GraphicsCache Cache { get; }
-        public Graphics Graphics => Cache.Graphics;
-        public Rectangle Bounds => Info.Bounds;
         public int RowHandle { get; }
         public IndicatorObjectInfoArgs Info { get; }
-        public bool Handled { get; set; }
     }
 
     /// <summary>Change notification for the option objects: the view re-applies them to its display.</summary>
@@ -197,11 +180,10 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public partial class GridOptionsView : GridOptionsBase
     {
-        private bool m_columnAutoWidth = true, m_showColumnHeaders = true, m_showFooter, m_showGroupPanel = true, m_showIndicator = true, m_rowAutoHeight;
+        private bool m_columnAutoWidth = true, m_showColumnHeaders = true, m_showFooter, m_showGroupPanel = true, m_showIndicator = true;
         private ShowFilterPanelMode m_showFilterPanelMode;
 
         public bool ColumnAutoWidth { get => m_columnAutoWidth; set => Set(ref m_columnAutoWidth, value); }
-        public bool RowAutoHeight { get => m_rowAutoHeight; set => Set(ref m_rowAutoHeight, value); }
         public bool ShowColumnHeaders { get => m_showColumnHeaders; set => Set(ref m_showColumnHeaders, value); }
         public ShowFilterPanelMode ShowFilterPanelMode { get => m_showFilterPanelMode; set => Set(ref m_showFilterPanelMode, value); }
         public bool ShowFooter { get => m_showFooter; set => Set(ref m_showFooter, value); }
@@ -211,10 +193,8 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public partial class GridOptionsCustomization : GridOptionsBase
     {
-        private bool m_allowFilter = true, m_allowQuickHideColumns = true, m_allowSort = true, m_allowColumnMoving = true, m_allowColumnResizing = true;
+        private bool m_allowFilter = true, m_allowQuickHideColumns = true, m_allowSort = true;
 
-        public bool AllowColumnMoving { get => m_allowColumnMoving; set => Set(ref m_allowColumnMoving, value); }
-        public bool AllowColumnResizing { get => m_allowColumnResizing; set => Set(ref m_allowColumnResizing, value); }
         public bool AllowFilter { get => m_allowFilter; set => Set(ref m_allowFilter, value); }
         public bool AllowQuickHideColumns { get => m_allowQuickHideColumns; set => Set(ref m_allowQuickHideColumns, value); }
         public bool AllowSort { get => m_allowSort; set => Set(ref m_allowSort, value); }
@@ -267,25 +247,15 @@ namespace DevExpress.XtraGrid.Views.Grid
                 appearance.Changed += changed;
         }
 
-        public AppearanceObject EvenRow { get; } = new AppearanceObject();
-        public AppearanceObject FocusedCell { get; } = new AppearanceObject();
-        public AppearanceObject FocusedRow { get; } = new AppearanceObject();
         public AppearanceObject FooterPanel { get; } = new AppearanceObject();
         public AppearanceObject HeaderPanel { get; } = new AppearanceObject();
-        public AppearanceObject OddRow { get; } = new AppearanceObject();
         public AppearanceObject Row { get; } = new AppearanceObject();
-        public AppearanceObject SelectedRow { get; } = new AppearanceObject();
 
         public IEnumerator<AppearanceObject> GetEnumerator()
         {
-            yield return EvenRow;
-            yield return FocusedCell;
-            yield return FocusedRow;
             yield return FooterPanel;
             yield return HeaderPanel;
-            yield return OddRow;
             yield return Row;
-            yield return SelectedRow;
         }
 
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
@@ -367,13 +337,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// <summary>What is at a point of the GridControl (row, column, cell, header, footer).</summary>
         public GridHitInfo CalcHitInfo(Point point)
         {
-            return m_display != null ? m_display.CalcHitInfo(point) : new GridHitInfo(point);
-        }
-
-        /// <summary>The rectangle of a cell inside the GridControl, empty when not displayed.</summary>
-        internal Rectangle GetCellBounds(int rowHandle, GridColumn column)
-        {
-            return m_display != null ? m_display.GetCellBounds(rowHandle, column) : Rectangle.Empty;
+            return m_display != null ? m_display.CalcHitInfo(point) : new GridHitInfo();
         }
 
         public RowVisibleState IsRowVisible(int rowHandle)
@@ -516,13 +480,13 @@ namespace DevExpress.XtraGrid.Views.Grid
             bool hasFocus = m_display != null && m_display.ContainsFocus;
             if (MultiSelectEnabled && IsRowSelected(rowHandle) && (hasFocus || !OptionsSelection.EnableAppearanceHideSelection))
             {
-                appearance.BackColor = Appearance.SelectedRow.Options.UseBackColor ? Appearance.SelectedRow.BackColor : Color.FromArgb(214, 228, 245);
+                appearance.BackColor = Color.FromArgb(214, 228, 245);
                 appearance.BackColor2 = Color.Empty;
             }
             if (focused && OptionsSelection.EnableAppearanceFocusedRow && (hasFocus || !OptionsSelection.EnableAppearanceHideSelection))
             {
-                appearance.BackColor = Appearance.FocusedRow.Options.UseBackColor ? Appearance.FocusedRow.BackColor : SystemColors.Highlight;
-                appearance.ForeColor = Appearance.FocusedRow.Options.UseForeColor ? Appearance.FocusedRow.ForeColor : SystemColors.HighlightText;
+                appearance.BackColor = SystemColors.Highlight;
+                appearance.ForeColor = SystemColors.HighlightText;
                 appearance.BackColor2 = Color.Empty;
             }
             return appearance;
@@ -564,10 +528,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             return e.Handled;
         }
 
-        internal bool RaiseCustomDrawRowIndicator(RowIndicatorCustomDrawEventArgs e)
+        internal void RaiseCustomDrawRowIndicator(RowIndicatorCustomDrawEventArgs e)
         {
             CustomDrawRowIndicator?.Invoke(this, e);
-            return e.Handled;
         }
 
         internal bool RaisePopupMenuShowing(PopupMenuShowingEventArgs e)
@@ -592,36 +555,23 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
 {
     public partial class GridHitInfo
     {
-        internal GridHitInfo(Point hitPoint)
+        internal GridHitInfo()
         {
-            HitPoint = hitPoint;
         }
 
-        public Point HitPoint { get; }
         public GridColumn Column { get; internal set; }
         public int RowHandle { get; internal set; } = GridControl.InvalidRowHandle;
-        public bool InRow { get; internal set; }
         public bool InRowCell { get; internal set; }
-        public bool InColumn { get; internal set; }
-        public bool InFooter { get; internal set; }
-        public bool InRowIndicator { get; internal set; }
-        public bool IsValid => InRow || InColumn || InFooter;
     }
 
     public partial class GridCellInfo
     {
-        internal GridCellInfo(int rowHandle, GridColumn column, AppearanceObject appearance, Rectangle bounds)
+        internal GridCellInfo(AppearanceObject appearance)
         {
-            RowHandle = rowHandle;
-            Column = column;
             Appearance = appearance;
-            Bounds = bounds;
         }
 
-        public int RowHandle { get; }
-        public GridColumn Column { get; }
         public AppearanceObject Appearance { get; }
-        public Rectangle Bounds { get; }
     }
 
     public partial class GridViewInfo : BaseViewInfo
@@ -635,7 +585,7 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
             var view = (GridView)View;
             if (column == null || view.GetDataRow(rowHandle) == null)
                 return null;
-            return new GridCellInfo(rowHandle, column, view.GetCellAppearance(rowHandle, column), view.GetCellBounds(rowHandle, column));
+            return new GridCellInfo(view.GetCellAppearance(rowHandle, column));
         }
     }
 }

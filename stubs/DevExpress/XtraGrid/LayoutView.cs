@@ -68,12 +68,8 @@ namespace DevExpress.XtraGrid.Views.Layout
 
         internal override void InvalidateDisplay()
         {
-            if (m_display == null || !m_display.IsHandleCreated)
-                return;
-            if (m_display.InvokeRequired)
-                m_display.BeginInvoke(new MethodInvoker(m_display.Invalidate));
-            else
-                m_display.Invalidate();
+            if (m_display != null && m_display.IsHandleCreated)
+                DevExpress.XtraBars.BarViews.OnUi(m_display, m_display.Invalidate);
         }
 
         internal override void OnColumnsLayoutChanged()
