@@ -251,7 +251,7 @@ namespace DevExpress.XtraBars
             {
                 HorzAlignment align = appearance.TextOptions.HAlignment;
                 if (Editor is TextBox textBox)
-                    textBox.TextAlign = align == HorzAlignment.Center ? HorizontalAlignment.Center : align == HorzAlignment.Far ? HorizontalAlignment.Right : HorizontalAlignment.Left;
+                    textBox.TextAlign = TextOptions.ToHorizontalAlignment(align);
                 else if (Editor is Label label)
                     label.TextAlign = TextOptions.ToContentAlignment(align);
             }
