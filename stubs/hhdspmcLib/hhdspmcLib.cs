@@ -1,10 +1,11 @@
 // Stand-in for the tlbimp interop of HHD Software's "Serial Port Monitoring Control" (COM type library hhdspmcLib),
 // a commercial Windows driver that ControllerOrderInputParsingEnvCheck (005_WELVEMEX/src/04._source_material_to_delivery/
 // src/WelveMex/ViewEngine/Control/Business/ControllerOrderInputParsingEnvCheck.cs) uses to learn which process holds
-// a COM port. The driver is not here: the monitor can be created, InstallLicense checks only that the license file
-// exists, and Devices lists no monitored serial device.
+// a COM port. The driver is not here: the monitor can be created, InstallLicense always refuses (no licence is
+// accepted here, so the environment check ends with its own "라이센스 등록 실패..."), and Devices lists no monitored
+// serial device.
+using System;
 using System.Collections;
-using System.IO;
 
 namespace Interop.hhdspmcLib
 {
@@ -24,13 +25,10 @@ namespace Interop.hhdspmcLib
         {
         }
 
-        /// <summary>Installs the monitor's license file; throws when the file is missing, as the control does.</summary>
+        /// <summary>Installs the monitor's license file: always refuses (throws), as no licence is accepted without the driver.</summary>
         public void InstallLicense(string LicenseFile)
         {
-            if (string.IsNullOrEmpty(LicenseFile) || !File.Exists(LicenseFile))
-            {
-                throw new FileNotFoundException("License file not found", LicenseFile);
-            }
+            throw new UnauthorizedAccessException("License not accepted: " + LicenseFile);
         }
 
         /// <summary>The monitored serial devices: none without the HHD driver.</summary>

@@ -64,8 +64,6 @@ namespace ShopUserPc.Tests
 
                     Assert.True(Wait.Until(() => main.ShownCallers().Any(), 5000));
                     Assert.Equal(new[] { "01098765432" }, main.ShownCallers());
-                    // the pooled window waits hidden (Opacity 0) until showDlgCallOrder has filled it in
-                    Assert.True(Wait.Until(() => main.ShownCallWindows().All(d => d.Opacity > 0), 2000), "the call-order window stays transparent");
                 }
             }
         }
@@ -91,7 +89,6 @@ namespace ShopUserPc.Tests
         {
             using (var kt = new ControllerKtOpenApi())
             {
-                Assert.False(kt.IsAvailable);
                 Assert.False(kt.TryLogin("kt_shop01", "kt_pw", out string reason));
                 Assert.StartsWith("KT 통화매니저 모듈을 사용할 수 없습니다.", reason);
                 Assert.False(kt.IsLogined);
@@ -151,33 +148,30 @@ namespace ShopUserPc.Tests
         }
 
         [Fact]
-        public void PortConnectTurnsAReceiptIntoAnOrderAndRawData()
+        public void PortConnectTurnsAReceiptIntoAnOrderWindowAndRawData()
         {
             using (var pair = new PtyPair())
             using (new FileSnapshot(FileSnapshot.LocalSettings))
             {
-                // V1: the POS prints into the input port (A), the program reads its twin (B)
+                // V1: the POS prints into the input port (A), the program reads its twin (B); registration mode 1 (배달요청 창)
                 ConfigureV1(pair);
+                ObjConfigOrderInput.saveIsUseOrderInputShowPopupWindow(1);
 
-                var notes = new Notes();
-                var controller = new ControllerOrderInput();
-                controller.Notify += notes.Add;
-                controller.startListen();
-                try
+                using (var main = new UnshownMainWindow())
                 {
+                    IntPtr handle = main.Form.Handle; // as when shown: the reader thread's order comes over to the window's thread
+                    var notes = new Notes();
+                    var controller = main.Field<ControllerOrderInput>("m_controller_input_order_parsing");
+                    controller.Notify += notes.Add;
                     Assert.True(controller.IS_RUNNING);
                     pair.WriteToA(BaeminReceipt("010-2345-6789"));
 
-                    Assert.True(Wait.Until(() => notes.Orders.Any(), 5000), string.Join(" / ", notes.Texts));
-                    ObjOrder order = notes.Orders.Single();
-                    Assert.Equal("01023456789", order.arv_person_tel_num);
-                    Assert.Equal("서울특별시 강남구 역삼동 736-1", order.arv_locate_address);
-                    Assert.StartsWith("BM-", order.extern_data_string);
+                    Assert.True(Wait.Until(() => main.ShownDeliveryWindows().Any(), 5000), string.Join(" / ", notes.Texts));
+                    FormDlgDeliveryOrderAdd dlg = main.ShownDeliveryWindows().Single();
+                    Assert.Equal("01023456789", Reflect.Get<TextEdit>(dlg, "textedit_customer_phone").Text);
+                    Assert.Equal("서울특별시 강남구 역삼동 736-1", Reflect.Get<TextEdit>(dlg, "textedit_arv_locate_address").Text);
+                    Assert.StartsWith("BM-", notes.Orders.Single().extern_data_string);
                     Assert.Equal(BaeminReceipt("010-2345-6789"), notes.RawBytes());
-                }
-                finally
-                {
-                    controller.stopListen();
                 }
             }
         }

@@ -161,9 +161,16 @@ namespace ShopUserPc.Tests
             return ShownCallWindows().Select(d => Reflect.Get<ObjShopCall>(d, "m_obj_ShopCall").m_caller_id).ToList();
         }
 
+        /// <summary>The pooled call-order windows a user sees.</summary>
         public IEnumerable<FormDlgCallOrderAdd> ShownCallWindows()
         {
-            return Field<ArrayList>("m_list_dlg_call_order_add").Cast<FormDlgCallOrderAdd>().Where(d => d.Is_Show).ToList();
+            return Field<ArrayList>("m_list_dlg_call_order_add").Cast<FormDlgCallOrderAdd>().Where(d => d.Visible).ToList();
+        }
+
+        /// <summary>The pooled delivery-order windows a user sees.</summary>
+        public IEnumerable<FormDlgDeliveryOrderAdd> ShownDeliveryWindows()
+        {
+            return Field<ArrayList>("m_list_dlg_delivery_order_add").Cast<FormDlgDeliveryOrderAdd>().Where(d => d.Visible).ToList();
         }
 
         /// <summary>WM_COPYDATA with the text, as another program sends it to FormMain's window.</summary>

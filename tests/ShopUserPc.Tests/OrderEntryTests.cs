@@ -19,6 +19,7 @@ using BelleNor.ShopUserPc.Object;
 using BelleNor.ShopUserPc.UserControl;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
+using MySqlConnector;
 using Xunit;
 
 namespace ShopUserPc.Tests
@@ -43,10 +44,11 @@ namespace ShopUserPc.Tests
         public void DeliveryOrderEnteredInTheDialogIsSavedWithItsValues() // job 27
         {
             string phone = NewPhone();
-            var saved = new List<long>();
-            using (var dlg = NewDeliveryDialog(saved))
+            long orderId;
+            using (var main = new UnshownMainWindow())
             {
-                dlg.setDialogBasicData(0, FormDlgDeliveryOrderAdd.ADD_FROM_TYPE.ORDER);
+                main.Call("button_delivery_order_add_popup_ItemClick", null, null);   // ribbon 배달접수(팝업)
+                FormDlgDeliveryOrderAdd dlg = Assert.Single(main.ShownDeliveryWindows());
                 Ctl<TextEdit>(dlg, "textedit_customer_phone").Text = phone;
                 SelectAddress(dlg, CoexAddress);
                 Ctl<TextEdit>(dlg, "textedit_arv_locate_memo").Text = "B1 로비";
@@ -55,9 +57,15 @@ namespace ShopUserPc.Tests
                 PayBy(dlg, card: true);
 
                 Click(dlg, "btn_save_Click", Ctl<SimpleButton>(dlg, "button_min_20"));
+                Assert.Empty(main.ShownDeliveryWindows());   // saved: the window goes back to the pool
+                using (var conn = Db.OpenSql())
+                using (var cmd = new MySqlCommand("SELECT order_id FROM orders WHERE arv_person_tel_num = @phone", conn))
+                {
+                    cmd.Parameters.AddWithValue("@phone", phone);
+                    orderId = Convert.ToInt64(cmd.ExecuteScalar());
+                }
             }
 
-            long orderId = Assert.Single(saved);
             var order = new ObjOrder();
             Assert.True(order.loadFromDB(orderId));
             Assert.Equal(2, order.state_cd);
@@ -78,33 +86,35 @@ namespace ShopUserPc.Tests
         public void OrderDetailShowsEditsCopiesAndCancelsTheOrder() // job 18
         {
             long orderId = RegisterOrder(NewPhone(), CoexAddress, "button_min_hold"); // 대기
+            FormMain main = MainWindow.Get();
 
-            using (var detail = new FormDlgDeliveryOrderDetail(null))
-            {
-                detail.setDlgObject(orderId);
-                Assert.Equal("[대기]", Ctl<TextEdit>(detail, "textedit_state_cd").Text);
-                Assert.Equal(CoexAddress, Ctl<TextEdit>(detail, "textedit_arv_locate_address").Text);
-            }
+            // 배달요청 확인 from the list, modal over the main window; closed with × the main window is usable again
+            FormDlgDeliveryOrderDetail detail = OpenOrderDetail(orderId);
+            Assert.Equal("[대기]", MainWindow.Ui(() => Ctl<TextEdit>(detail, "textedit_state_cd").Text));
+            Assert.Equal(CoexAddress, MainWindow.Ui(() => Ctl<TextEdit>(detail, "textedit_arv_locate_address").Text));
+            MainWindow.Ui(() => detail.Close());
+            Assert.True(MainWindow.WaitFor(() => !detail.Visible && main.Enabled, 5), "the main window stays disabled");
 
-            // 수정 : the add dialog opened on the order, memo changed, saved with "(수정)"
-            var saved = new List<long>();
-            using (var dlg = NewDeliveryDialog(saved))
+            // 수정 : the detail's button opens the order window on the order, memo changed, saved with "(수정)"
+            detail = OpenOrderDetail(orderId);
+            MainWindow.Ui(() => Click(detail, "Button_update_Click", null));
+            FormDlgDeliveryOrderAdd shown = null;
+            Assert.True(MainWindow.WaitFor(() => main.Enabled && (shown = main.m_list_dlg_delivery_order_add.Cast<FormDlgDeliveryOrderAdd>().SingleOrDefault(d => d.Visible)) != null, 5));
+            MainWindow.Ui(() =>
             {
-                dlg.setDialogBasicData(orderId, FormDlgDeliveryOrderAdd.ADD_FROM_TYPE.ORDER);
-                Assert.Equal(CoexAddress, Ctl<TextEdit>(dlg, "textedit_arv_locate_address").Text);
-                Ctl<TextEdit>(dlg, "textedit_shop_request_memo").Text = "벨 누르지 마세요";
-                var edit = Ctl<SimpleButton>(dlg, "button_min_order_upsert_n_self");
+                Assert.Equal(CoexAddress, Ctl<TextEdit>(shown, "textedit_arv_locate_address").Text);
+                Ctl<TextEdit>(shown, "textedit_shop_request_memo").Text = "벨 누르지 마세요";
+                var edit = Ctl<SimpleButton>(shown, "button_min_order_upsert_n_self");
                 Assert.Equal("(수정)", edit.Text);
-                Click(dlg, "btn_save_Click", edit);
-            }
-            Assert.Equal(new[] { orderId }, saved);
+                Click(shown, "btn_save_Click", edit);
+            });
             var order = new ObjOrder();
             order.loadFromDB(orderId);
             Assert.Equal("벨 누르지 마세요", order.shop_request_memo);
             Assert.Equal(0, order.state_cd);
 
             // 재주문 : a copy of the order is a new order with the same customer and destination
-            saved.Clear();
+            var saved = new List<long>();
             using (var dlg = NewDeliveryDialog(saved))
             {
                 dlg.setDialogBasicData(orderId, FormDlgDeliveryOrderAdd.ADD_FROM_TYPE.COPY);
@@ -121,13 +131,13 @@ namespace ShopUserPc.Tests
             Assert.Equal(2, copy.state_cd);
 
             // 취소 : state 7 through csp_Order_StateChange5 as the cancel button calls it
-            using (var detail = new FormDlgDeliveryOrderDetail(null))
+            using (var cancel = new FormDlgDeliveryOrderDetail(null))
             {
-                detail.setDlgObject(orderId);
-                var ret = (ObjProcedureResult)Reflect.Call(detail, "changeOrderState", orderId, 0, 7, 2, "");
+                cancel.setDlgObject(orderId);
+                var ret = (ObjProcedureResult)Reflect.Call(cancel, "changeOrderState", orderId, 0, 7, 2, "");
                 Assert.Equal(1, ret.ResultCode);
-                detail.setDlgObject(orderId);
-                Assert.Equal("[취소]", Ctl<TextEdit>(detail, "textedit_state_cd").Text);
+                cancel.setDlgObject(orderId);
+                Assert.Equal("[취소]", Ctl<TextEdit>(cancel, "textedit_state_cd").Text);
             }
             order.loadFromDB(orderId);
             Assert.Equal(7, order.state_cd);
@@ -579,6 +589,16 @@ namespace ShopUserPc.Tests
                 if (type == FormDlgDeliveryOrderAdd.CALLBACK_TYPE.CHANGE_OBJ && !_saved.Contains(key))
                     _saved.Add(key);
             });
+        }
+
+        /// <summary>배달요청 확인 as the delivery list opens it for the order (modal, on the main window's thread).</summary>
+        private static FormDlgDeliveryOrderDetail OpenOrderDetail(long _order_id)
+        {
+            var list = MainWindow.Ui(() => (FormViewDeliveryList)MainWindow.Field("m_form_delivery_list"));
+            MainWindow.Get().BeginInvoke(new Action(() => Reflect.Call(list, "showDlgModifyObj", _order_id)));
+            FormDlgDeliveryOrderDetail detail = null;
+            Assert.True(MainWindow.WaitFor(() => (detail = Reflect.Get<FormDlgDeliveryOrderDetail>(list, "_formDlgDeliveryOrderDetail")) != null && detail.Visible, 10));
+            return detail;
         }
 
         private static FormDlgCallOrderAdd NewCallDialog(FormDlgCallOrderAdd.DlgOrderCallbackFunc _callback)

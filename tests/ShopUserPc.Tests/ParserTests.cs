@@ -201,7 +201,7 @@ namespace ShopUserPc.Tests
 
             // no marks: the job ends when the port goes quiet, never by a frame
             ParserOrderInputBase cube = ControllerOrderInput.createParser("41");
-            Assert.False(cube.IsUseInputDataEOD);
+            Assert.Null(cube.InputData_EOD);
             Assert.False(cube.findInputDataFrame(job, 0, job.Length, out start, out len));
 
             // start mark = end mark (Posfeed, ESC @): the job stops in front of the next job's ESC @

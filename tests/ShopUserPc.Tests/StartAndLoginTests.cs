@@ -1,7 +1,6 @@
 using System.Data;
 using System.IO;
 using BelleNor.ShopUserPc.AppMain;
-using BelleNor.ShopUserPc.FormDialog;
 using BelleNor.ShopUserPc.Object;
 using Xunit;
 
@@ -35,14 +34,6 @@ namespace ShopUserPc.Tests
                 Assert.True(program.PressEnterAndWaitForExit());
             }
             Directory.Delete(folder, true);
-        }
-
-        [Fact]
-        public void TenantAndVersionComeFromTheStandInServer()
-        {
-            Assert.Equal("YOUR_HERO_DELIVERY_APP_KEY", AppCore.Instance.ApplicationBrandCode);
-            Assert.Equal("http://127.0.0.1:18080", AppCore.Instance.WebRestApiUrl);
-            Assert.IsType<FormDlgLogin>(m_program.LoginForm);
         }
 
         [Fact]

@@ -83,12 +83,6 @@ namespace BelleNor.ShopUserPc.Controller
 			get { return m_is_logined && null != m_ax_control; }
 		}
 
-		/// <summary>ActiveX 를 사용할 수 있는지</summary>
-		public bool IsAvailable
-		{
-			get { return null != getControl(); }
-		}
-
 		public string LastErrorMessage { get; private set; } = "";
 
 

@@ -2,8 +2,10 @@
 // colours, content image), GroupControl (a PanelControl with a caption bar), XtraScrollableControl, VScrollBar,
 // ListBoxControl and XtraMessageBox. Each applies its Appearance (font, fore/back colour) when it changes.
 using System;
+using System.Collections;
 using System.ComponentModel;
 using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.LookAndFeel;
 using DevExpress.Utils;
@@ -14,6 +16,7 @@ namespace DevExpress.XtraEditors
     public partial class XtraForm : Form
     {
         private bool m_closeBox = true;
+        private bool m_shown;   // asked to be visible (shown once its Opacity is above 0)
 
         public XtraForm()
         {
@@ -35,10 +38,11 @@ namespace DevExpress.XtraEditors
 
         /// <summary>
         /// A form shown with Opacity 0 is invisible. Mono on X11 can't draw a window transparent, so such a form keeps its
-        /// handle but stays unshown until its Opacity rises and it is shown again.
+        /// handle but stays unshown while its Opacity is 0: it appears when its Opacity rises and goes when it drops to 0.
         /// </summary>
         protected override void SetVisibleCore(bool value)
         {
+            m_shown = value;
             if (value && Opacity == 0)
             {
                 if (!IsHandleCreated)
@@ -46,6 +50,32 @@ namespace DevExpress.XtraEditors
                 value = false;
             }
             base.SetVisibleCore(value);
+            if (!value && Modal)
+                giveBackModalOwners();
+        }
+
+        /// <summary>
+        /// On Windows hiding a modal form ends its ShowDialog and enables the forms it disabled again. Mono enables them (and
+        /// drops the form from its modal list) only in OnFormClosed, so a dialog that hides itself instead of closing would
+        /// leave its owner disabled: do here what that OnFormClosed does.
+        /// </summary>
+        private void giveBackModalOwners()
+        {
+            var disabled = typeof(Form).GetField("disabled_by_showdialog", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(this) as ArrayList;
+            if (disabled == null)
+                return;
+            foreach (Form form in disabled)
+                form.Enabled = true;
+            disabled.Clear();
+            (typeof(Form).GetField("modal_dialogs", BindingFlags.NonPublic | BindingFlags.Static)?.GetValue(null) as ArrayList)?.Remove(this);
+        }
+
+        /// <summary>Mono raises this when Opacity is set on a form that has its handle.</summary>
+        protected override void OnStyleChanged(EventArgs e)
+        {
+            base.OnStyleChanged(e);
+            if (m_shown && Visible != Opacity > 0)
+                base.SetVisibleCore(Opacity > 0);
         }
     }
 

@@ -109,13 +109,6 @@ namespace BelleNor.ShopUserPc.FormDialog
 
         private void InitializeControl()
         {
-            // 묶음배송은 선택한 주문을 [접수]로 등록한다 (대기로 등록은 사용하지 않음)
-            CtrlBtn_SaveAsState0.Visible = false;
-            CtrlBtn_SaveAsState0.Enabled = false;
-            CtrlBtn_SaveAsState2.Enabled = _shopOrderRegistrationSetting.order_bind_option_flag > 0 && _orders.Count >= 2;
-            label_title.Text = $"묶음배송 등록 (대기 상태의 주문 2~{Consts.MaximumBindingOrders}건 선택)";
-            this.KeyPreview = true;
-            this.KeyDown += (s, e) => { if (e.KeyCode == Keys.Escape) CtrlBtn_Cancel_Click(s, e); };
         }
 
         private void InitializeGridView()

@@ -184,14 +184,6 @@ namespace BelleNor.ShopUserPc
             if (false == message.loadFromDB(_message_id))
                 return;
 
-            // 종료 요청이 있는 메세지 : 워치독 타이머에서 메세지를 보여준 뒤 프로그램을 종료한다.
-            if (message.getOptionFlag(ObjSystemMessageToClient.OPTION_FLAG.EXIT_CLIENT))
-            {
-                m_obj_system_message.setObj(message);
-                m_is_exit_app_with_system_message = true;
-                return;
-            }
-
             string title = string.IsNullOrWhiteSpace(message.message_head) ? "시스템 메세지" : message.message_head;
             string body = ("\r\n발신: " + message.reg_user_name +
                            (DateTime.MinValue < message.reg_datetime ? " (" + message.reg_datetime.ToString("yyyy-MM-dd HH:mm") + ")" : "") +

@@ -17,12 +17,11 @@ namespace BelleNor.ShopUserPc.Model
     /// <summary>
     /// 지도 주소 검색 API.
     /// GET {mapSearchUrl}?type=Address|Keyword|Coord&amp;x=&amp;y=&amp;query=&amp;road= → [{x, y, address, road_address, name}, ...]
-    /// mapSearchUrl 은 App.config appSettings (없으면 http://127.0.0.1:18080/map/search).
+    /// mapSearchUrl 은 App.config appSettings.
     /// </summary>
     public class ModelWebMapSearchAPI
     {
         public const string CONFIG_KEY_MAP_SEARCH_URL = "mapSearchUrl";
-        public const string DEFAULT_MAP_SEARCH_URL = "http://127.0.0.1:18080/map/search";
         public const int REQUEST_TIMEOUT_MS = 10000;
 
         public enum SearchType
@@ -66,7 +65,7 @@ namespace BelleNor.ShopUserPc.Model
                 catch (Exception)
                 {
                 }
-                return string.IsNullOrWhiteSpace(_url) ? DEFAULT_MAP_SEARCH_URL : _url.Trim();
+                return (_url ?? "").Trim();
             }
         }
 

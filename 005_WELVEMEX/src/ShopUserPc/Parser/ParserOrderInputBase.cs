@@ -298,12 +298,6 @@ namespace BelleNor.ShopUserPc.Parser
 
         #region 주문 데이터 구분 (SOD / EOD)
 
-        /// <summary>EOD 로 주문 데이터 끝을 알 수 있는 파서인지 (아니면 수신이 멈출 때 끝으로 본다)</summary>
-        public bool IsUseInputDataEOD
-        {
-            get { return isEmptyMark(InputData_EOD) == false; }
-        }
-
         /// <summary>
         /// 주문 데이터 시작 위치. SOD 가 없는 파서는 _offset, SOD 를 찾지 못하면 -1.
         /// </summary>

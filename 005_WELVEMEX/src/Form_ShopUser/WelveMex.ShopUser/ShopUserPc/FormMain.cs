@@ -28,16 +28,6 @@ namespace BelleNor.ShopUserPc
     public partial class FormMain : DevExpress.XtraBars.Ribbon.RibbonForm
     {
 
-
-
-
-
-
-
-
-
-
-
         void setControlShopOrderSetup()
         {
             m_is_shop_order_setup_processing = true;

@@ -14,9 +14,6 @@ namespace BelleNor.ShopUserPc.Object
         [Flags]
         public enum OPTION_FLAG
         {
-            NONE = 0,
-            SHOW_MESSAGE = 1 << 0,          // 메시지 표시
-            EXIT_CLIENT = 1 << 1,           // 표시 후 클라이언트 종료
         }
     }
 }
