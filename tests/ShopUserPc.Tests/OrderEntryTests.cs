@@ -7,6 +7,7 @@ using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization;
 using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using BelleNor.ShopUserPc;
 using BelleNor.ShopUserPc.AppMain;
@@ -297,36 +298,92 @@ namespace ShopUserPc.Tests
         [Fact]
         public void TableOrderIsOpenedFilledAndCompleted() // job 30
         {
-            int table = Rnd.Next(100, 9000);
-            using (var view = new FormViewTableList())
+            FormMain main = MainWindow.Get();
+            // the board as the start makes it with 테이블 보기 set (PROGRAM_SETUP check_table = 1), shown from the ribbon
+            var board = MainWindow.Ui(() =>
             {
-                using (var dlg = new FormDlgTableAdd(null, table, "테이블" + table))
-                {
-                    Assert.Equal(0, Grid(dlg, "gridView_call_list").RowCount);
-                    ClickMenu(dlg, 1004);
-                    ClickMenu(dlg, 1005);
-                    ClickMenu(dlg, 1005);
-                    Click(dlg, "button_save_Click", null);
-                }
+                if (MainWindow.Field("m_form_table_list") == null)
+                    MainWindow.Call("initTABLEList");
+                return (FormViewTableList)MainWindow.Field("m_form_table_list");
+            });
+            ShowTableBoard(true);
+            Assert.True(MainWindow.Ui(() => board.Visible && TableTile(board, 7).Visible));
 
-                using (var tile = new UCTableList(view, table))
-                {
-                    Assert.Equal(1, view.color_flag);
-                    DataTable lines = (DataTable)Ctl<DevExpress.XtraGrid.GridControl>(tile, "gridControl").DataSource;
-                    Assert.Equal(new[] { "치즈볼(5개):1:4000", "감자튀김:2:7000" },
-                        lines.Rows.Cast<DataRow>().Select(r => $"{r["shop_product_name"]}:{r["shop_product_qty"]}:{r["shop_product_price"]}"));
-                    Assert.Equal(11000, Convert.ToInt32(lines.Rows[0]["customer_cost"]));
-                }
+            // a click on 테이블7 opens its order dialog; the order entered there is saved and shown on the board
+            FormDlgTableAdd dlg = OpenTable(board, 7);
+            MainWindow.Ui(() =>
+            {
+                Assert.Equal("테이블7", Ctl<TextEdit>(dlg, "textEdit_table_caption").Text);
+                Assert.Equal(0, Grid(dlg, "gridView_call_list").RowCount);
+                ClickMenu(dlg, 1004);
+                ClickMenu(dlg, 1005);
+                ClickMenu(dlg, 1005);
+                Click(dlg, "button_save_Click", null);
+            });
+            Assert.True(MainWindow.WaitFor(() => !dlg.Visible && ((DataTable)Ctl<DevExpress.XtraGrid.GridControl>(TableTile(board, 7), "gridControl").DataSource)?.Rows.Count > 0, 10));
+            MainWindow.Ui(() =>
+            {
+                DataTable lines = (DataTable)Ctl<DevExpress.XtraGrid.GridControl>(TableTile(board, 7), "gridControl").DataSource;
+                Assert.Equal(new[] { "치즈볼(5개):1:4000", "감자튀김:2:7000" },
+                    lines.Rows.Cast<DataRow>().Select(r => $"{r["shop_product_name"]}:{r["shop_product_qty"]}:{r["shop_product_price"]}"));
+                Assert.Equal(11000, Convert.ToInt32(lines.Rows[0]["customer_cost"]));
+            });
 
-                using (var dlg = new FormDlgTableAdd(null, table, "테이블" + table))
-                {
-                    Assert.Equal(2, Grid(dlg, "gridView_call_list").RowCount);
-                    Click(dlg, "Button_completed_Click", null);
-                }
+            // the board hidden and shown again keeps the program running; another table opened and closed, then
+            // 계산완료 on 테이블7 empties it (the table last opened stays the board's active one until another is)
+            ShowTableBoard(false);
+            ShowTableBoard(true);
+            UCTableList table8 = MainWindow.Ui(() => TableTile(board, 8));
+            dlg = OpenTable(board, 8);
+            MainWindow.Ui(() => dlg.Close());
+            Assert.True(MainWindow.WaitFor(() => TableTile(board, 8) != table8, 10));   // closed: the board shows the table anew
+            dlg = OpenTable(board, 7);
+            MainWindow.Ui(() =>
+            {
+                Assert.Equal(2, Grid(dlg, "gridView_call_list").RowCount);
+                Click(dlg, "Button_completed_Click", null);
+            });
+            Assert.True(MainWindow.WaitFor(() => !dlg.Visible && main.Enabled
+                && (((DataTable)Ctl<DevExpress.XtraGrid.GridControl>(TableTile(board, 7), "gridControl").DataSource)?.Rows.Count ?? 0) == 0, 10));
+            ShowTableBoard(false);
+        }
 
-                using (var tile = new UCTableList(view, table))
-                    Assert.Equal(0, view.color_flag);
-            }
+        /// <summary>The ribbon's 테이블 보기 check item, checked or not, as its click leaves it.</summary>
+        private static void ShowTableBoard(bool _checked)
+        {
+            MainWindow.Ui(() =>
+            {
+                ((DevExpress.XtraBars.BarCheckItem)MainWindow.Field("button_table_list")).Checked = _checked;
+                MainWindow.Call("button_table_list_ItemClick", null, null);
+            });
+            Thread.Sleep(300);
+        }
+
+        private static UCTableList TableTile(FormViewTableList _board, int _table)
+        {
+            var view = Ctl<DevExpress.XtraBars.Docking2010.Views.Widget.WidgetView>(_board, "widgetView1");
+            return (UCTableList)view.Documents.First(d => d.Control.Name == _table.ToString()).Control;
+        }
+
+        /// <summary>
+        /// A left click in the middle of the table's tile, on the control the user sees there (the topmost one); its order
+        /// dialog is modal, on the main window's thread.
+        /// </summary>
+        private static FormDlgTableAdd OpenTable(FormViewTableList _board, int _table)
+        {
+            MainWindow.Ui(() =>
+            {
+                UCTableList tile = TableTile(_board, _table);
+                Point point = tile.PointToScreen(new Point(tile.Width / 2, tile.Height / 2));
+                Control hit = MainWindow.Get();
+                for (Control child; (child = hit.GetChildAtPoint(hit.PointToClient(point), GetChildAtPointSkip.Invisible)) != null;)
+                    hit = child;
+                Assert.True(hit == tile || tile.Contains(hit), "the tile is covered by " + hit.GetType().Name);
+                Reflect.Call(hit, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 10, 10, 0));
+            });
+            FormDlgTableAdd dlg = null;
+            Assert.True(MainWindow.WaitFor(() => (dlg = Application.OpenForms.OfType<FormDlgTableAdd>().FirstOrDefault(f => f.Visible)) != null, 10), "no table dialog");
+            return dlg;
         }
 
         [Fact]

@@ -70,6 +70,30 @@ namespace DevExpress.XtraEditors
             (typeof(Form).GetField("modal_dialogs", BindingFlags.NonPublic | BindingFlags.Static)?.GetValue(null) as ArrayList)?.Remove(this);
         }
 
+        private bool? m_visibleChanging;   // the Visible that OnVisibleChanged is being raised for
+
+        /// <summary>
+        /// Mono maps the window of a form inside another control (TopLevel false) when it first gets a size after having
+        /// none, and mapping raises OnVisibleChanged, which sets the form's bounds and maps it again, without end (a table
+        /// board covering the whole main window squeezes the list views to no width, then gives it back). A call that
+        /// comes while the same Visible is being raised tells nothing new: it is skipped.
+        /// </summary>
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            if (m_visibleChanging == Visible)
+                return;
+            bool? outer = m_visibleChanging;
+            m_visibleChanging = Visible;
+            try
+            {
+                base.OnVisibleChanged(e);
+            }
+            finally
+            {
+                m_visibleChanging = outer;
+            }
+        }
+
         /// <summary>Mono raises this when Opacity is set on a form that has its handle.</summary>
         protected override void OnStyleChanged(EventArgs e)
         {
