@@ -69,6 +69,32 @@ namespace ShopUserPc.Tests
         }
 
         [Fact]
+        public void ExitWithTheCidPortOpenEndsWithoutADialog()
+        {
+            using (var pair = new PtyPair())
+            using (new FileSnapshot(FileSnapshot.LocalSettings))
+            using (var boxes = new MessageBoxCatcher())
+            {
+                string login_id = AppCore.Instance.LoginUserObj.m_login_id;
+                new ModelDevice().writeConfigLong("CID", login_id, "cid", 9600);
+                new ModelDevice().writeConfigString("CID", login_id, "port", pair.A);
+
+                using (var main = new UnshownMainWindow())
+                {
+                    var cid = main.Field<SerialPortCidInput>("m_serial_port_cid_input");
+                    Assert.True(cid.IsConnected);
+                    // the program's end: Mono aborts its background threads, the caller-ID reader among them
+                    var reader = Reflect.Get<Thread>(Reflect.Get(cid, "m_read_thread"), "m_thread");
+                    reader.Abort();
+                    Assert.True(reader.Join(3000));
+                    Wait.Until(() => boxes.Messages.Any(), 500);
+                    Assert.Empty(boxes.Messages);
+                    Assert.Equal("", cid.LastErrorMessage);
+                }
+            }
+        }
+
+        [Fact]
         public void UsbHidCidReportsRaiseTheCallerNumber()
         {
             var numbers = new List<string>();

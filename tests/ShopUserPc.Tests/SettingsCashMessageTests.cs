@@ -656,7 +656,9 @@ namespace ShopUserPc.Tests
                 {
                     Assert.Equal("국민은행", Reflect.Get<TextEdit>(dlg, "ctr_tbx_account_bank_name").Text);
                     Assert.Equal(cash.ToString(), Reflect.Get<TextEdit>(dlg, "ctr_tbx_cash_remain").Text);
-                    Reflect.Get<TextEdit>(dlg, "ctr_tbx_cash_withdraw_amount").EditValue = "1000";
+                    var amount = Reflect.Get<TextEdit>(dlg, "ctr_tbx_cash_withdraw_amount");
+                    foreach (string typed in new[] { "5000", "", "1000" })   // typed, emptied, typed again
+                        amount.Text = typed;
                     Reflect.Get<MemoEdit>(dlg, "ctr_tbx_cash_withdraw_memo").Text = "테스트 출금";
                     Reflect.Get<CheckEdit>(dlg, "ctr_chk_request_agreement").Checked = true;
                     Reflect.Call(dlg, "ctr_btn_save_Click", null, EventArgs.Empty);

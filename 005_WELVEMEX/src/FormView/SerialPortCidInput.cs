@@ -3,14 +3,13 @@ namespace BelleNor.ShopUserPc.Controller
 	using System;
 	using System.IO.Ports;
 	using System.Text;
-	using System.Threading;
 	using Lanlabex.Utility;
 	using Snc.PcLibrary;
 	using BelleNor.ShopUserPc.Parser;
 
 	/// <summary>
 	/// 시리얼 착신표시기(CID 장치) 수신
-	/// - 읽기 쓰레드에서 반복해서 읽고 (Mono 에서는 DataReceived 가 오지 않음) ParserCidData 로 해석한다
+	/// - SerialReadThread 로 반복해서 읽고 (Mono 에서는 DataReceived 가 오지 않음) ParserCidData 로 해석한다
 	///   (해석된 번호는 ParserCidData 가 FormMain.showDlgCallOrderCallback 으로 넘긴다)
 	/// - 장치 종류를 모르면 받은 데이터의 형식으로 정한다 (배달1 "Number:", 브룸 0x10..0x1F, 콜스타 STX..ETX)
 	/// - 오류는 Notify(TEXT_ERROR_MESSAGE, string)
@@ -23,7 +22,6 @@ namespace BelleNor.ShopUserPc.Controller
 			TEXT_ERROR_MESSAGE = 2,
 		}
 
-		private const int READ_TIMEOUT_MS = 100;
 		private const int MAX_PENDING_SIZE = 4096;
 		private const byte CHR_STX = 0x02;
 		private const byte CHR_BRUME_START = 0x10;
@@ -34,8 +32,7 @@ namespace BelleNor.ShopUserPc.Controller
 		private byte[] m_pending = new byte[0];
 
 		private SerialPort m_serial_port = null;
-		private Thread m_read_thread = null;
-		private volatile bool m_is_reading = false;
+		private SerialReadThread m_read_thread = null;
 
 		public string PortName { get; private set; }
 		public int BaudRate { get; private set; }
@@ -47,7 +44,7 @@ namespace BelleNor.ShopUserPc.Controller
 
 		public bool IsConnected
 		{
-			get { return m_is_reading && null != m_read_thread && m_read_thread.IsAlive; }
+			get { return null != m_read_thread && m_read_thread.IsReading; }
 		}
 
 
@@ -80,7 +77,6 @@ namespace BelleNor.ShopUserPc.Controller
 				try
 				{
 					m_serial_port = SerialWin32Port.newSerialPort(PortName, BaudRate);
-					m_serial_port.ReadTimeout = READ_TIMEOUT_MS;
 					m_serial_port.Open();
 					m_serial_port.DiscardInBuffer();
 				}
@@ -94,11 +90,7 @@ namespace BelleNor.ShopUserPc.Controller
 
 				m_parser_cid_data.clearBuffer();
 				m_pending = new byte[0];
-				m_is_reading = true;
-				m_read_thread = new Thread(readLoop);
-				m_read_thread.IsBackground = true;
-				m_read_thread.Name = "CidInput " + PortName;
-				m_read_thread.Start(m_serial_port);
+				m_read_thread = new SerialReadThread(m_serial_port, "CidInput " + PortName, 1024, onReceived, null, onReadError);
 				LastErrorMessage = "";
 			}
 		}
@@ -106,16 +98,14 @@ namespace BelleNor.ShopUserPc.Controller
 
 		public void disconnectSerialPort()
 		{
-			Thread thread;
+			SerialReadThread thread;
 			lock (m_lock)
 			{
-				m_is_reading = false;
 				thread = m_read_thread;
 				m_read_thread = null;
 			}
 
-			if (null != thread && thread != Thread.CurrentThread)
-				thread.Join(READ_TIMEOUT_MS * 20);
+			thread?.stop();
 
 			lock (m_lock)
 			{
@@ -126,39 +116,11 @@ namespace BelleNor.ShopUserPc.Controller
 		}
 
 
-		private void readLoop(object _port)
+		private void onReadError(Exception _ex)
 		{
-			SerialPort port = (SerialPort)_port;
-			byte[] read_buf = new byte[1024];
-
-			while (m_is_reading)
-			{
-				int read_len;
-				try
-				{
-					read_len = port.Read(read_buf, 0, read_buf.Length);
-					if (0 == read_len)
-						throw new System.IO.IOException("포트 연결이 끊어졌습니다."); // 읽기 제한시간 전에 0 바이트 : 상대편이 없어짐
-				}
-				catch (TimeoutException)
-				{
-					continue;
-				}
-				catch (Exception ex)
-				{
-					if (!m_is_reading)
-						break;
-
-					m_is_reading = false;
-					LastErrorMessage = string.Format("착신표시기 {0} 포트 읽기 오류 ({1})", PortName, ex.Message);
-					KnLog.writeLog(LastErrorMessage);
-					sendNotify(ORDER_INPUT_NOTIFY_WHAT.TEXT_ERROR_MESSAGE, LastErrorMessage);
-					break;
-				}
-
-				if (0 < read_len)
-					onReceived(read_buf, read_len);
-			}
+			LastErrorMessage = string.Format("착신표시기 {0} 포트 읽기 오류 ({1})", PortName, _ex.Message);
+			KnLog.writeLog(LastErrorMessage);
+			sendNotify(ORDER_INPUT_NOTIFY_WHAT.TEXT_ERROR_MESSAGE, LastErrorMessage);
 		}
 
 

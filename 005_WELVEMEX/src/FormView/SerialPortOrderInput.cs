@@ -4,13 +4,12 @@ namespace BelleNor.ShopUserPc.Controller
 	using System.Collections.Generic;
 	using System.IO;
 	using System.IO.Ports;
-	using System.Threading;
 	using Lanlabex.Utility;
 	using Snc.PcLibrary;
 
 	/// <summary>
 	/// 주문연동 시리얼 포트 하나 (POS 영수증 출력 수신)
-	/// - 읽기 쓰레드에서 반복해서 읽는다 (Mono 에서는 DataReceived 가 오지 않음)
+	/// - SerialReadThread 로 반복해서 읽는다 (Mono 에서는 DataReceived 가 오지 않음)
 	/// - 읽은 조각은 RawDataReceived (프린터 전달용), 한 장의 출력(작업)은 JobReceived 로 알린다
 	/// - 작업 구분: 파서의 SOD(시작) / EOD(끝) 바이트, EOD 가 없으면 수신이 멈춘 시간(IdleTimeoutMs)
 	/// </summary>
@@ -48,7 +47,6 @@ namespace BelleNor.ShopUserPc.Controller
 		public const int DEFAULT_BAUD_RATE = 9600;
 		public const int DEFAULT_READ_BUFFER_SIZE = 4096;
 		public const int DEFAULT_IDLE_TIMEOUT_MS = 700;
-		private const int READ_TIMEOUT_MS = 100;
 		private const int MAX_JOB_SIZE = 256 * 1024;
 
 		private readonly object m_lock = new object();
@@ -56,8 +54,7 @@ namespace BelleNor.ShopUserPc.Controller
 		private readonly MemoryStream m_job_buf = new MemoryStream();
 
 		private SerialPort m_serial_port = null;
-		private Thread m_read_thread = null;
-		private volatile bool m_is_reading = false;
+		private SerialReadThread m_read_thread = null;
 		private DateTime m_last_recv_time = DateTime.MinValue;
 
 		/// <summary>수신 포트 (COM 이름 또는 장치 경로)</summary>
@@ -80,7 +77,7 @@ namespace BelleNor.ShopUserPc.Controller
 		/// <summary>포트가 열려 있고 읽기 쓰레드가 돌고 있는지</summary>
 		public bool IsConnected
 		{
-			get { return m_is_reading && null != m_read_thread && m_read_thread.IsAlive; }
+			get { return null != m_read_thread && m_read_thread.IsReading; }
 		}
 
 		public event RawDataReceivedHandler RawDataReceived;
@@ -131,7 +128,6 @@ namespace BelleNor.ShopUserPc.Controller
 				try
 				{
 					m_serial_port = SerialWin32Port.newSerialPort(InputPortNum, BaudRate);
-					m_serial_port.ReadTimeout = READ_TIMEOUT_MS;
 					m_serial_port.WriteTimeout = 3000;
 					m_serial_port.ReadBufferSize = Math.Max(ReadBufferSize, DEFAULT_READ_BUFFER_SIZE);
 					m_serial_port.Open();
@@ -147,11 +143,7 @@ namespace BelleNor.ShopUserPc.Controller
 
 				m_job_buf.SetLength(0);
 				m_last_recv_time = DateTime.MinValue;
-				m_is_reading = true;
-				m_read_thread = new Thread(readLoop);
-				m_read_thread.IsBackground = true;
-				m_read_thread.Name = "OrderInput " + InputPortNum;
-				m_read_thread.Start(m_serial_port);
+				m_read_thread = new SerialReadThread(m_serial_port, "OrderInput " + InputPortNum, Math.Max(ReadBufferSize, 256), onReceived, onReadIdle, onReadError);
 				LastErrorMessage = "";
 				return true;
 			}
@@ -163,16 +155,14 @@ namespace BelleNor.ShopUserPc.Controller
 		/// </summary>
 		public void disconnectSerialPort()
 		{
-			Thread thread;
+			SerialReadThread thread;
 			lock (m_lock)
 			{
-				m_is_reading = false;
 				thread = m_read_thread;
 				m_read_thread = null;
 			}
 
-			if (null != thread && thread != Thread.CurrentThread)
-				thread.Join(READ_TIMEOUT_MS * 20);
+			thread?.stop();
 
 			lock (m_lock)
 			{
@@ -182,54 +172,30 @@ namespace BelleNor.ShopUserPc.Controller
 		}
 
 
-		private void readLoop(object _port)
+		private void onReadIdle()
 		{
-			SerialPort port = (SerialPort)_port;
-			byte[] read_buf = new byte[Math.Max(ReadBufferSize, 256)];
-
-			while (m_is_reading)
+			if (0 < m_job_buf.Length && DateTime.MinValue != m_last_recv_time
+				&& IdleTimeoutMs <= (DateTime.Now - m_last_recv_time).TotalMilliseconds)
 			{
-				int read_len = 0;
-				try
-				{
-					read_len = port.Read(read_buf, 0, read_buf.Length);
-					if (0 == read_len)
-						throw new System.IO.IOException("포트 연결이 끊어졌습니다."); // 읽기 제한시간 전에 0 바이트 : 상대편이 없어짐
-				}
-				catch (TimeoutException)
-				{
-					read_len = 0;
-				}
-				catch (Exception ex)
-				{
-					if (!m_is_reading)
-						break;
-
-					// 포트가 사라짐 (장치 해제 등): 읽기를 멈추고 알린다 (다시 연결은 상위에서)
-					LastErrorMessage = string.Format("{0} 포트 읽기 오류 ({1})", InputPortNum, ex.Message);
-					KnLog.writeLog(KnUtil.getErrorMessageString("SerialPortOrderInput read", LastErrorMessage));
-					m_is_reading = false;
-					PortError?.Invoke(this, LastErrorMessage);
-					break;
-				}
-
-				if (0 < read_len)
-				{
-					m_last_recv_time = DateTime.Now;
-					onReceived(read_buf, read_len);
-				}
-				else if (0 < m_job_buf.Length && DateTime.MinValue != m_last_recv_time
-						 && IdleTimeoutMs <= (DateTime.Now - m_last_recv_time).TotalMilliseconds)
-				{
-					// 수신이 멈춤 : 지금까지를 한 작업으로
-					flushJob(0, (int)m_job_buf.Length);
-				}
+				// 수신이 멈춤 : 지금까지를 한 작업으로
+				flushJob(0, (int)m_job_buf.Length);
 			}
+		}
+
+
+		private void onReadError(Exception _ex)
+		{
+			// 포트가 사라짐 (장치 해제 등): 읽기를 멈추고 알린다 (다시 연결은 상위에서)
+			LastErrorMessage = string.Format("{0} 포트 읽기 오류 ({1})", InputPortNum, _ex.Message);
+			KnLog.writeLog(KnUtil.getErrorMessageString("SerialPortOrderInput read", LastErrorMessage));
+			PortError?.Invoke(this, LastErrorMessage);
 		}
 
 
 		private void onReceived(byte[] _buf, int _len)
 		{
+			m_last_recv_time = DateTime.Now;
+
 			// 1> 원본 조각 (프린터 전달)
 			RawDataReceivedHandler raw_handler = RawDataReceived;
 			if (null != raw_handler)

@@ -70,6 +70,18 @@ namespace DevExpress.XtraEditors
             (typeof(Form).GetField("modal_dialogs", BindingFlags.NonPublic | BindingFlags.Static)?.GetValue(null) as ArrayList)?.Remove(this);
         }
 
+        /// <summary>
+        /// A form nothing disposes (the program's modal dialogs) is finalised on the finaliser thread, where Mono's
+        /// Form.Dispose detaches it from its owner and lays that out with fonts already finalised, and the program ends.
+        /// A finaliser has nothing of its own to release here (the window goes with its NativeWindow): only Dispose()
+        /// disposes.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                base.Dispose(true);
+        }
+
         private bool? m_visibleChanging;   // the Visible that OnVisibleChanged is being raised for
 
         /// <summary>

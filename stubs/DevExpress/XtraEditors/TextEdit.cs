@@ -129,6 +129,8 @@ namespace DevExpress.XtraEditors
                     }
                 }
                 object newValue = ParseText(Text);
+                if (newValue == null && m_properties.Mask.IsNumeric && m_value.Value != null)
+                    newValue = 0m;   // a numeric mask keeps a number: emptied by the user, the editor holds 0
                 if (!EditValueCore.SameValue(newValue, m_value.Value))
                 {
                     if (!EditValueCore.RaiseChanging(this, EditValueChanging, newValue))
