@@ -1,7 +1,9 @@
 // Stand-in for the agency's servers (REST API, map search, sync server), which can't be had here.
 // Identity-verification service (Kakao / Naver / PASS) the client's PersonalVerification posts JSON to:
-//   POST /identity/{kakao|naver|pass}/request  {receiverTypeCode, receiverUserId, receiverHP, receiverName, ...}
-//        → {resultCode "0000", resultMessage, receiptID} for a registered shop user (shop_user row in use), else "9001"
+//   POST /identity/{kakao|naver|pass}/request  {receiverTypeCode, receiverUserId, receiverHP, receiverName,
+//        receiverBirthday, ...} → {resultCode "0000", resultMessage, receiptID} for a registered shop user (shop_user
+//        row in use) whose name, phone number (its digits) and birthday are the ones sent; "9001" for no such user,
+//        "9003" (with the message the dialog shows) when the name, phone or birthday differs from the user's record
 //   POST /identity/{kakao|naver|pass}/status   {receiverTypeCode, receiverUserId, receiptID}
 //        → {resultCode, resultMessage, receiptID, state}: state 0 (waiting) the first time a receipt is asked for,
 //          1 (done) from the second time on; an unknown receipt answers state 2 (expired). When a verification is done,
@@ -20,6 +22,7 @@ public static class IdentityRoutes
     const string RESULT_SUCCESS = "0000";
     const string RESULT_UNREGISTERED = "9001";
     const string RESULT_UNKNOWN_RECEIPT = "9002";
+    const string RESULT_MISMATCH = "9003";
     const int STATE_WAITING = 0;
     const int STATE_OK = 1;
     const int STATE_EXPIRED = 2;
@@ -66,15 +69,22 @@ public static class IdentityRoutes
         int userId = GetInt(body, "receiverUserId");
 
         return parts[2] == "request"
-            ? await RequestAsync(_db, provider, receiverType, userId)
+            ? await RequestAsync(_db, provider, receiverType, userId,
+                GetString(body, "receiverName"), GetString(body, "receiverHP"), GetString(body, "receiverBirthday"))
             : await StatusAsync(_db, provider, userId, GetString(body, "receiptID"));
     }
 
-    static async Task<byte[]> RequestAsync(Database _db, string _provider, string _receiver_type, int _user_id)
+    static async Task<byte[]> RequestAsync(Database _db, string _provider, string _receiver_type, int _user_id,
+        string _name, string _hp, string _birthday)
     {
-        if (_receiver_type != "SHP" || !await IsShopUserAsync(_db, _user_id))
+        string[]? user = _receiver_type == "SHP" ? await ShopUserAsync(_db, _user_id) : null;
+        if (user == null)
         {
             return Answer(RESULT_UNREGISTERED, "등록되지 않은 사용자입니다.", "", null);
+        }
+        if (_name.Trim() != user[0] || Digits(_hp) != Digits(user[1]) || Digits(_birthday) != Digits(user[2]))
+        {
+            return Answer(RESULT_MISMATCH, "본인 정보(이름, 휴대폰 번호, 생년월일)가 일치하지 않습니다.", "", null);
         }
         string receiptId = $"{_provider}-{Guid.NewGuid():N}";
         s_receipts[receiptId] = new Receipt(_provider, _user_id);
@@ -100,17 +110,18 @@ public static class IdentityRoutes
         return Answer(RESULT_SUCCESS, "본인인증이 완료되었습니다.", _receipt_id, STATE_OK);
     }
 
-    static async Task<bool> IsShopUserAsync(Database _db, int _user_id)
+    /// <summary>The name, phone number and birthday of the shop user in use; null for no such user.</summary>
+    static async Task<string[]?> ShopUserAsync(Database _db, int _user_id)
     {
-        if (_user_id <= 0)
-        {
-            return false;
-        }
         await using MySqlConnection conn = await _db.OpenAsync();
-        await using var cmd = new MySqlCommand("SELECT COUNT(*) FROM shop_user su WHERE su.user_id = @id AND su.state_cd = 1", conn);
+        await using var cmd = new MySqlCommand(
+            "SELECT su.user_name, su.user_contact_num, su.user_birthday FROM shop_user su WHERE su.user_id = @id AND su.state_cd = 1", conn);
         cmd.Parameters.AddWithValue("@id", _user_id);
-        return Convert.ToInt64(await cmd.ExecuteScalarAsync()) > 0;
+        await using MySqlDataReader reader = await cmd.ExecuteReaderAsync();
+        return await reader.ReadAsync() ? [reader.GetString(0), reader.GetString(1), reader.GetString(2)] : null;
     }
+
+    static string Digits(string _text) => new(_text.Where(char.IsDigit).ToArray());
 
     static string GetString(JsonElement _body, string _name) =>
         _body.ValueKind == JsonValueKind.Object && _body.TryGetProperty(_name, out JsonElement v) && v.ValueKind != JsonValueKind.Null

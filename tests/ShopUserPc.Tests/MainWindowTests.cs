@@ -114,20 +114,44 @@ namespace ShopUserPc.Tests
         [Fact]
         public void IdentityVerificationIsRequestedThenWaitsThenIsDone()
         {
-            var dlg = new FormDlgCertifyIdentity(null, FormDlgCertifyIdentity.ReceiverType.Shop, AppCore.Instance.LoginUserObj.m_user_id, "010-2000-2001", "최사장", "19700101");
-            var kakao = Enum.Parse(typeof(FormDlgCertifyIdentity).GetNestedType("IdentityServiceProvider", BindingFlags.Public | BindingFlags.NonPublic), "Kakao");
-            using (var boxes = new MessageBoxCatcher())
+            // shop02 logs in: the login's check opens the identity dialog with the name, phone and birthday the login
+            // returned; 확인 sends them, the first status is "waiting", the second "done" and the dialog ends verified
+            ObjLoginUser user = AppCore.Instance.LoginUserObj;
+            DataRow shop02 = m_program.RequestLogin("shop02", "shop02!");
+            try
             {
-                string receipt = (string)Reflect.Call(dlg, "RequestIdentityCertification", kakao);
-                Assert.StartsWith("kakao-", receipt);
-                Assert.False((bool)Reflect.Call(dlg, "CheckIdentityCertificationStatus", kakao, receipt));
-                Assert.True((bool)Reflect.Call(dlg, "CheckIdentityCertificationStatus", kakao, receipt));
-                Assert.Contains(boxes.Messages, m => m.Contains("인증이 완료되지 않았습니다."));
-                Assert.Contains(boxes.Messages, m => m.Contains("본인인증이 완료되었습니다."));
+                Assert.True(user.setObj(shop02));
+                using (var login = new FormDlgLogin(null))
+                using (var ui = new SettingsCashMessageTests.Ui())
+                {
+                    FormDlgCertifyIdentity shown = null;
+                    ui.When<FormDlgCertifyIdentity>(dlg =>
+                    {
+                        Reflect.Call(shown = dlg, "CtrlBtn_Confirm_Click", null, EventArgs.Empty);
+                        if (dlg.Visible)
+                            dlg.Close();   // not verified: the user gives up
+                    });
+                    ui.When<FormDlgTermAgreement>(dlg => dlg.Close());   // the terms shop02 has yet to agree to come next
+                    Reflect.Call(login, "checkAdditionalCertification", user, shop02);
+
+                    Assert.Equal(DialogResult.OK, shown?.DialogResult);
+                    Assert.Contains(ui.Messages, m => m.Contains("인증이 완료되지 않았습니다."));
+                    Assert.Contains(ui.Messages, m => m.Contains("본인인증이 완료되었습니다."));
+                }
+            }
+            finally
+            {
+                Sql("UPDATE shop_user SET verification_type = 7 WHERE login_id = 'shop02'");
+                user.setObj(m_program.RequestLogin(ProgramFixture.LoginId, ProgramFixture.LoginPw));
             }
 
+            // a request whose data are not the user's record, or for no user, is refused with the service's message
+            var kakao = Enum.Parse(typeof(FormDlgCertifyIdentity).GetNestedType("IdentityServiceProvider", BindingFlags.Public | BindingFlags.NonPublic), "Kakao");
+            var other = new FormDlgCertifyIdentity(null, FormDlgCertifyIdentity.ReceiverType.Shop, 3002, "010-2000-2002", "김점장", "19990101");
+            var refused = Assert.Throws<Exception>(() => Reflect.Call(other, "RequestIdentityCertification", kakao));
+            Assert.Equal("본인 정보(이름, 휴대폰 번호, 생년월일)가 일치하지 않습니다.", refused.Message);
             var stranger = new FormDlgCertifyIdentity(null, FormDlgCertifyIdentity.ReceiverType.Shop, 999999, "010-0000-0000", "홍길동", "19800101");
-            var refused = Assert.Throws<Exception>(() => Reflect.Call(stranger, "RequestIdentityCertification", kakao));
+            refused = Assert.Throws<Exception>(() => Reflect.Call(stranger, "RequestIdentityCertification", kakao));
             Assert.Equal("등록되지 않은 사용자입니다.", refused.Message);
         }
 

@@ -887,7 +887,7 @@ namespace ShopUserPc.Tests
         /// false) and keeps their texts; runs an action once on each shown dialog of a registered type (its modal loop keeps
         /// the timer going).
         /// </summary>
-        private sealed class Ui : IDisposable
+        internal sealed class Ui : IDisposable
         {
             private static readonly MethodInfo s_on_click = typeof(Button).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance);
             private readonly Timer m_timer = new Timer { Interval = 100 };

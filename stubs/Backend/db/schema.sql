@@ -209,6 +209,8 @@ CREATE TABLE shop_user (
     login_id                VARCHAR(50)  NOT NULL,
     login_pw                VARCHAR(100) NOT NULL,
     user_name               VARCHAR(50)  NOT NULL DEFAULT '',
+    user_contact_num        VARCHAR(20)  NOT NULL DEFAULT '',
+    user_birthday           VARCHAR(8)   NOT NULL DEFAULT '',   -- yyyyMMdd
     state_cd                INT NOT NULL DEFAULT 1,
     app_title               VARCHAR(100) NOT NULL DEFAULT '',
     login_extra_flag        INT NOT NULL DEFAULT 0,

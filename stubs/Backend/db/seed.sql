@@ -50,9 +50,11 @@ VALUES (2001, 1001, 1, 0, '맛나치킨 역삼점', '02-561-2001', '맛나치킨
         51, 33554432, 150000, 0, 1, 0, 0, 0, 0, '국민은행', '123401-01-234567', '최사장', '맛나치킨 역삼점',
         '120-12-34567', '최사장');
 
-INSERT INTO shop_user (user_id, shop_id, login_id, login_pw, user_name, state_cd, app_title, login_extra_flag,
-                       verification_type, baemin_authcode, baemin_dll_link_key)
-VALUES (3001, 2001, 'shop01', 'shop01!', '최사장', 1, '맛나치킨 역삼점', 0, 0, '', 'BM-LINK-2001');
+-- shop02 is asked to verify their identity (verification_type: Kakao 1 | Naver 2 | PASS 4) at the login
+INSERT INTO shop_user (user_id, shop_id, login_id, login_pw, user_name, user_contact_num, user_birthday, state_cd,
+                       app_title, login_extra_flag, verification_type, baemin_authcode, baemin_dll_link_key)
+VALUES (3001, 2001, 'shop01', 'shop01!', '최사장', '010-2000-2001', '19700101', 1, '맛나치킨 역삼점', 0, 0, '', 'BM-LINK-2001'),
+       (3002, 2001, 'shop02', 'shop02!', '김점장', '010-2000-2002', '19850315', 1, '맛나치킨 역삼점', 0, 7, '', '');
 
 INSERT INTO shop_cash_ledger (shop_id, amount, balance_after, reason, ref_id, reg_datetime) VALUES
  (2001, 200000, 200000, '카드충전', 0, NOW() - INTERVAL 10 DAY),
