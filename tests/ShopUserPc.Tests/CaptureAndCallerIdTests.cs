@@ -53,9 +53,7 @@ namespace ShopUserPc.Tests
             using (var pair = new PtyPair())
             using (new FileSnapshot(FileSnapshot.LocalSettings))
             {
-                string login_id = AppCore.Instance.LoginUserObj.m_login_id;
-                new ModelDevice().writeConfigLong("CID", login_id, "cid", 9600);
-                new ModelDevice().writeConfigString("CID", login_id, "port", pair.A);
+                ConfigureCid(pair);
 
                 using (var main = new UnshownMainWindow())
                 {
@@ -75,9 +73,7 @@ namespace ShopUserPc.Tests
             using (new FileSnapshot(FileSnapshot.LocalSettings))
             using (var boxes = new MessageBoxCatcher())
             {
-                string login_id = AppCore.Instance.LoginUserObj.m_login_id;
-                new ModelDevice().writeConfigLong("CID", login_id, "cid", 9600);
-                new ModelDevice().writeConfigString("CID", login_id, "port", pair.A);
+                ConfigureCid(pair);
 
                 using (var main = new UnshownMainWindow())
                 {
@@ -660,6 +656,14 @@ namespace ShopUserPc.Tests
         #endregion
 
         #region helpers
+
+        // the CID box's port as the communication settings save it: the box writes into B, the program reads A
+        private static void ConfigureCid(PtyPair _pair)
+        {
+            string login_id = AppCore.Instance.LoginUserObj.m_login_id;
+            new ModelDevice().writeConfigLong("CID", login_id, "cid", 9600);
+            new ModelDevice().writeConfigString("CID", login_id, "port", _pair.A);
+        }
 
         private static void ConfigureV1(PtyPair _pair)
         {

@@ -320,10 +320,10 @@ namespace ShopUserPc.Tests
                 ClickMenu(dlg, 1005);
                 Click(dlg, "button_save_Click", null);
             });
-            Assert.True(MainWindow.WaitFor(() => !dlg.Visible && ((DataTable)Ctl<DevExpress.XtraGrid.GridControl>(TableTile(board, 7), "gridControl").DataSource)?.Rows.Count > 0, 10));
+            Assert.True(MainWindow.WaitFor(() => !dlg.Visible && TableLines(board, 7)?.Rows.Count > 0, 10));
             MainWindow.Ui(() =>
             {
-                DataTable lines = (DataTable)Ctl<DevExpress.XtraGrid.GridControl>(TableTile(board, 7), "gridControl").DataSource;
+                DataTable lines = TableLines(board, 7);
                 Assert.Equal(new[] { "치즈볼(5개):1:4000", "감자튀김:2:7000" },
                     lines.Rows.Cast<DataRow>().Select(r => $"{r["shop_product_name"]}:{r["shop_product_qty"]}:{r["shop_product_price"]}"));
                 Assert.Equal(11000, Convert.ToInt32(lines.Rows[0]["customer_cost"]));
@@ -343,8 +343,7 @@ namespace ShopUserPc.Tests
                 Assert.Equal(2, Grid(dlg, "gridView_call_list").RowCount);
                 Click(dlg, "Button_completed_Click", null);
             });
-            Assert.True(MainWindow.WaitFor(() => !dlg.Visible && main.Enabled
-                && (((DataTable)Ctl<DevExpress.XtraGrid.GridControl>(TableTile(board, 7), "gridControl").DataSource)?.Rows.Count ?? 0) == 0, 10));
+            Assert.True(MainWindow.WaitFor(() => !dlg.Visible && main.Enabled && (TableLines(board, 7)?.Rows.Count ?? 0) == 0, 10));
             ShowTableBoard(false);
         }
 
@@ -363,6 +362,12 @@ namespace ShopUserPc.Tests
         {
             var view = Ctl<DevExpress.XtraBars.Docking2010.Views.Widget.WidgetView>(_board, "widgetView1");
             return (UCTableList)view.Documents.First(d => d.Control.Name == _table.ToString()).Control;
+        }
+
+        /// <summary>The order lines the table's tile shows (null before it has loaded any).</summary>
+        private static DataTable TableLines(FormViewTableList _board, int _table)
+        {
+            return (DataTable)Ctl<DevExpress.XtraGrid.GridControl>(TableTile(_board, _table), "gridControl").DataSource;
         }
 
         /// <summary>

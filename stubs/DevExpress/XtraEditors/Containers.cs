@@ -17,6 +17,7 @@ namespace DevExpress.XtraEditors
     {
         private bool m_closeBox = true;
         private bool m_shown;   // asked to be visible (shown once its Opacity is above 0)
+        private bool? m_visibleChanging;   // the Visible that OnVisibleChanged is being raised for
 
         public XtraForm()
         {
@@ -81,8 +82,6 @@ namespace DevExpress.XtraEditors
             if (disposing)
                 base.Dispose(true);
         }
-
-        private bool? m_visibleChanging;   // the Visible that OnVisibleChanged is being raised for
 
         /// <summary>
         /// Mono maps the window of a form inside another control (TopLevel false) when it first gets a size after having
