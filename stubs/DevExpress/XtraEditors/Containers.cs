@@ -51,24 +51,31 @@ namespace DevExpress.XtraEditors
                 value = false;
             }
             base.SetVisibleCore(value);
-            if (!value && Modal)
-                giveBackModalOwners();
+            if (Modal)
+                giveBackModalOwners(value);
         }
 
         /// <summary>
         /// On Windows hiding a modal form ends its ShowDialog and enables the forms it disabled again. Mono enables them (and
         /// drops the form from its modal list) only in OnFormClosed, so a dialog that hides itself instead of closing would
-        /// leave its owner disabled: do here what that OnFormClosed does.
+        /// leave its owner disabled: do here what that OnFormClosed does. When the dialog is shown, only the hidden forms
+        /// are given back: Windows disables just the visible windows, while Mono sets every open form's Enabled to false,
+        /// so a pooled order window filled in while the dialog is up would read its buttons as disabled.
         /// </summary>
-        private void giveBackModalOwners()
+        private void giveBackModalOwners(bool hiddenOnly)
         {
             var disabled = typeof(Form).GetField("disabled_by_showdialog", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(this) as ArrayList;
             if (disabled == null)
                 return;
-            foreach (Form form in disabled)
+            foreach (Form form in disabled.ToArray())
+            {
+                if (hiddenOnly && form.Visible)
+                    continue;
                 form.Enabled = true;
-            disabled.Clear();
-            (typeof(Form).GetField("modal_dialogs", BindingFlags.NonPublic | BindingFlags.Static)?.GetValue(null) as ArrayList)?.Remove(this);
+                disabled.Remove(form);
+            }
+            if (!hiddenOnly)
+                (typeof(Form).GetField("modal_dialogs", BindingFlags.NonPublic | BindingFlags.Static)?.GetValue(null) as ArrayList)?.Remove(this);
         }
 
         /// <summary>

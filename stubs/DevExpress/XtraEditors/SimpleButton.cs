@@ -3,6 +3,7 @@
 // ImageOptions), CheckButton (a toggling SimpleButton, exclusive within its GroupIndex) and their enums.
 using System;
 using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.LookAndFeel;
 using DevExpress.Utils;
@@ -38,6 +39,10 @@ namespace DevExpress.XtraEditors
         {
             m_defaultBackColor = BackColor;
             BackgroundImageLayout = ImageLayout.Stretch;
+            // Like DevExpress, the caption is drawn clipped in a button lower than a line of text: Mono's TextBoxControl
+            // flag (a line limit) would draw none in a button of 21 pixels or less.
+            var textFlags = typeof(ButtonBase).GetField("text_format_flags", BindingFlags.NonPublic | BindingFlags.Instance);
+            textFlags?.SetValue(this, (TextFormatFlags)textFlags.GetValue(this) & ~TextFormatFlags.TextBoxControl);
             Appearance.Changed += (s, e) => UpdateLook();
             AppearanceHovered.Changed += (s, e) => UpdateLook();
             AppearancePressed.Changed += (s, e) => UpdateLook();
