@@ -1,8 +1,9 @@
 /* Stand-in for user32.dll under Mono on Linux, where it doesn't exist: the six calls FormMain.showDeliveryOrderNew makes
  * to bring the main window to the front before it shows a receipt's order (GetForegroundWindow, GetWindowThreadProcessId,
- * AttachThreadInput, GetFocus, BringWindowToTop, ShowWindow). Every window handle is one of this process's; the window
- * last brought to the top or shown is the foreground window and has the focus. No window is moved: under X11 the form
- * itself is shown by Mono. SendMessage and ReleaseCapture are left out, so the caption drag keeps its by-hand path.
+ * AttachThreadInput, GetFocus, BringWindowToTop, ShowWindow), and the two with which some dialogs' caption handlers
+ * start a drag (ReleaseCapture, SendMessage). Every window handle is one of this process's; the window last brought to
+ * the top or shown is the foreground window and has the focus. No window is moved: under X11 the form itself is shown
+ * by Mono, and no message starts a move here.
  * Built as libuser32.so next to the program, where Mono finds it for DllImport("user32.dll"). */
 #define _GNU_SOURCE
 #include <unistd.h>
@@ -52,4 +53,18 @@ int ShowWindow(void *hwnd, int cmd_show)
     if (hwnd && cmd_show != 0)   /* SW_HIDE */
         foreground_window = hwnd;
     return was_foreground;
+}
+
+/* succeeds, as on Windows when the mouse is captured or not */
+int ReleaseCapture(void)
+{
+    return 1;
+}
+
+/* WM_NCLBUTTONDOWN with HT_CAPTION would start Windows' move loop; here no message moves a window: 0, as a window
+ * procedure answers a message it handled */
+int SendMessage(void *hwnd, int msg, int w_param, int l_param)
+{
+    (void)hwnd; (void)msg; (void)w_param; (void)l_param;
+    return 0;
 }

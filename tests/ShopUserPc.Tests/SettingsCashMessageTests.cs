@@ -92,6 +92,8 @@ namespace ShopUserPc.Tests
         private static FormDlgChangePassword ChangePassword(string _cur, string _new, string _re)
         {
             var dlg = new FormDlgChangePassword(null);
+            // the user first moves the dialog by its caption bar
+            Reflect.Call(dlg, "panel_caption_MouseDown", Reflect.Get<Control>(dlg, "panel_caption"), new MouseEventArgs(MouseButtons.Left, 1, 20, 20, 0));
             Reflect.Get<TextEdit>(dlg, "ctr_tbx_cur_pw").Text = _cur;
             Reflect.Get<TextEdit>(dlg, "ctr_tbx_new_pw").Text = _new;
             Reflect.Get<TextEdit>(dlg, "ctr_tbx_re_pw").Text = _re;
