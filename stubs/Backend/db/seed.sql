@@ -4,6 +4,8 @@
 -- package, and Seoul addresses for the map search. The session table stays empty (login fills it).
 
 SET NAMES utf8mb4;
+-- Times of today's rows ("n minutes ago") go no further back than today's start, so the rows stay today's in the first
+-- hours after midnight.
 
 -- ---------------------------------------------------------------- tenants (b_rest/b_files/b_remote empty: the server answers with its own address)
 INSERT INTO tenant (app_key, b_name, b_tel, b_copy, b_rest, b_files, b_remote, b_notify, app_version_new, is_allow_low_version) VALUES
@@ -110,9 +112,9 @@ INSERT INTO driver (driver_id, company_id, driver_name, driver_gender_type, driv
                     bohum_state, driver_order_fee, order_max_running_count, join_datetime, work_begin_datetime)
 VALUES
  (4001, 1001, '정기사', 1, '850101-1******', 'D01', '010-3000-4001', 'Galaxy S23', '우리은행', '1002-123-400100', '정기사',
-  2, '11-20-123456-01', 1, '서울가1234', 'B-4001', '2025-01-01', '2026-12-31', 85000, 1, 1, 2500, 3, '2023-03-02', NOW() - INTERVAL 5 HOUR),
+  2, '11-20-123456-01', 1, '서울가1234', 'B-4001', '2025-01-01', '2026-12-31', 85000, 1, 1, 2500, 3, '2023-03-02', GREATEST(NOW() - INTERVAL 5 HOUR, CURDATE())),
  (4002, 1001, '한기사', 1, '900505-1******', 'D02', '010-3000-4002', 'iPhone 14', '하나은행', '356-910123-40207', '한기사',
-  2, '11-21-654321-02', 1, '서울나5678', 'B-4002', '2025-03-01', '2026-02-28', 42000, 1, 1, 2500, 3, '2024-01-15', NOW() - INTERVAL 3 HOUR),
+  2, '11-21-654321-02', 1, '서울나5678', 'B-4002', '2025-03-01', '2026-02-28', 42000, 1, 1, 2500, 3, '2024-01-15', GREATEST(NOW() - INTERVAL 3 HOUR, CURDATE())),
  (4003, 1001, '윤기사', 2, '920303-2******', 'D03', '010-3000-4003', 'Galaxy A54', '농협은행', '302-4003-1234-51', '윤기사',
   2, '11-22-111222-03', 1, '서울다9012', 'B-4003', '2025-06-01', '2026-05-31', 12000, 1, 1, 2500, 2, '2024-07-01', NULL),
  (4004, 1001, '오기사', 1, '880808-1******', 'D04', '010-3000-4004', 'Galaxy S22', '국민은행', '400401-04-000404', '오기사',
@@ -171,41 +173,41 @@ INSERT INTO orders (order_id, order_biz_date, shop_id, company_id, shop_name, or
                     shop_order_fee, basic_cost, added_cost, margin_cost, margin_vat, driver_id, driver_name, driver_contact_num,
                     driver_company_name, driver_order_fee, reg_user_id, reg_user_login_id)
 VALUES
- (900001, CAST(DATE_FORMAT(CURDATE(), '%Y%m%d') AS UNSIGNED), 2001, 1001, '맛나치킨 역삼점', '1', 6, 0, NOW() - INTERVAL 3 HOUR,
-  NOW() - INTERVAL 3 HOUR, NOW() - INTERVAL 170 MINUTE, NOW() - INTERVAL 140 MINUTE, 20, '', '010-1234-5678', '역삼 래미안',
+ (900001, CAST(DATE_FORMAT(CURDATE(), '%Y%m%d') AS UNSIGNED), 2001, 1001, '맛나치킨 역삼점', '1', 6, 0, GREATEST(NOW() - INTERVAL 3 HOUR, CURDATE()),
+  GREATEST(NOW() - INTERVAL 3 HOUR, CURDATE()), GREATEST(NOW() - INTERVAL 170 MINUTE, CURDATE()), GREATEST(NOW() - INTERVAL 140 MINUTE, CURDATE()), 20, '', '010-1234-5678', '역삼 래미안',
   '서울특별시 강남구 역삼동 754', '101동 1203호', '경비실에 맡겨주세요', 127.0396, 37.5013, '맛나치킨 역삼점',
   '서울특별시 강남구 역삼동 736-1', 127.0365, 37.5006, 286, 372, 23000, 2, 2, 23000, 0, 3000, 300, '거리 0.37km: 기본 3,000 = 3,000원',
   300, 3000, 0, 200, 20, 4001, '정기사', '010-3000-4001', '벨레노르 강남대리점', 2500, 3001, 'shop01'),
- (900002, CAST(DATE_FORMAT(CURDATE(), '%Y%m%d') AS UNSIGNED), 2001, 1001, '맛나치킨 역삼점', '2', 2, 0, NOW() - INTERVAL 25 MINUTE,
-  NOW() - INTERVAL 25 MINUTE, NOW() - INTERVAL 20 MINUTE, NULL, 30, '콜라 얼음컵', '010-9876-5432', '강남역 오피스텔',
+ (900002, CAST(DATE_FORMAT(CURDATE(), '%Y%m%d') AS UNSIGNED), 2001, 1001, '맛나치킨 역삼점', '2', 2, 0, GREATEST(NOW() - INTERVAL 25 MINUTE, CURDATE()),
+  GREATEST(NOW() - INTERVAL 25 MINUTE, CURDATE()), GREATEST(NOW() - INTERVAL 20 MINUTE, CURDATE()), NULL, 30, '콜라 얼음컵', '010-9876-5432', '강남역 오피스텔',
   '서울특별시 강남구 역삼동 823', '805호', '', 127.0327, 37.4980, '맛나치킨 역삼점', '서울특별시 강남구 역삼동 736-1',
   127.0365, 37.5006, 440, 572, 24500, 1, 1, 0, 24500, 3000, 300, '거리 0.57km: 기본 3,000 = 3,000원', 300, 3000, 0, 200, 20,
   4002, '한기사', '010-3000-4002', '벨레노르 강남대리점', 2500, 3001, 'shop01'),
- (900003, CAST(DATE_FORMAT(CURDATE(), '%Y%m%d') AS UNSIGNED), 2001, 1001, '맛나치킨 역삼점', '3', 0, 0, NOW() - INTERVAL 5 MINUTE,
-  NOW() - INTERVAL 5 MINUTE, NULL, NULL, 20, '', '010-5555-0000', '', '서울특별시 강남구 삼성동 168', '2층', '', 127.0452, 37.5045,
+ (900003, CAST(DATE_FORMAT(CURDATE(), '%Y%m%d') AS UNSIGNED), 2001, 1001, '맛나치킨 역삼점', '3', 0, 0, GREATEST(NOW() - INTERVAL 5 MINUTE, CURDATE()),
+  GREATEST(NOW() - INTERVAL 5 MINUTE, CURDATE()), NULL, NULL, 20, '', '010-5555-0000', '', '서울특별시 강남구 삼성동 168', '2층', '', 127.0452, 37.5045,
   '맛나치킨 역삼점', '서울특별시 강남구 역삼동 736-1', 127.0365, 37.5006, 880, 1144, 19000, 3, 3, 0, 0, 3000, 300,
   '거리 1.14km: 기본 3,000 = 3,000원', 300, 3000, 0, 200, 20, 0, '', '', '', 0, 3001, 'shop01');
 
 INSERT INTO order_payment (order_id, amount, taxfree_cost, type, approval_number, pay_request_type, reg_datetime) VALUES
- (900001, 23000, 0, 2, '30012345', 1, NOW() - INTERVAL 140 MINUTE);
+ (900001, 23000, 0, 2, '30012345', 1, GREATEST(NOW() - INTERVAL 140 MINUTE, CURDATE()));
 UPDATE orders o SET o.order_payment_state = 1 WHERE o.order_id = 900001;
 
 INSERT INTO shop_call (call_id, call_biz_date, call_num, call_type_cd, call_state_cd, call_state_flag, call_flag, call_datetime,
                        caller_line, caller_id, shop_id, customer_cost, customer_pay_type_cd, customer_pay_step_cd,
                        customer_request_memo, arv_locate_crypt_x, arv_locate_crypt_y, arv_locate_name, arv_locate_address,
                        arv_locate_alternative_address, arv_locate_memo, reg_user_id, reg_user_login_id, order_count_accept)
-VALUES (1, CAST(DATE_FORMAT(CURDATE(), '%Y%m%d') AS UNSIGNED), '1', 0, 1, 0, 0, NOW() - INTERVAL 40 MINUTE, '1', '01012345678',
+VALUES (1, CAST(DATE_FORMAT(CURDATE(), '%Y%m%d') AS UNSIGNED), '1', 0, 1, 0, 0, GREATEST(NOW() - INTERVAL 40 MINUTE, CURDATE()), '1', '01012345678',
         2001, 23000, 2, 0, '양념 많이', 127.0396, 37.5013, '역삼 래미안', '서울특별시 강남구 역삼동 754', '101동 1203호',
         '경비실에 맡겨주세요', 3001, 'shop01', 5);
 
 -- a caller-ID event of the call above, and an open in-store table
 INSERT INTO shop_cid (nid, shop_id, `signal`, call_flag, caller_line, caller_id, caller_customer_id, caller_customer_info,
                       caller_order_id, extra_data, reg_datetime)
-VALUES (1, 2001, 'RING', 1, '1', '01012345678', 1, '홍길동 서울특별시 강남구 역삼동 754 101동 1203호', 0, 0, NOW() - INTERVAL 41 MINUTE);
+VALUES (1, 2001, 'RING', 1, '1', '01012345678', 1, '홍길동 서울특별시 강남구 역삼동 754 101동 1203호', 0, 0, GREATEST(NOW() - INTERVAL 41 MINUTE, CURDATE()));
 
 INSERT INTO shop_table_order (torder_id, torder_biz_date, torder_state_cd, shop_id, table_num, date_0, customer_cost,
                               customer_cost_discount_amount, customer_pay_type_cd)
-VALUES (1, CAST(DATE_FORMAT(CURDATE(), '%Y%m%d') AS UNSIGNED), 1, 2001, 2, NOW() - INTERVAL 30 MINUTE, 42500, 0, 0);
+VALUES (1, CAST(DATE_FORMAT(CURDATE(), '%Y%m%d') AS UNSIGNED), 1, 2001, 2, GREATEST(NOW() - INTERVAL 30 MINUTE, CURDATE()), 42500, 0, 0);
 
 INSERT INTO shop_table_order_product (torder_id, view_seq, shop_product_group_code, shop_product_group_name, shop_product_code,
                                       shop_product_name, shop_product_price, shop_product_supply_price, shop_product_qty) VALUES
@@ -222,16 +224,16 @@ INSERT INTO shop_call_product (call_id, view_seq, shop_product_group_code, shop_
 -- ---------------------------------------------------------------- messages, notices, system message
 INSERT INTO talk_message (nid, message_direction, from_id, from_user_id, to_id, to_user_id, message_type_cd, message_head,
                           message_body, is_read, reg_user_id, reg_user_name, reg_datetime, message_config_flag) VALUES
- (1, 1, 1001, 501, 2001, 3001, 0, '대리점▶상점 메세지', '오늘 저녁 비 예보로 배차가 지연될 수 있습니다.', 0, 501, '김대리 (배차)', NOW() - INTERVAL 2 HOUR, 0),
+ (1, 1, 1001, 501, 2001, 3001, 0, '대리점▶상점 메세지', '오늘 저녁 비 예보로 배차가 지연될 수 있습니다.', 0, 501, '김대리 (배차)', GREATEST(NOW() - INTERVAL 2 HOUR, CURDATE()), 0),
  (2, 1, 1001, 502, 0, 0, 1, '대리점▶상점 메세지', '이번 달 정산 내역이 등록되었습니다. 확인 부탁드립니다.', 0, 502, '이과장 (정산)', NOW() - INTERVAL 1 DAY, 0),
  (3, 1, 1001, 502, 2001, 3001, 0, '캐시 이동 안내', '배달비 정산으로 캐시 50,000원이 출금 처리되었습니다.', 0, 502, '이과장 (정산)', NOW() - INTERVAL 2 DAY, 1),
- (4, 3, 4002, 0, 2001, 0, 0, '기사▶상점 메세지', '5분 후 도착합니다.', 0, 4002, '한기사', NOW() - INTERVAL 15 MINUTE, 0),
- (5, 4, 2001, 3001, 1001, 501, 0, '상점▶대리점 메세지', '저녁 피크 시간 기사 배정 부탁드립니다.', 1, 3001, '맛나치킨 역삼점', NOW() - INTERVAL 90 MINUTE, 0);
+ (4, 3, 4002, 0, 2001, 0, 0, '기사▶상점 메세지', '5분 후 도착합니다.', 0, 4002, '한기사', GREATEST(NOW() - INTERVAL 15 MINUTE, CURDATE()), 0),
+ (5, 4, 2001, 3001, 1001, 501, 0, '상점▶대리점 메세지', '저녁 피크 시간 기사 배정 부탁드립니다.', 1, 3001, '맛나치킨 역삼점', GREATEST(NOW() - INTERVAL 90 MINUTE, CURDATE()), 0);
 INSERT INTO talk_message (nid, message_direction, from_id, from_user_id, to_id, to_user_id, message_type_cd, message_head,
                           message_body, is_read, reg_user_id, reg_user_name, reg_datetime, message_config_flag) VALUES
- (6, 0, 1001, 501, 4001, 0, 0, '대리점▶기사 메세지', '역삼점 픽업 대기 주문이 있습니다.', 1, 501, '김대리 (배차)', NOW() - INTERVAL 100 MINUTE, 0),
- (7, 2, 4001, 0, 1001, 501, 0, '기사▶대리점 메세지', '역삼점 픽업 완료했습니다.', 1, 4001, '정기사', NOW() - INTERVAL 95 MINUTE, 0);
-UPDATE talk_message m SET m.read_user_id = 501, m.read_user_name = '김대리 (배차)', m.read_datetime = NOW() - INTERVAL 80 MINUTE
+ (6, 0, 1001, 501, 4001, 0, 0, '대리점▶기사 메세지', '역삼점 픽업 대기 주문이 있습니다.', 1, 501, '김대리 (배차)', GREATEST(NOW() - INTERVAL 100 MINUTE, CURDATE()), 0),
+ (7, 2, 4001, 0, 1001, 501, 0, '기사▶대리점 메세지', '역삼점 픽업 완료했습니다.', 1, 4001, '정기사', GREATEST(NOW() - INTERVAL 95 MINUTE, CURDATE()), 0);
+UPDATE talk_message m SET m.read_user_id = 501, m.read_user_name = '김대리 (배차)', m.read_datetime = GREATEST(NOW() - INTERVAL 80 MINUTE, CURDATE())
  WHERE m.nid = 5;
 
 INSERT INTO notice_board (nid, company_id, target_type_cd, target_shop_id, scope, is_popup, notice_head, notice_body, reg_user_name, reg_datetime) VALUES
