@@ -12,9 +12,7 @@ if [ ${#need[@]} -gt 0 ]; then
     DEBIAN_FRONTEND=noninteractive apt-get install -y -qq "${need[@]}" >/dev/null
 fi
 
-# the pty shim: answers the modem-control ioctls of socat ptys so that Mono's SerialPort opens them
-mkdir -p stubs/ptyshim/bin
-gcc -shared -fPIC -O2 -o stubs/ptyshim/bin/ptyshim.so stubs/ptyshim/ptyshim.c -ldl
+bash stubs/ptyshim/build.sh
 
 dotnet build BelleNor.ShopUserPc.csproj -nologo -v q
 
