@@ -22,6 +22,7 @@ bash stubs/Backend/start.sh
 
 program=bin/Debug/net48/BelleNor.ShopUserPc.exe
 shim="$PWD/stubs/ptyshim/bin/ptyshim.so"
+export ALSA_CONFIG_PATH="$PWD/stubs/alsa/asound.conf"   # the sound card stand-in: sounds play into nothing
 if [ -n "${DISPLAY:-}" ]; then
     LD_PRELOAD="$shim" mono "$program"
 else

@@ -19,4 +19,6 @@ dotnet build BelleNor.ShopUserPc.csproj -nologo -v q
 # the agency's backend stand-ins (MariaDB with the schema, procedures and seed; the REST/map/sync server)
 trap 'bash stubs/Backend/stop.sh >/dev/null' EXIT
 bash stubs/Backend/start.sh
+# the sound card stand-in (stubs/alsa): the program's sounds play into nothing
+export ALSA_CONFIG_PATH="$PWD/stubs/alsa/asound.conf"
 LD_PRELOAD="$PWD/stubs/ptyshim/bin/ptyshim.so" xvfb-run -a dotnet test tests/ShopUserPc.Tests -nologo
