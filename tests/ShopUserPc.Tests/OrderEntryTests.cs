@@ -94,7 +94,8 @@ namespace ShopUserPc.Tests
             Assert.Equal("[대기]", MainWindow.Ui(() => Ctl<TextEdit>(detail, "textedit_state_cd").Text));
             Assert.Equal(CoexAddress, MainWindow.Ui(() => Ctl<TextEdit>(detail, "textedit_arv_locate_address").Text));
             MainWindow.Ui(() => detail.Close());
-            Assert.True(MainWindow.WaitFor(() => !detail.Visible && main.Enabled, 5), "the main window stays disabled");
+            // (and its modal loop has ended, as before the user's next click)
+            Assert.True(MainWindow.WaitFor(() => !detail.Visible && !detail.Modal && main.Enabled, 5), "the main window stays disabled");
 
             // 수정 : the detail's button opens the order window on the order, memo changed, saved with "(수정)"
             detail = OpenOrderDetail(orderId);
