@@ -200,11 +200,12 @@ namespace ReceiptJsonReader.Util
             try
             {
                 Regex r = new Regex(Regex.Escape(keyword.Replace("\r\n", "\n")));
+                string normalized = input.Replace("\r\n", "\n");
                 //Match
-                Match m = r.Match(input);
+                Match m = r.Match(normalized);
                 if (m.Success)
                 {
-                    return input.Remove(m.Index, m.Length);
+                    return normalized.Remove(m.Index, m.Length);
                 }
                 return input;
             }
