@@ -132,6 +132,11 @@ namespace BelleNor.ShopUserPc.Services.ReceiptOrderParserService
                     exceptionTrackingList.Add(ex);
                 }
             }
+
+            if (exceptionTrackingList.Count > 0)
+            {
+                throw new AggregateException(exceptionTrackingList);
+            }
         }
 
         public void Stop()

@@ -637,7 +637,14 @@ namespace BelleNor.ShopUserPc
                             });
                         _receiptOrderParserManager.OnReceiptParsedOrderReceived += ReceiptOrderParserManager_OnReceiptParsedOrderReceived;
                         _receiptOrderParserManager.OnUnfiltedDataReceived += ReceiptOrderParserManager_OnReceiptParsedOrderReceived;
-                        _receiptOrderParserManager.Listen();
+                        try
+                        {
+                            _receiptOrderParserManager.Listen();
+                        }
+                        catch (AggregateException error)
+                        {
+                            KnDevexpressFunc.detectError(string.Join("\r\n", error.InnerExceptions.Select(x => x.Message)), true, false);
+                        }
                         break;
                     default:
                         break;
