@@ -148,7 +148,7 @@ namespace BelleNor.ShopUserPc.Parser
                 {
                     first_match = true;
                     _line_offset = idx + 1;
-                    return KnUtil.getDigitString(sz_line.Substring(str_index + 2,13)).Replace("-", "").Trim();
+                    return KnUtil.getDigitString(sz_line.Substring(str_index + 2, Math.Min(13, sz_line.Length - (str_index + 2)))).Replace("-", "").Trim();
                 }
                 _line_offset = idx + 1;
             }
