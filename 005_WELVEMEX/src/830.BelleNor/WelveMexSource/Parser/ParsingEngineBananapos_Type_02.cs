@@ -40,7 +40,7 @@ namespace BelleNor.ShopUserPc.Parser
                 if (alternative_addr_index > -1)
                 {
                     int alternative_addr_index_end = _des_obj.arv_locate_address.LastIndexOf(")");
-                    if (alternative_addr_index_end > -1)
+                    if (alternative_addr_index_end > alternative_addr_index)
                     {
                         _des_obj.arv_locate_alternative_address = _des_obj.arv_locate_address.Substring(alternative_addr_index + 1, alternative_addr_index_end - alternative_addr_index - 1).Trim();
 
