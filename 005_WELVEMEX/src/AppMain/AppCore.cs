@@ -658,7 +658,7 @@ namespace BelleNor.ShopUserPc.AppMain
                         var jsonDocument = streamReader.ReadToEnd();
                         var tenant = JsonConvert.DeserializeObject<TenantInfo>(jsonDocument);
                         tenantInfo = tenant;
-                        return true;
+                        return tenant != null;
                     }
                 }
             }
