@@ -2462,7 +2462,7 @@ namespace BelleNor.ShopUserPc.FormView
                 return;
             }
 
-            long order_id = KnUtil.parseInt32(this.gridView.GetRowCellValue(this.gridView.FocusedRowHandle, "order_id").ToString());
+            long order_id = KnUtil.parseInt64(this.gridView.GetRowCellValue(this.gridView.FocusedRowHandle, "order_id").ToString());
             int state_cd = KnUtil.parseInt32(this.gridView.GetRowCellValue(this.gridView.FocusedRowHandle, "state_cd").ToString());
             if (!isPossibleChangeStateTo_2(state_cd))
             {
@@ -2555,7 +2555,7 @@ namespace BelleNor.ShopUserPc.FormView
                 return;
             }
 
-            long order_id = KnUtil.parseInt32(this.gridView.GetRowCellValue(this.gridView.FocusedRowHandle, "order_id").ToString());
+            long order_id = KnUtil.parseInt64(this.gridView.GetRowCellValue(this.gridView.FocusedRowHandle, "order_id").ToString());
             int state_cd = KnUtil.parseInt32(this.gridView.GetRowCellValue(this.gridView.FocusedRowHandle, "state_cd").ToString());
             int order_type_cd = KnUtil.parseInt32(this.gridView.GetRowCellValue(this.gridView.FocusedRowHandle, "order_type_cd").ToString());
             if (!isPossibleChangeStateTo_6(state_cd, order_type_cd))
@@ -2595,7 +2595,7 @@ namespace BelleNor.ShopUserPc.FormView
                 return;
             }
 
-            long order_id = KnUtil.parseInt32(this.gridView.GetRowCellValue(this.gridView.FocusedRowHandle, "order_id").ToString());
+            long order_id = KnUtil.parseInt64(this.gridView.GetRowCellValue(this.gridView.FocusedRowHandle, "order_id").ToString());
             int extra_flag = KnUtil.parseInt32(this.gridView.GetRowCellValue(this.gridView.FocusedRowHandle, "extra_flag").ToString());
             if ((extra_flag & 0x2) != 0)
             {
@@ -2624,7 +2624,7 @@ namespace BelleNor.ShopUserPc.FormView
                 return;
             }
 
-            long order_id = KnUtil.parseInt32(this.gridView.GetRowCellValue(this.gridView.FocusedRowHandle, "order_id").ToString());
+            long order_id = KnUtil.parseInt64(this.gridView.GetRowCellValue(this.gridView.FocusedRowHandle, "order_id").ToString());
             int state_cd = KnUtil.parseInt32(this.gridView.GetRowCellValue(this.gridView.FocusedRowHandle, "state_cd").ToString());
             int extra_flag = KnUtil.parseInt32(this.gridView.GetRowCellValue(this.gridView.FocusedRowHandle, "extra_flag").ToString());
             if (state_cd == (int)ObjOrder.STATE_TYPE.ORDER_STATE_0)
