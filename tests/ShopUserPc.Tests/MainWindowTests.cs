@@ -686,6 +686,11 @@ namespace ShopUserPc.Tests
                 Assert.Equal("09:00~00:00", Convert.ToString(((BarEditItem)MainWindow.Field("textedit_operation_time")).EditValue));
                 Assert.Equal("픽업시간: 0", ((BarItem)MainWindow.Field("bar_min_pickup_time")).Caption);
                 Assert.True(((DevExpress.XtraBars.Ribbon.RibbonPageGroup)MainWindow.Field("ribbonPageGroupOrderState")).Visible);
+
+                // a change pushed for the shop's management group reloads the shop itself
+                AppCore.Instance.LoginShopObj.shop_management_group_id = 5000;
+                MainWindow.Call("onRecvChangeObject", 5000L, 3);
+                Assert.Equal("맛나치킨 역삼점", AppCore.Instance.LoginShopObj.shop_name);
             });
         }
 

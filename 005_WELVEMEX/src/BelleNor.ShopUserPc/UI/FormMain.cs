@@ -166,8 +166,8 @@ namespace BelleNor.ShopUserPc
                     if (AppCore.Instance.LoginUserShopID == (int)_object_id ||
                         AppCore.Instance.LoginShopObj.shop_management_group_id == (int)_object_id)
                     {
-                        AppCore.Instance.LoginShopObj.loadFromDB((int)_object_id);
-                        AppCore.Instance.ShopOrderRegistrationSetting.loadFromDB((int)_object_id);
+                        AppCore.Instance.LoginShopObj.loadFromDB(AppCore.Instance.LoginUserShopID);
+                        AppCore.Instance.ShopOrderRegistrationSetting.loadFromDB(AppCore.Instance.LoginUserShopID);
                         setControlShopObject();
                     }
                     break;
