@@ -45,7 +45,7 @@ namespace BelleNor.ShopUserPc.FormDialog {
 
                 if (_objShopCashPointInfo.loadFromDB() == false) {
                     KnDevexpressFunc.showMessage("출금 관련 정보를 불러오는데 실패했습니다.", "알림", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    this.Close();
+                    this.Load += (s, ev) => this.Close();
                     return;
                 }
 
@@ -105,7 +105,7 @@ namespace BelleNor.ShopUserPc.FormDialog {
         }
 
         private void ctr_tbx_cash_withdraw_amount_EditValueChanging(object sender, DevExpress.XtraEditors.Controls.ChangingEventArgs e) {
-            var val = e.NewValue.ToString();
+            var val = string.Format("{0}", e.NewValue);
             if (val.Contains("-")) {
                 e.Cancel = true;
             }
