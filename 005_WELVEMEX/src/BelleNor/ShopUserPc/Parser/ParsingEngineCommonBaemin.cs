@@ -148,7 +148,7 @@ namespace BelleNor.ShopUserPc.Parser
 
                     string temp = dataBuilder.ToString();
                     int alternativeAddressIndex = temp.IndexOf("(도로명)");
-                    if (-1 == alternativeAddressIndex)
+                    if (-1 == alternativeAddressIndex && 0 == temp.Length)
                     {
                         newLine = false;
                         dataBuilder.Clear();
