@@ -336,7 +336,19 @@ namespace ShopUserPc.Tests
             ShowTableBoard(true);
             UCTableList table8 = MainWindow.Ui(() => TableTile(board, 8));
             dlg = OpenTable(board, 8);
-            MainWindow.Ui(() => dlg.Close());
+            MainWindow.Ui(() =>
+            {
+                // a quantity typed for one of two lines of the same product goes to that line only
+                ClickMenu(dlg, 1005);
+                Grid(dlg, "gridView_call_list").FocusedRowHandle = 0;
+                Click(dlg, "Button_service_Click", null);
+                ClickMenu(dlg, 1005);
+                Grid(dlg, "gridView_call_list").FocusedRowHandle = 0;                 // the grid puts the service line last
+                Reflect.Call(dlg, "OnMyCallbackFunc", FormDlgBase.DLG_TYPE.CALL_QTY, "3");
+                Assert.Equal(new[] { "감자튀김:1:0", "감자튀김:3:10500" }, dlg.getGridViewDataSource().Rows.Cast<DataRow>()
+                    .Select(r => $"{r["shop_product_name"]}:{r["shop_product_qty"]}:{r["shop_product_price"]}"));
+                dlg.Close();
+            });
             Assert.True(MainWindow.WaitFor(() => TableTile(board, 8) != table8, 10));   // closed: the board shows the table anew
             dlg = OpenTable(board, 7);
             MainWindow.Ui(() =>

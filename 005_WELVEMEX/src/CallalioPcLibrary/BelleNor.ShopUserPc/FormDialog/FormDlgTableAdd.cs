@@ -211,7 +211,7 @@ namespace BelleNor.ShopUserPc.FormDialog
 
                     obj.shop_product_qty = _price;
                     obj.shop_product_price = _o_price * _price;
-                    ObjShopCallProduct.setTableData(ref rows[0], obj);
+                    ObjShopCallProduct.setTableData(ref current_row, obj);
                 }
             }
 
