@@ -882,7 +882,7 @@ namespace BelleNor.ShopUserPc.Object
                 }
                 else
                 {
-                    return _company_type.GetEnumDisplayName();
+                    return Enum.IsDefined(typeof(COMPANY_LEVEL), _level) ? ((COMPANY_LEVEL)_level).GetEnumDisplayName() : "";
                 }
             }
             return "";
