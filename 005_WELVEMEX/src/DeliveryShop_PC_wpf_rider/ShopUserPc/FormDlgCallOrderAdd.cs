@@ -44,7 +44,7 @@ namespace BelleNor.ShopUserPc.FormDialog
                     return;
                 }
 
-                String strFilter = String.Format("shop_product_code = '{0}'", obj.shop_product_code);
+                String strFilter = String.Format("shop_product_code = '{0}' and shop_product_option_id = '{1}' and view_seq = '{2}'", obj.shop_product_code, obj.shop_product_option_id, obj.view_seq);
                 DataRow[] rows = table.Select(strFilter);
                 if (null != rows && null != rows[0]) {
                     int item_cost = (int)(obj.shop_product_price / obj.shop_product_qty);
