@@ -39,7 +39,8 @@ namespace BelleNor.ShopUserPc.Parser
 
                 _des_obj.arv_locate_address = getParsingValue_arv_locate_address(tokens_01, ref parsing_start_line);
                 _des_obj.arv_locate_alternative_address = "";
-                _des_obj.customer_pay_type_cd = getParsingValue_customer_pay_type_cd(tokens_01, ref parsing_start_line);
+                int pay_type_line = parsing_start_line;
+                _des_obj.customer_pay_type_cd = getParsingValue_customer_pay_type_cd(tokens_01, ref pay_type_line);
                 _des_obj.customer_pay_type_memo = "";
 
                 _des_obj.shop_request_memo = getParsingValue_customer_request_memo(tokens_01, ref parsing_start_line);
@@ -48,7 +49,8 @@ namespace BelleNor.ShopUserPc.Parser
                 //주문번호
                 _des_obj.extern_data_string = getParsingValue_order_unique_number(tokens_01, _order_num_head ,ref parsing_start_line);
 
-                _des_obj.call_datetime = getParsingValue_call_datetime(tokens_01, ref parsing_start_line);    //Pickup registeration time
+                int datetime_line = parsing_start_line;
+                _des_obj.call_datetime = getParsingValue_call_datetime(tokens_01, ref datetime_line);    //Pickup registeration time
                  _des_obj.order_biz_date = KnUtil.getIntDateYMD(_des_obj.call_datetime);     // 20160719
 
                 //합계금액

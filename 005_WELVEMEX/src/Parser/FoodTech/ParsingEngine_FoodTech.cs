@@ -26,7 +26,8 @@ namespace BelleNor.ShopUserPc.Parser
                 _des_obj.arv_locate_address = this.getParsingValue_arv_locate_address(recv_data, ref line_offset);
                 _des_obj.arv_locate_alternative_address = "";
 
-                _des_obj.customer_pay_type_cd = this.getParsingValue_customer_pay_type_cd(recv_data, ref line_offset);
+                int pay_type_line = line_offset;
+                _des_obj.customer_pay_type_cd = this.getParsingValue_customer_pay_type_cd(recv_data, ref pay_type_line);
                 _des_obj.customer_pay_type_memo = "";
 
                 _des_obj.shop_request_memo = this.getParsingValue_customer_request_memo(recv_data, ref line_offset);
@@ -34,7 +35,8 @@ namespace BelleNor.ShopUserPc.Parser
                 _des_obj.setOrderFlagWithLinkMask(ObjOrder.ORDER_FLAG.LINK_ETC);
 
                 _des_obj.extern_data_string = this.getParsingValue_order_unique_number(recv_data, _order_num_head, ref line_offset);                
-                _des_obj.call_datetime = this.getParsingValue_call_datetime(recv_data, ref line_offset);
+                int datetime_line = line_offset;
+                _des_obj.call_datetime = this.getParsingValue_call_datetime(recv_data, ref datetime_line);
                 _des_obj.order_biz_date = KnUtil.getIntDateYMD(_des_obj.call_datetime);
 
                 if (-1 < _recv_data_string.IndexOf("받을금액"))
