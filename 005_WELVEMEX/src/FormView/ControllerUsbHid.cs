@@ -108,13 +108,13 @@ namespace BelleNor.ShopUserPc.Controller
 				_isTelephoneBufferInitialized = true;
 				_telephoneNumberLength = args.data[2];
 				_telephoneDataBuffer = new byte[_telephoneNumberLength];
-				Array.Copy(args.data, 3, _telephoneDataBuffer, 0, 6);
+				Array.Copy(args.data, 3, _telephoneDataBuffer, 0, Math.Min(6, _telephoneNumberLength));
 				return;
 			}
 
 			if (_isTelephoneBufferInitialized)
 			{
-				Array.Copy(args.data, 1, _telephoneDataBuffer, 6, _telephoneNumberLength - 6);
+				Array.Copy(args.data, 1, _telephoneDataBuffer, Math.Min(6, _telephoneNumberLength), Math.Max(0, _telephoneNumberLength - 6));
 				_isTelephoneBufferInitialized = false;
 
 				string _cid = Encoding.Default.GetString(_telephoneDataBuffer);
