@@ -177,6 +177,14 @@ namespace BelleNor.ShopUserPc.Object
 						{
 							setObj(schema_table.Rows[0]);
 						}
+						else
+						{
+							return false;
+						}
+					}
+					else
+					{
+						return false;
 					}
 				}
 			}
