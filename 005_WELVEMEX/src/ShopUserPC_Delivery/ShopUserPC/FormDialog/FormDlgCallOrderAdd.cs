@@ -35,6 +35,10 @@ namespace BelleNor.ShopUserPc.FormDialog
             }
 
             saveObject(false);
+            if (KnUtil.parseNormalString(this.textedit_customer_phone.Text.Trim()) == "" || this.gridView_call_list.RowCount <= 0)
+            {
+                return;
+            }
             m_obj_ShopCall.m_call_state_cd = 2;
             m_obj_ShopCall.m_customer_pay_step_cd = 1;
             saveObject();
