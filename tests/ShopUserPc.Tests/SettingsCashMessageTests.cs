@@ -595,6 +595,11 @@ namespace ShopUserPc.Tests
             {
                 using (var tooLittle = KiccDialog("500"))
                     Reflect.Call(tooLittle, "ctr_btn_request_Click", null, EventArgs.Empty);
+                using (var typedTooLittle = KiccDialog("10,000"))
+                {
+                    Reflect.Get<TextBox>(typedTooLittle, "ctr_tbx_req_product_amt").Text = "500";   // the amount the user types is charged
+                    Reflect.Call(typedTooLittle, "ctr_btn_request_Click", null, EventArgs.Empty);
+                }
                 using (var noCard = KiccDialog("10,000"))
                 {
                     KnDevexpressFunc.ComboBoxSetSelectByKey(Reflect.Get<ComboBoxEdit>(noCard, "ctr_cbx_req_card_cd"), "-1", true);
@@ -605,7 +610,7 @@ namespace ShopUserPc.Tests
                     Reflect.Get<TextBox>(shortNumber, "ctr_tbx_req_card_no").Text = "1234-5678";
                     Reflect.Call(shortNumber, "ctr_btn_request_Click", null, EventArgs.Empty);
                 }
-                Assert.Equal(new[] { "올바른 결제 금액을 입력 해 주십시오", "카드사를 선택 해 주십시오", "올바른 카드번호를 입력 해 주십시오" },
+                Assert.Equal(new[] { "올바른 결제 금액을 입력 해 주십시오", "올바른 결제 금액을 입력 해 주십시오", "카드사를 선택 해 주십시오", "올바른 카드번호를 입력 해 주십시오" },
                              ui.Messages.Select(FirstLine));
             }
         }

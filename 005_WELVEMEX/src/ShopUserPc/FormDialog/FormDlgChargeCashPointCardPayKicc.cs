@@ -154,7 +154,7 @@ namespace BelleNor.ShopUserPc.FormDialog
             _des.req_agency_cd = _shop_card_charge_agency_cd;
             _des.req_tr_cd = "00101000";
             _des.req_product_amt = this.ctr_tbx_req_product_amt.Text.Trim().Replace(",", "");	    // 상품금액
-            _des.req_card_amt = m_shop_card_price.Replace(",", "");		                            // 결제금액
+            _des.req_card_amt = _des.req_product_amt;		                            // 결제금액
             _des.req_noint = "00";					                    // 일시불
             _des.req_card_cd = KnDevexpressFunc.ComboBoxGetSelectedItemKey(this.ctr_cbx_req_card_cd);	// 카드사 코드
             _des.req_card_no = this.ctr_tbx_req_card_no.Text.Replace("-", "").Trim();						// 카드번호
