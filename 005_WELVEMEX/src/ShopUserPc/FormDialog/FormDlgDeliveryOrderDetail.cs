@@ -616,9 +616,9 @@ namespace BelleNor.ShopUserPc.FormDialog
 					}
 				}
 			}
-			catch(Exception)
+			catch(Exception ex)
 			{
-				_ret = null;
+				_ret = new ObjProcedureResult(0, 0L, ex.Message);
 			}
 			return _ret;
 		}
