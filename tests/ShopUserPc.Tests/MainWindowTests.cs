@@ -695,6 +695,14 @@ namespace ShopUserPc.Tests
         }
 
         [Fact]
+        public void KeyboardButtonWithNoKeyboardInstalledLeavesTheProgramRunning()
+        {
+            FormMain main = MainWindow.Get();
+            MainWindow.Ui(() => MainWindow.Call("button_keyboard_ItemClick", null, null));   // 화상 키보드: no osk.exe on this machine
+            Assert.True(MainWindow.Ui(() => main.Visible));
+        }
+
+        [Fact]
         public void CallProductDetailPopupListsTheCallsProducts()
         {
             MainWindow.Get();

@@ -567,7 +567,9 @@ namespace BelleNor.ShopUserPc
             {
                 if (nRes == 0)
                 {
-                    string osk64bit = Path.Combine(Directory.GetDirectories(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Windows), "winsxs"), "amd64_microsoft-windows-osk_*")[0], "osk.exe");
+                    string winsxs_ = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Windows), "winsxs");
+                    string[] osk_dirs_ = Environment.Is64BitOperatingSystem && Directory.Exists(winsxs_) ? Directory.GetDirectories(winsxs_, "amd64_microsoft-windows-osk_*") : new string[0];
+                    string osk64bit = osk_dirs_.Length > 0 ? Path.Combine(osk_dirs_[0], "osk.exe") : string.Empty;
                     string osk32bit = @"C:\Windows\System32\osk.exe";
 
                     string oskmodule = Environment.Is64BitOperatingSystem ? osk64bit : osk32bit;
