@@ -34,6 +34,7 @@ namespace BelleNor.ShopUserPc.Model
         private static Dictionary<string, Dictionary<string, string>> m_sections;
         private static DateTime m_loaded_write_time = DateTime.MinValue;
         private static long m_loaded_length = -1;
+        private static bool m_load_failed = false;
 
         private static string ConfigFilePath
         {
@@ -340,8 +341,16 @@ namespace BelleNor.ShopUserPc.Model
             catch (Exception _e)
             {
                 KnLog.writeLog("ModelDevice: 설정 파일 읽기 실패 - " + _e.Message);
+                // 읽지 못한 내용은 현재 것으로 두지 않음 : 저장하지 않고 다음에 다시 읽음
+                m_load_failed = true;
+                if (m_sections == null)
+                {
+                    m_sections = _sections;
+                }
+                return;
             }
 
+            m_load_failed = false;
             m_sections = _sections;
             m_loaded_write_time = _write_time;
             m_loaded_length = _length;
@@ -352,6 +361,10 @@ namespace BelleNor.ShopUserPc.Model
         /// </summary>
         private static void save()
         {
+            if (m_load_failed)
+            {
+                return;
+            }
             string _path = ConfigFilePath;
             try
             {
