@@ -274,8 +274,8 @@ namespace BelleNor.ShopUserPc.Object
 			account_num = KnUtil.getDataRowString(_dr, "account_num");
 			account_person_name = KnUtil.getDataRowString(_dr, "account_person_name");
 
-			old_cash_poinit_amount = KnUtil.getDataRowInt32(_dr, "old_cash_point_amount");
-			req_cash_poinit_amount = KnUtil.getDataRowInt32(_dr, "req_cash_point_amount");
+			old_cash_poinit_amount = KnUtil.getDataRowInt32(_dr, _dr.Table.Columns.Contains("old_cash_point_amount") ? "old_cash_point_amount" : "old_cash_poinit_amount");
+			req_cash_poinit_amount = KnUtil.getDataRowInt32(_dr, _dr.Table.Columns.Contains("req_cash_point_amount") ? "req_cash_point_amount" : "req_cash_poinit_amount");
 
 			reg_company_id = KnUtil.getDataRowInt32(_dr, "reg_company_id");
 			reg_company_name = KnUtil.getDataRowString(_dr, "reg_company_name");
