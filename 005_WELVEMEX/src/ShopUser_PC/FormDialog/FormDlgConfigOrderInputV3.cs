@@ -576,6 +576,7 @@ namespace BelleNor.ShopUserPc.FormDialog
                 };
 
                 process.Start();
+                process.BeginOutputReadLine();
 
                 _serialPipelineConfigs
                     .Where(config => config.Enabled)
