@@ -126,7 +126,7 @@ namespace BelleNor.ShopUserPc.Parser
                 {
                     _line_offset = _index + 1;
                     // 주문번호 가져오기
-                    string _string = _line.Substring(_string_len - 20, 20).Replace(((char)27) + "2", "").Replace(((char)0x14) + "", "").Replace(((char)27) + "3".ToString(), "").Replace(((char)27) + "a", "").Replace(((char)27) + "E", "").Replace(((char)29) + "!", "").Replace("\0", "").Replace("(", "").Trim();
+                    string _string = _line.Substring(Math.Max(0, _string_len - 20), Math.Min(20, _string_len)).Replace(((char)27) + "2", "").Replace(((char)0x14) + "", "").Replace(((char)27) + "3".ToString(), "").Replace(((char)27) + "a", "").Replace(((char)27) + "E", "").Replace(((char)29) + "!", "").Replace("\0", "").Replace("(", "").Trim();
                     if(0 == _string.Length)
                     {
                         _string = AppCore.Instance.LocalDateTime.ToString("HHmmss");
@@ -203,7 +203,8 @@ namespace BelleNor.ShopUserPc.Parser
             {
                 string _line = _recv_data[_index];
 
-                int _start_index = _line.IndexOf(((char)0x1d) + "!" + '\0') + (((char)0x1d) + "!" + '\0').Length;
+                int _start_index = _line.IndexOf(((char)0x1d) + "!" + '\0');
+                _start_index = (-1 < _start_index) ? _start_index + (((char)0x1d) + "!" + '\0').Length : 0;
                 int _end_index = _line.Length;
                 if (-1 < _end_index)
                 {
