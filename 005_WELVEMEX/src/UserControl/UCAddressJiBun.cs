@@ -66,8 +66,30 @@ namespace BelleNor.ShopUserPc.UserControl
                 c.Click -= dong_Click;
                 c.Click -= jibun_Click;
             }
+            Control[] removed = new Control[flow_items.Controls.Count];
+            flow_items.Controls.CopyTo(removed, 0);
             flow_items.Controls.Clear();
             flow_items.ResumeLayout(true);
+
+            // 클릭 이벤트 처리 중인 버튼일 수 있으므로 이벤트가 끝난 뒤 해제한다
+            if (IsHandleCreated)
+            {
+                BeginInvoke((MethodInvoker)(() => disposeItems(removed)));
+            }
+            else
+            {
+                disposeItems(removed);
+            }
+        }
+
+        private static void disposeItems(Control[] _items)
+        {
+            foreach (Control c in _items)
+            {
+                Font font = c.Font;
+                c.Dispose();
+                font.Dispose();
+            }
         }
 
         private SimpleButton addItemButton(string _text, object _tag, EventHandler _click)
