@@ -747,8 +747,8 @@ namespace BelleNor.ShopUserPc.FormDialog
 
             // 현재 로우 핸들
             int sel_rowHandle = gridView.FocusedRowHandle;
-            // 맨 아래줄이면 아래로 갈수 없다.
-            if (sel_rowHandle >= gridView.DataRowCount - 1)
+            // 선택된 줄이 없거나 맨 아래줄이면 아래로 갈수 없다.
+            if (sel_rowHandle < 0 || sel_rowHandle >= gridView.DataRowCount - 1)
             {
                 return;
             }
@@ -853,6 +853,10 @@ namespace BelleNor.ShopUserPc.FormDialog
                 textEdit_option_price.EditValue = dr["option_price"].ToString();
                 textEdit_memo.EditValue = dr["memo"].ToString();
                 m_product_option_id = KnUtil.parseInt32(dr["product_Option_id"].ToString());
+            }
+            else
+            {
+                m_product_option_id = 0;
             }
         }
 
