@@ -853,6 +853,15 @@ namespace BelleNor.ShopUserPc.FormDialog
 
             lc.BeginUpdate();
 
+            Dictionary<string, Color> tag_colors = new Dictionary<string, Color>();
+            foreach (var item in lc.Items)
+            {
+                if (item is DevExpress.XtraLayout.LayoutControlItem && null != ((DevExpress.XtraLayout.LayoutControlItem)item).Control.Tag)
+                {
+                    tag_colors[((DevExpress.XtraLayout.LayoutControlItem)item).Control.Tag.ToString()] = ((DevExpress.XtraLayout.LayoutControlItem)item).Control.ForeColor;
+                }
+            }
+
             foreach (var item in lc.Items)
             {
                 if (item is DevExpress.XtraLayout.LayoutControlItem)
@@ -860,29 +869,39 @@ namespace BelleNor.ShopUserPc.FormDialog
                     ((DevExpress.XtraLayout.LayoutControlItem)item).OptionsTableLayoutItem.ColumnIndex = col;
                     ((DevExpress.XtraLayout.LayoutControlItem)item).OptionsTableLayoutItem.RowIndex = row_cnt;
 
-                    ObjOneclickDeliveryLocate obj_oneclick = new ObjOneclickDeliveryLocate();
-                    obj_oneclick.setObj(sort_table.Rows[rowCol]);
+                    if (rowCol < sort_table.Rows.Count)
+                    {
+                        ObjOneclickDeliveryLocate obj_oneclick = new ObjOneclickDeliveryLocate();
+                        obj_oneclick.setObj(sort_table.Rows[rowCol]);
 
-                    locate_name = "";
-                    if (obj_oneclick.m_locate_name.Length > 14)
-                    {
-                        locate_name = obj_oneclick.m_locate_name.Substring(0, 14);
-                    }
-                    else
-                    {
-                        locate_name = obj_oneclick.m_locate_name.ToString();
-                    }
+                        string new_tag = getTagFormat(sort_table.Rows[rowCol]);
+                        ((DevExpress.XtraLayout.LayoutControlItem)item).Control.Tag = new_tag;
+                        if (tag_colors.ContainsKey(new_tag))
+                            ((DevExpress.XtraLayout.LayoutControlItem)item).Control.ForeColor = tag_colors[new_tag];
+                        else
+                            ((DevExpress.XtraLayout.LayoutControlItem)item).Control.ForeColor = Color.FromArgb(KnUtil.parseInt32(sort_table.Rows[rowCol]["table_color"].ToString()));
 
-                    if (obj_oneclick.m_locate_name.Length > 7)
-                    {
-                        ((DevExpress.XtraLayout.LayoutControlItem)item).Control.Text = locate_name.Substring(0, 7) + "\r\n" + locate_name.Substring(7, locate_name.Length - 7) + "\r\n" + "\\" + obj_oneclick.m_delivery_cost.ToString();
+                        locate_name = "";
+                        if (obj_oneclick.m_locate_name.Length > 14)
+                        {
+                            locate_name = obj_oneclick.m_locate_name.Substring(0, 14);
+                        }
+                        else
+                        {
+                            locate_name = obj_oneclick.m_locate_name.ToString();
+                        }
+
+                        if (obj_oneclick.m_locate_name.Length > 7)
+                        {
+                            ((DevExpress.XtraLayout.LayoutControlItem)item).Control.Text = locate_name.Substring(0, 7) + "\r\n" + locate_name.Substring(7, locate_name.Length - 7) + "\r\n" + "\\" + obj_oneclick.m_delivery_cost.ToString();
+                        }
+                        else
+                        {
+                            ((DevExpress.XtraLayout.LayoutControlItem)item).Control.Text = locate_name + "\r\n" + "\r\n" + "\\" + obj_oneclick.m_delivery_cost.ToString();
+                        }
+                        ((DevExpress.XtraLayout.LayoutControlItem)item).Control.Name = rowCol.ToString();
+                        ((DevExpress.XtraLayout.LayoutControlItem)item).TextVisible = false;
                     }
-                    else
-                    {
-                        ((DevExpress.XtraLayout.LayoutControlItem)item).Control.Text = locate_name + "\r\n" + "\r\n" + "\\" + obj_oneclick.m_delivery_cost.ToString();
-                    }
-                    ((DevExpress.XtraLayout.LayoutControlItem)item).Control.Name = rowCol.ToString();
-                    ((DevExpress.XtraLayout.LayoutControlItem)item).TextVisible = false;
 
                     rowCol++;
 
