@@ -47,6 +47,11 @@ namespace BelleNor.ShopUserPc.FormDialog
                         return;
                     }
                 }
+                else
+                {
+                    KnDevexpressFunc.showMessage("저장 중 오류가 발생했습니다.", "오류", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
             }
 
             DialogResult = DialogResult.OK;
