@@ -258,6 +258,7 @@ namespace BelleNor.ShopUserPc.FormView {
                 m_dlg.ShowDialog();
 
                 //테이블 수정 시 새로이 갱신
+                this.widgetView1.DocumentActivated -= this.widgetView1_DocumentActivated;
                 if (source != null)
                 {
                     this.widgetView1.RemoveDocument(source.Control);
@@ -288,6 +289,7 @@ namespace BelleNor.ShopUserPc.FormView {
                     target.Caption = caption_name;
                 }
 
+                this.widgetView1.DocumentActivated += this.widgetView1_DocumentActivated;
                 this.widgetView1.EndUpdate();
             }
             return;
