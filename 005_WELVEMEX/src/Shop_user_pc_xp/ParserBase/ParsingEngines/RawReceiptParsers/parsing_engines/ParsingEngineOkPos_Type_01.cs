@@ -55,9 +55,9 @@ namespace BelleNor.ShopUserPc.Parser
                 _des_obj.setOrderFlagWithLinkMask(ObjOrder.ORDER_FLAG.LINK_ETC);
 
                 if (2 < _des_obj.arv_person_tel_num.Length) {
-                    _des_obj.extern_data_string = _order_num_head + _des_obj.arv_person_tel_num.Substring(_des_obj.arv_person_tel_num.Length - 2, 2) + _des_obj.call_datetime.ToString("yyMMddhhmm");
+                    _des_obj.extern_data_string = _order_num_head + _des_obj.arv_person_tel_num.Substring(_des_obj.arv_person_tel_num.Length - 2, 2) + _des_obj.call_datetime.ToString("yyMMddHHmm");
                 } else {
-                    _des_obj.extern_data_string = _order_num_head + "00" + _des_obj.call_datetime.ToString("yyMMddhhmm");
+                    _des_obj.extern_data_string = _order_num_head + "00" + _des_obj.call_datetime.ToString("yyMMddHHmm");
                 }
 
                 _des_obj.shop_request_memo = getParsingValue_customer_request_memo(_parsing_lines, ref _line_offset);

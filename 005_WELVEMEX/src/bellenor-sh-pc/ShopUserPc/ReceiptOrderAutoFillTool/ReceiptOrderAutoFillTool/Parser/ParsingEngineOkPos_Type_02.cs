@@ -56,15 +56,15 @@ namespace BelleNor.ShopUserPc.Parser
                 }
                 _des_obj.setOrderFlagWithLinkMask(ObjOrder.ORDER_FLAG.LINK_ETC);
                 //=====================================================================
-                // 주문번호 머리 + 휴대폰 뒤 2자리 + 주문일시(yyMMddhhmm)
+                // 주문번호 머리 + 휴대폰 뒤 2자리 + 주문일시(yyMMddHHmm)
                 if (2 < _des_obj.arv_person_tel_num.Length)
                 {
                     _des_obj.extern_data_string = _order_num_head + _des_obj.arv_person_tel_num.Substring(_des_obj.arv_person_tel_num.Length - 2, 2)
-                                                + _des_obj.call_datetime.ToString("yyMMddhhmm");
+                                                + _des_obj.call_datetime.ToString("yyMMddHHmm");
                 }
                 else
                 {
-                    _des_obj.extern_data_string = _order_num_head + "00" + _des_obj.call_datetime.ToString("yyMMddhhmm");
+                    _des_obj.extern_data_string = _order_num_head + "00" + _des_obj.call_datetime.ToString("yyMMddHHmm");
                 }
                 //=====================================================================
                 _des_obj.arv_locate_memo = getParsingValue_arv_locate_memo(v_recv_data, ref v_line_offset);

@@ -56,9 +56,9 @@ namespace BelleNor.ShopUserPc.Parser
                 _des_obj.order_biz_date = KnUtil.getIntDateYMD(_des_obj.call_datetime);
                 _des_obj.setOrderFlagWithLinkMask(ObjOrder.ORDER_FLAG.LINK_ETC);
                 if (_des_obj.arv_person_tel_num.Length > 2)
-                    _des_obj.extern_data_string = OrderNumHeadText + _des_obj.arv_person_tel_num.Substring(_des_obj.arv_person_tel_num.Length - 2, 2) + _des_obj.call_datetime.ToString("yyMMddhhmm");
+                    _des_obj.extern_data_string = OrderNumHeadText + _des_obj.arv_person_tel_num.Substring(_des_obj.arv_person_tel_num.Length - 2, 2) + _des_obj.call_datetime.ToString("yyMMddHHmm");
                 else
-                    _des_obj.extern_data_string = OrderNumHeadText + "00" + _des_obj.call_datetime.ToString("yyMMddhhmm");
+                    _des_obj.extern_data_string = OrderNumHeadText + "00" + _des_obj.call_datetime.ToString("yyMMddHHmm");
                 line_offset = 5;
                 if ( setParsingValue_start_line( "일련번호", recv_data, ref line_offset))
                 {
