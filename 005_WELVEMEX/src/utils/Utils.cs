@@ -71,7 +71,7 @@ namespace Lanlabex.Utility
                 remainAddr = regex.Replace(addr, string.Empty).Trim();
 
                 roadAddr = roadAddr + " " + System.Text.RegularExpressions.Regex.Match(remainAddr, @"(^\d+(-\d+|)|(산|지하) *\d{1,4}(-\d+|))").Value;
-                remainAddr = System.Text.RegularExpressions.Regex.Replace(remainAddr, @"(^\d+(-\d+|)|(산|지하) *\d{1,4}(-\d+|))", string.Empty).Trim();
+                remainAddr = new System.Text.RegularExpressions.Regex(@"(^\d+(-\d+|)|(산|지하) *\d{1,4}(-\d+|))").Replace(remainAddr, string.Empty, 1).Trim();
             }
 
             return new string[] { roadAddr, remainAddr };
@@ -82,7 +82,8 @@ namespace Lanlabex.Utility
             var searchedAddrParts = SplitAddress(searchedAddr);
 
             var addrSido = searchedAddrParts.First();
-            var remnAddr = SplitAddress(addr).Last();
+            var addrParts = SplitAddress(addr);
+            var remnAddr = addrParts.First().Length == 0 ? addr : addrParts.Last();
 
             var ret = addrSido + " " + remnAddr;
 
