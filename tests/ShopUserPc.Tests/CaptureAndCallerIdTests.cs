@@ -28,7 +28,7 @@ using Xunit;
 
 namespace ShopUserPc.Tests
 {
-    // Jobs 32-40, 42-47, 56: caller ID (serial box, USB HID, KT phone), order linking (settings, V1 port connect, V2 port
+    // Caller ID (serial box, USB HID, KT phone), order linking (settings, V1 port connect, V2 port
     // monitoring, V3 pipelines, start/stop/reconnect, ShopAngel, Baemin, server link list, function test, printer pass-through)
     // and saving linked orders. Serial devices are socat pty pairs; FormMain is created (not shown) where the program
     // joins a job through it. Every test keeps the local settings file (ShopUserPc.ini) as it found it.

@@ -236,7 +236,7 @@ namespace ShopUserPc.Tests
             Assert.Empty(ObjUserTerm.loadFromDB(AppCore.Instance.LoginUserLoginKey));
         }
 
-        // ---- (2) the sync push, job 14 ----------------------------------------------------------------------------
+        // ---- (2) the sync push ------------------------------------------------------------------------------------
 
         [Fact]
         public void SavedOrderIsPushedAsOrderInsertJobLog()
@@ -267,7 +267,7 @@ namespace ShopUserPc.Tests
         [Fact]
         public void SyncServerReconnectsAfterStopAndAnswersAlive()
         {
-            // job 14: the watch-dog's stopSyncServer / startSyncServer, then its alive every 30 s
+            // the watch-dog's stopSyncServer / startSyncServer, then its alive every 30 s
             var packets = new BlockingCollection<Tuple<ushort, object>>();
             ModelSyncServer sync = StartSync(AppCore.Instance.SyncServerIP, AppCore.Instance.SyncServerPort, packets);
             try
@@ -326,7 +326,7 @@ namespace ShopUserPc.Tests
             }
         }
 
-        // ---- job 13: server-forced shutdown / system message ------------------------------------------------------
+        // ---- server-forced shutdown / system message ------------------------------------------------------
 
         [Fact]
         public void ShutdownJobLogLoadsTheSystemMessageForTheWatchDog()

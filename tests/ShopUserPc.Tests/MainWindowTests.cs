@@ -22,7 +22,7 @@ using Xunit;
 
 namespace ShopUserPc.Tests
 {
-    // The main window and what it starts (jobs 2-17, 21-26, 66-69, 71): FormMain as AppCore.SetAppMode(Main) creates
+    // The main window and what it starts: FormMain as AppCore.SetAppMode(Main) creates
     // it after the login, on its own UI thread, against the running stand-ins.
     [Collection("program")]
     public class MainWindowTests

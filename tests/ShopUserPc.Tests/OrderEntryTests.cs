@@ -25,7 +25,7 @@ using Xunit;
 
 namespace ShopUserPc.Tests
 {
-    // Order entry (jobs 18-20, 27-31, 48, 54): the delivery, call, one-click and table dialogs driven through their
+    // Order entry: the delivery, call, one-click and table dialogs driven through their
     // controls and handlers against the stand-in database; what they save is read back through the program's objects.
     [Collection("program")]
     public class OrderEntryTests
@@ -42,7 +42,7 @@ namespace ShopUserPc.Tests
         // ------------------------------------------------------------------------------------------ jobs
 
         [Fact]
-        public void DeliveryOrderEnteredInTheDialogIsSavedWithItsValues() // job 27
+        public void DeliveryOrderEnteredInTheDialogIsSavedWithItsValues()
         {
             string phone = NewPhone();
             long orderId;
@@ -84,7 +84,7 @@ namespace ShopUserPc.Tests
         }
 
         [Fact]
-        public void OrderDetailShowsEditsCopiesAndCancelsTheOrder() // job 18
+        public void OrderDetailShowsEditsCopiesAndCancelsTheOrder()
         {
             long orderId = RegisterOrder(NewPhone(), CoexAddress, "button_min_hold"); // 대기
             FormMain main = MainWindow.Get();
@@ -147,7 +147,7 @@ namespace ShopUserPc.Tests
         }
 
         [Fact]
-        public void PaymentPopupListsTheOrdersPayments() // job 19
+        public void PaymentPopupListsTheOrdersPayments()
         {
             using (var popup = new FormPopupOrderPayment(null))
             {
@@ -165,7 +165,7 @@ namespace ShopUserPc.Tests
         }
 
         [Fact]
-        public void BundleSaveBindsTheOrdersToTheFirst() // job 20
+        public void BundleSaveBindsTheOrdersToTheFirst()
         {
             long first = RegisterOrder(NewPhone(), CoexAddress, "button_min_hold");
             long second = RegisterOrder(NewPhone(), NearAddress, "button_min_20");
@@ -189,7 +189,7 @@ namespace ShopUserPc.Tests
         }
 
         [Fact]
-        public void OneClickTileOrderAndTileLayoutAreSaved() // job 28
+        public void OneClickTileOrderAndTileLayoutAreSaved()
         {
             // the test's own tile (saved again by name on every run, so it does not pile up), uncoloured
             const string tile = "테스트 원클릭";
@@ -246,7 +246,7 @@ namespace ShopUserPc.Tests
         }
 
         [Fact]
-        public void CallFromACallerIdShowsTheCustomerAndSavesTheCallWithItsMenu() // job 29
+        public void CallFromACallerIdShowsTheCustomerAndSavesTheCallWithItsMenu()
         {
             string phone = NewPhone();
 
@@ -297,7 +297,7 @@ namespace ShopUserPc.Tests
         }
 
         [Fact]
-        public void TableOrderIsOpenedFilledAndCompleted() // job 30
+        public void TableOrderIsOpenedFilledAndCompleted()
         {
             FormMain main = MainWindow.Get();
             // the board as the start makes it with 테이블 보기 set (PROGRAM_SETUP check_table = 1), shown from the ribbon
@@ -405,7 +405,7 @@ namespace ShopUserPc.Tests
         }
 
         [Fact]
-        public void UploadedWorksheetRowsBecomeCustomers() // job 31
+        public void UploadedWorksheetRowsBecomeCustomers()
         {
             string phone = NewPhone();
             using (var boxes = new MessageBoxCatcher())
@@ -434,7 +434,7 @@ namespace ShopUserPc.Tests
         }
 
         [Fact]
-        public void CallOrderSheetReachesThePrinterAsEscPosCp949() // job 48
+        public void CallOrderSheetReachesThePrinterAsEscPosCp949()
         {
             var pair = new PtyPair();
             var settings = new FileSnapshot(FileSnapshot.LocalSettings);
@@ -484,7 +484,7 @@ namespace ShopUserPc.Tests
         }
 
         [Fact]
-        public void OnScreenKeyboardTypesIntoTheFocusedField() // job 54
+        public void OnScreenKeyboardTypesIntoTheFocusedField()
         {
             using (var dlg = NewDeliveryDialog(new List<long>()))
             {

@@ -12,7 +12,7 @@ using PT = BelleNor.ShopUserPc.Parser.ParserOrderInputBase.PARSER_TYPE;
 
 namespace ShopUserPc.Tests
 {
-    // Job 41 (V1/V2 receipt capture): a POS print job, as the controller cuts it from the port, goes through the parser
+    // V1/V2 receipt capture: a POS print job, as the controller cuts it from the port, goes through the parser
     // the configuration names (ControllerOrderInput.createParser from input_type) and parsingInputOrderRawDataPublic,
     // and comes back as the ObjOrder that is registered.
     public class ParserTests

@@ -19,7 +19,7 @@ using Xunit;
 
 namespace ShopUserPc.Tests
 {
-    // The V3 capture (job 42): a POS prints into one end of a virtual serial pair and the pipeline reads the other.
+    // The V3 capture: a POS prints into one end of a virtual serial pair and the pipeline reads the other.
     // A socat pty pair stands in for the com0com pair (the pty shim answers its modem-control ioctls).
     public sealed class ReceiptCaptureTests : IDisposable
     {

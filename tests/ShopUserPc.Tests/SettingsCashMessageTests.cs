@@ -26,7 +26,7 @@ using Timer = System.Windows.Forms.Timer;
 
 namespace ShopUserPc.Tests
 {
-    // Settings dialogs (jobs 8, 25, 49-53, 55, 70), cash points (57-63) and messages (64, 65), driven through the
+    // Settings dialogs, cash points and messages, driven through the
     // program's own dialogs: their button handlers are called as the buttons call them, their message boxes are answered
     // as a person answers them, and what they save is read back through the program's own objects and settings.
     [Collection("program")]
@@ -48,7 +48,7 @@ namespace ShopUserPc.Tests
         // ---------------------------------------------------------------- A. account
 
         [Fact]
-        public void PasswordChangeIsSavedAndTheNewPasswordLogsIn()   // job 8
+        public void PasswordChangeIsSavedAndTheNewPasswordLogsIn()
         {
             const string newPw = "shop01#new";
             using (var ui = new Ui())
@@ -72,7 +72,7 @@ namespace ShopUserPc.Tests
         }
 
         [Fact]
-        public void PasswordChangeRefusesShortMismatchedAndWrongOldPasswords()   // rules of job 8
+        public void PasswordChangeRefusesShortMismatchedAndWrongOldPasswords()
         {
             using (var ui = new Ui())
             {
@@ -104,7 +104,7 @@ namespace ShopUserPc.Tests
         // ---------------------------------------------------------------- B. deny drivers
 
         [Fact]
-        public void DenyDriverIsSavedListedAndDeleted()   // job 25
+        public void DenyDriverIsSavedListedAndDeleted()
         {
             string memo = "테스트 배차거부 " + Guid.NewGuid().ToString("N").Substring(0, 6);
             using (var ui = new Ui())
@@ -134,7 +134,7 @@ namespace ShopUserPc.Tests
         }
 
         [Fact]
-        public void DenyDriverNeedsADriverAndAReason()   // rules of job 25
+        public void DenyDriverNeedsADriverAndAReason()
         {
             using (var ui = new Ui())
             {
@@ -153,7 +153,7 @@ namespace ShopUserPc.Tests
         // ---------------------------------------------------------------- C. settings
 
         [Fact]
-        public void ScreenSettingsAreSavedPerLoginAndReadBack()   // job 49
+        public void ScreenSettingsAreSavedPerLoginAndReadBack()
         {
             var shop = new ObjShop();
             shop.loadFromDB(0);
@@ -198,7 +198,7 @@ namespace ShopUserPc.Tests
         }
 
         [Fact]
-        public void MenuGroupProductOptionAreAddedReorderedAndDeleted()   // job 50
+        public void MenuGroupProductOptionAreAddedReorderedAndDeleted()
         {
             string tag = Guid.NewGuid().ToString("N").Substring(0, 6);
             string groupName = "테스트그룹" + tag;
@@ -275,7 +275,7 @@ namespace ShopUserPc.Tests
         }
 
         [Fact]
-        public void MenuRefusesANamelessProductAndDeletingAGroupInUse()   // rules of job 50
+        public void MenuRefusesANamelessProductAndDeletingAGroupInUse()
         {
             using (var ui = new Ui())
             using (var dlg = new FormDlgMenuSetting(null))
@@ -325,7 +325,7 @@ namespace ShopUserPc.Tests
         }
 
         [Fact]
-        public void CommunicationSettingsAreSavedInTheLoginsSections()   // job 51
+        public void CommunicationSettingsAreSavedInTheLoginsSections()
         {
             using (new FileSnapshot(FileSnapshot.LocalSettings))
             using (var ui = new Ui())
@@ -364,7 +364,7 @@ namespace ShopUserPc.Tests
         }
 
         [Fact]
-        public void CommunicationSettingsRefuseConflictsAndReportAUsbCidChange()   // rules of job 51
+        public void CommunicationSettingsRefuseConflictsAndReportAUsbCidChange()
         {
             using (new FileSnapshot(FileSnapshot.LocalSettings))
             using (var ui = new Ui())
@@ -412,7 +412,7 @@ namespace ShopUserPc.Tests
         }
 
         [Fact]
-        public void DeliveryMemoPresetIsAddedAndDeleted()   // job 52
+        public void DeliveryMemoPresetIsAddedAndDeleted()
         {
             string memo = "테스트 배달메모 " + Guid.NewGuid().ToString("N").Substring(0, 6);
             using (var ui = new Ui())
@@ -434,7 +434,7 @@ namespace ShopUserPc.Tests
         }
 
         [Fact]
-        public void SessionTimeoutIsSavedAfterTheSmsCheck()   // job 53
+        public void SessionTimeoutIsSavedAfterTheSmsCheck()
         {
             int appTimeout = AppCore.Instance.LoginUserObj.m_application_timeout;
             int crmTimeout = AppCore.Instance.LoginUserObj.m_crm_timeout;
@@ -480,7 +480,7 @@ namespace ShopUserPc.Tests
         }
 
         [Fact]
-        public void SmsCheckRefusesAShortOrWrongCode()   // rules of job 53
+        public void SmsCheckRefusesAShortOrWrongCode()
         {
             using (var ui = new Ui())
             {
@@ -503,7 +503,7 @@ namespace ShopUserPc.Tests
         }
 
         [Fact]
-        public void ProgramVolumeGoesToWaveOut()   // job 55
+        public void ProgramVolumeGoesToWaveOut()
         {
             using (var main = new UnshownMainWindow())
             {
@@ -528,7 +528,7 @@ namespace ShopUserPc.Tests
         }
 
         [Fact]
-        public void SearchButtonLabelIsSavedForTheLogin()   // job 70
+        public void SearchButtonLabelIsSavedForTheLogin()
         {
             using (new FileSnapshot(FileSnapshot.LocalSettings))
             {
@@ -546,7 +546,7 @@ namespace ShopUserPc.Tests
         // ---------------------------------------------------------------- D. cash points
 
         [Fact]
-        public void ChargeEntryShowsTheGuideThenPicksKiccForAgency51()   // job 57
+        public void ChargeEntryShowsTheGuideThenPicksKiccForAgency51()
         {
             Assert.Equal(51, AppCore.Instance.LoginShopObj.shop_card_charge_agency_cd);
             using (var ui = new Ui())
@@ -576,7 +576,7 @@ namespace ShopUserPc.Tests
         }
 
         [Fact]
-        public void KiccChargeDeclinedByTheBillingStandInLeavesTheCash()   // job 58
+        public void KiccChargeDeclinedByTheBillingStandInLeavesTheCash()
         {
             long cash = Cash();
             using (var ui = new Ui())
@@ -589,7 +589,7 @@ namespace ShopUserPc.Tests
         }
 
         [Fact]
-        public void KiccChargeChecksTheCardDataBeforeSaving()   // rules of job 58
+        public void KiccChargeChecksTheCardDataBeforeSaving()
         {
             using (var ui = new Ui())
             {
@@ -615,7 +615,7 @@ namespace ShopUserPc.Tests
             }
         }
 
-        /// <summary>The KICC dialog as job 57 opens it, with a complete keyed-in card.</summary>
+        /// <summary>The KICC dialog as the charge entry opens it, with a complete keyed-in card.</summary>
         private static FormDlgChargeCashPointCardPayKicc KiccDialog(string _price)
         {
             var kicc = new FormDlgChargeCashPointCardPayKicc(AppCore.Instance.LoginShopObj.shop_card_charge_agency_cd, _price);
@@ -630,7 +630,7 @@ namespace ShopUserPc.Tests
         }
 
         [Fact]
-        public void NicepayAndDanalPagesAnswerUnpaidAndLeaveTheCash()   // jobs 59, 60
+        public void NicepayAndDanalPagesAnswerUnpaidAndLeaveTheCash()
         {
             using (var main = new UnshownMainWindow())
             {
@@ -654,7 +654,7 @@ namespace ShopUserPc.Tests
         }
 
         [Fact]
-        public void WithdrawRequestIsDebitedFromTheBalance()   // job 61
+        public void WithdrawRequestIsDebitedFromTheBalance()
         {
             using (var ui = new Ui())
             {
@@ -677,7 +677,7 @@ namespace ShopUserPc.Tests
         }
 
         [Fact]
-        public void WithdrawRequestRefusesBadAmountsAndACancel()   // rules of job 61
+        public void WithdrawRequestRefusesBadAmountsAndACancel()
         {
             long cash = Cash();
             using (var ui = new Ui())
@@ -706,7 +706,7 @@ namespace ShopUserPc.Tests
         }
 
         [Fact]
-        public void CashMoveNoticeIsListedAndConfirmed()   // jobs 58 (approved), 62
+        public void CashMoveNoticeIsListedAndConfirmed()
         {
             // a charge approved through the test route adds the cash and sends the shop a cash-move notice (company→shop
             // message, config flag 1)
@@ -742,7 +742,7 @@ namespace ShopUserPc.Tests
         }
 
         [Fact]
-        public void BalanceDisplayComesFromTheShopsCash()   // job 63
+        public void BalanceDisplayComesFromTheShopsCash()
         {
             using (var main = new UnshownMainWindow())
             {
@@ -765,7 +765,7 @@ namespace ShopUserPc.Tests
         // ---------------------------------------------------------------- E. messages
 
         [Fact]
-        public void MessageToTheCompanyIsListedAndPushed()   // job 64
+        public void MessageToTheCompanyIsListedAndPushed()
         {
             string body = "테스트 대리점 메세지 " + Guid.NewGuid().ToString("N").Substring(0, 6);
             var packets = new BlockingCollection<Tuple<ushort, object>>();
@@ -806,7 +806,7 @@ namespace ShopUserPc.Tests
         }
 
         [Fact]
-        public void MessageToADriverIsSentAndListed()   // job 65
+        public void MessageToADriverIsSentAndListed()
         {
             string body = "테스트 기사 메세지 " + Guid.NewGuid().ToString("N").Substring(0, 6);
             using (var ui = new Ui())
@@ -829,7 +829,7 @@ namespace ShopUserPc.Tests
         }
 
         [Fact]
-        public void EmptyMessagesAndMissingRecipientsAreRefused()   // rules of jobs 64, 65
+        public void EmptyMessagesAndMissingRecipientsAreRefused()
         {
             using (var ui = new Ui())
             {

@@ -1,4 +1,4 @@
--- Part of the stand-in for the agency's backend (SQL Server in reality; MariaDB here): order entry A (issue 9).
+-- Part of the stand-in for the agency's backend (SQL Server in reality; MariaDB here): order entry A.
 -- Procedures the call-order / delivery-order dialogs and their new helpers need that no other procs_*.sql defines:
 --   csp_Shop_Cid_CustomerFind   FormDlgCallOrderAdd.newOrderFromCid: who is calling (customer list, past calls, past orders)
 --   csp_AddressJiBun_DongList   UCAddressJiBun: the neighbourhoods (동) of the map near the session's shop

@@ -1,4 +1,4 @@
--- Part of the stand-in for the agency's backend (SQL Server in reality; MariaDB here): order entry (issue 9).
+-- Part of the stand-in for the agency's backend (SQL Server in reality; MariaDB here): order entry.
 -- Delivery orders (bundle, payments, past customers), one-click locations, shop calls and their
 -- products, the menu lists, in-store tables and the customer bulk upload (backend-surface.md D5–D10).
 -- Uses the helpers of procs_core.sql (sf_session_*, sf_scope_shop, sf_tel, sp_job_log_add). csp_Order_List_Today3,

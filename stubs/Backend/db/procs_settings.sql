@@ -1,4 +1,4 @@
--- Part of the stand-in for the agency's backend (SQL Server in reality; MariaDB here): settings (issue 11): password and
+-- Part of the stand-in for the agency's backend (SQL Server in reality; MariaDB here): settings: password and
 -- SMS verification, session timeout, shop config flags, delivery memos, deny-driver list, messages between the shop and
 -- its agency / drivers, cash-move notices, withdraw requests, and the card-billing stand-in (sp_billing_*: called only by
 -- the stand-in server's /billing routes, never by the client). csp_CashPoint is in procs_main.sql,
