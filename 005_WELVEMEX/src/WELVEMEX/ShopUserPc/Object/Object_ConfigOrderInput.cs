@@ -73,7 +73,7 @@ namespace BelleNor.ShopUserPc.Object
         }
 
         //========================================================
-        public bool isHaveRepeatConnectPortNum()
+        public bool isNoRepeatConnectPortNum()
         {
             List<String> portNumberList = new List<String>();
             for (int i = 0; i < m_list.Length; i++)

@@ -222,7 +222,7 @@ namespace BelleNor.ShopUserPc.FormDialog
                     }
                 }
 
-            if( !m_next_config_list.isHaveRepeatConnectPortNum())
+            if( !m_next_config_list.isNoRepeatConnectPortNum())
                 {
                 _message = "같은 포트를 두 번 이상 사용할 수 없습니다.";
                 return false;
