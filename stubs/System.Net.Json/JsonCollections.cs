@@ -1,5 +1,5 @@
 // Stand-in for the third-party "System.Net.Json" library (not part of .NET despite its name), with only what
-// FormDlgDeliveryOrderDetail (005_WELVEMEX/src/ShopUserPc/FormDialog/FormDlgDeliveryOrderDetail.cs) uses: an array of
+// FormDlgDeliveryOrderDetail (src/BelleNor.ShopUserPc/FormDialog/FormDlgDeliveryOrderDetail.cs) uses: an array of
 // objects of named numbers, turned into JSON text for the map page's script. Written with Newtonsoft.Json, numbers in
 // invariant culture, e.g. [{"dpt_x":127.1,"dpt_y":37.5}].
 using System.Collections.Generic;

@@ -1,5 +1,5 @@
 // Stand-in for "UsbLibrary", the third-party USB HID component (the CodeProject UsbHidPort, with its spelling
-// "Recieved") that ControllerUsbHid (005_WELVEMEX/src/FormView/ControllerUsbHid.cs) uses to read a USB caller-ID box.
+// "Recieved") that ControllerUsbHid (src/BelleNor.ShopUserPc/Controller/ControllerUsbHid.cs) uses to read a USB caller-ID box.
 // The real component watches WM_DEVICECHANGE through RegisterHandle/ParseMessages and reads HID reports of the device
 // with VendorId/ProductId. No such device is present here: CheckDevicePresent finds none and raises
 // OnSpecifiedDeviceRemoved, as the real component does when the specified device is absent, and no report is ever read.

@@ -1,5 +1,5 @@
 // Stand-in for the COM interfaces of the KT PC-Biz OCX (KTPCBizX) type library, which is Windows-only and not to be had here.
-// Declared from the calls AxKTPCBizX (001_part/src/AxZalnoRio.cs) and FormDlgKtOpenApiSetting make; nothing implements them:
+// Declared from the calls AxKTPCBizX (src/AxZalnoRio/AxZalnoRio.cs) and FormDlgKtOpenApiSetting make; nothing implements them:
 // the OCX cannot be created under Mono, so AxKTPCBizX never gets an object behind IKTPCBizX.
 namespace ZalnoRio
 {

@@ -1,6 +1,6 @@
 // Stand-in for the tlbimp interop of HHD Software's "Serial Port Monitoring Control" (COM type library hhdspmcLib),
-// a commercial Windows driver that ControllerOrderInputParsingEnvCheck (005_WELVEMEX/src/04._source_material_to_delivery/
-// src/WelveMex/ViewEngine/Control/Business/ControllerOrderInputParsingEnvCheck.cs) uses to learn which process holds
+// a commercial Windows driver that ControllerOrderInputParsingEnvCheck
+// (src/BelleNor.ShopUserPc/Controller/ControllerOrderInputParsingEnvCheck.cs) uses to learn which process holds
 // a COM port. The driver is not here: the monitor can be created, InstallLicense always refuses (no licence is
 // accepted here, so the environment check ends with its own "라이센스 등록 실패..."), and Devices lists no monitored
 // serial device.

@@ -108,7 +108,7 @@ namespace ShopUserPc.Tests
         [Fact]
         public void ParsingDataLogReturnsItsIdThroughExecuteProcedure()
         {
-            // belnenia FormMain.ReceiptOrderParserManager_OnReceiptParsedOrderReceived: the raw receipt logged as Base64,
+            // FormMain.ReceiptOrderParserManager_OnReceiptParsedOrderReceived: the raw receipt logged as Base64,
             // its id (ReturnValue) handed to the parse result; two logs on one connection (parameters cleared in between)
             long first = 0, second = 0;
             using (ModelDBServer.MyDbConnection db = ModelDBServer.getConnection())

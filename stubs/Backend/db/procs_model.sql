@@ -1,6 +1,6 @@
 -- Part of the stand-in for the agency's backend (SQL Server in reality; MariaDB here): the procedures that the program's
 -- model objects call and that no first-commit file names (their callers are the new classes in
--- 005_WELVEMEX/src/ShopUserPc/Object/: ObjShop, ObjOrder, ObjNoticeBoard, ObjCompanyOperatingState,
+-- src/BelleNor.ShopUserPc/Object/: ObjShop, ObjOrder, ObjNoticeBoard, ObjCompanyOperatingState,
 -- ObjCompanyTodayOrderState, ObjShopCashPointInfo, ObjExternApiUserInfo).
 -- Parameters are named exactly as the classes pass them to addParameter, in the same order.
 -- Rule inside bodies: table columns always carry a table alias; a bare name is a parameter or a local variable.
