@@ -34,8 +34,7 @@ namespace BelleNor.ShopUserPc.FormDialog
                 return;
             }
 
-            saveObject(false);
-            if (KnUtil.parseNormalString(this.textedit_customer_phone.Text.Trim()) == "" || this.gridView_call_list.RowCount <= 0)
+            if (!saveObject(false))
             {
                 return;
             }
@@ -414,20 +413,20 @@ namespace BelleNor.ShopUserPc.FormDialog
         #region DB Insert Function
 
         // 폼의 내용물에서 값을 옵젝트로 Setting
-        private void saveObject(bool _do_close = true, bool _do_delivery = false)
+        private bool saveObject(bool _do_close = true, bool _do_delivery = false)
         {
             // 전화번호 유효검사
             if (KnUtil.parseNormalString(this.textedit_customer_phone.Text.Trim()) == "")
             {
                 KnDevexpressFunc.showMessage("고객 전화번호가 입력되지 않았습니다.\r\n 확인해주세요.", MessageBoxIcon.Warning);
-                return;
+                return false;
             }
 
             // 배달 상품 유효검사
             if (this.gridView_call_list.RowCount <= 0)
             {
                 KnDevexpressFunc.showMessage("주문 내역이 존재하지 않습니다.", MessageBoxIcon.Warning);
-                return;
+                return false;
             }
 
             setDlgObjectData();
@@ -439,7 +438,7 @@ namespace BelleNor.ShopUserPc.FormDialog
                 string _ret_code_name = "실패";
                 string _msg = _ret.ResultMessage == "" ? "저장이 실패 하였습니다." : _ret.ResultMessage;
                 KnDevexpressFunc.showMessage(_msg, _ret_code_name, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return;
+                return false;
             }
             else
             {
@@ -494,7 +493,7 @@ namespace BelleNor.ShopUserPc.FormDialog
                     MessageBoxButtons.YesNo,
                     MessageBoxIcon.Question) != DialogResult.Yes)
                 {
-                    return;
+                    return true;
                 }
                 else
                 {
@@ -512,6 +511,7 @@ namespace BelleNor.ShopUserPc.FormDialog
                 this.DialogResult = DialogResult.OK;
                 this.Close();
             }
+            return true;
         }
 
         #endregion
