@@ -184,7 +184,7 @@ namespace BelleNor.ShopUserPc.Services.ReceiptOrderParserService.Models
                 {
                     Task.Factory.StartNew(() =>
                     {
-                        PrintReceivedData(data);
+                        lock (_locker) PrintReceivedData(data);
                     }, _cancellationTokenSource.Token);
                 }
 
@@ -225,6 +225,7 @@ namespace BelleNor.ShopUserPc.Services.ReceiptOrderParserService.Models
             _cancellationTokenSource.Cancel();
 
             _listenReadSerialPort.DataReceived -= OnListenReadDataReceived;
+            _streamAccessLocker.Wait();
             _listenReadSerialPort.DiscardInBuffer();
             _listenReadSerialPort.DiscardOutBuffer();
 
@@ -235,6 +236,7 @@ namespace BelleNor.ShopUserPc.Services.ReceiptOrderParserService.Models
             _listenWriteSerialPort?.Dispose();
             _listenReadSerialPort?.Dispose();
             _printWriteSerialPort?.Dispose();
+            _streamAccessLocker.Release();
         }
     }
 }
