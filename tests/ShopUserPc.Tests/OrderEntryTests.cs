@@ -164,8 +164,10 @@ namespace ShopUserPc.Tests
             }
         }
 
-        [Fact]
-        public void BundleSaveBindsTheOrdersToTheFirst()
+        [Theory]
+        [InlineData(ObjOrder.STATE_TYPE.ORDER_STATE_2)]
+        [InlineData(ObjOrder.STATE_TYPE.ORDER_STATE_0)] // 대기로 저장: the orders stay waiting
+        public void BundleSaveBindsTheOrdersToTheFirst(ObjOrder.STATE_TYPE _state)
         {
             long first = RegisterOrder(NewPhone(), CoexAddress, "button_min_hold");
             long second = RegisterOrder(NewPhone(), NearAddress, "button_min_20");
@@ -173,8 +175,7 @@ namespace ShopUserPc.Tests
             using (var boxes = new MessageBoxCatcher())
             using (var dlg = new FormDlgBindOrder(null, new[] { Load(first), Load(second) }))
             {
-                Reflect.Call(dlg, "SaveToDatabase", new List<long> { first, second }, ObjShopOrderSetup.REQ_ORDER_TIME_FLAG.MIN_30,
-                    ObjOrder.STATE_TYPE.ORDER_STATE_2);
+                Reflect.Call(dlg, "SaveToDatabase", new List<long> { first, second }, ObjShopOrderSetup.REQ_ORDER_TIME_FLAG.MIN_30, _state);
                 Assert.Contains(boxes.Messages, m => m.Contains("2건의 주문이 묶음배송으로 등록되었습니다."));
                 Assert.Equal(DialogResult.OK, dlg.DialogResult);
             }
@@ -183,7 +184,7 @@ namespace ShopUserPc.Tests
             {
                 ObjOrder order = Load(id);
                 Assert.Equal(first, order.bind_order_id);
-                Assert.Equal(2, order.state_cd);
+                Assert.Equal((int)_state, order.state_cd);
                 Assert.Equal(30, order.shop_request_time);
             }
         }

@@ -367,6 +367,7 @@ namespace BelleNor.ShopUserPc.FormDialog
                     conn.addParameter("login_key", ShopUserPc.AppMain.AppCore.Instance.LoginUserLoginKey);
                     conn.addParameter("order_id_split_text", convertedOrderIds);
                     conn.addParameter("shop_request_time", requestMinute);
+                    conn.addParameter("state_cd", (int)stateType);
 
                     var result = conn.execDatatableProcedure("csp_Order_BindOrderChange");
                     if (result == null)

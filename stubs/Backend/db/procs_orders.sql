@@ -20,10 +20,10 @@ DELIMITER $$
 -- ---------------------------------------------------------------- D5 delivery orders
 
 -- bundle (묶음배송): 2..10 waiting/accepted orders of the session's shop get one bind_order_id (the smallest order id),
--- the chosen request time, and are accepted (0 → 2); every order after the first gets the shop's bundle discount.
+-- the chosen request time, and the chosen state (대기 0 or 접수 2); every order after the first gets the shop's bundle discount.
 DROP PROCEDURE IF EXISTS csp_Order_BindOrderChange$$
 CREATE PROCEDURE csp_Order_BindOrderChange(IN login_key VARCHAR(64), IN order_id_split_text VARCHAR(2000),
-                                           IN shop_request_time INT)
+                                           IN shop_request_time INT, IN state_cd INT)
     MODIFIES SQL DATA
 BEGIN
     DECLARE v_cd INT DEFAULT 0;
@@ -79,10 +79,10 @@ BEGIN
                SET o.bind_order_id = v_bind,
                    o.shop_request_time = GREATEST(COALESCE(shop_request_time, 0), 0),
                    o.bind_discount_cost = IF(o.order_id = v_bind, 0, v_discount),
-                   o.date_2 = IF(o.state_cd = 0, NOW(), o.date_2),
-                   o.state_cd = 2
+                   o.date_2 = IF(o.state_cd = 0 AND state_cd = 2, NOW(), o.date_2),
+                   o.state_cd = state_cd
              WHERE o.order_id = v_id;
-            CALL sp_job_log_add(41, IF(v_old = 2, 102, 103), v_company, v_shop, v_id, 2, v_old, 0);
+            CALL sp_job_log_add(41, IF(v_old = state_cd, 102, 103), v_company, v_shop, v_id, state_cd, v_old, 0);
         END WHILE;
         COMMIT;
         SET v_cd = 1, v_val = v_bind, v_msg = CONCAT(v_found, '건의 주문이 묶음배송으로 등록되었습니다.');
