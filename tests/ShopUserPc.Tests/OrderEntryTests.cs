@@ -414,10 +414,11 @@ namespace ShopUserPc.Tests
             {
                 var sheet = Ctl<DevExpress.XtraSpreadsheet.SpreadsheetControl>(dlg, "spreadsheetControl");
                 string header = "고객전화\t고객주소\t주소상세\t고객코드\t고객명\t주문횟수\t최초주문일시\t최근주문일시\t주소경도\t주소위도\t도로명주소\t변환주소확인";
-                string customer = $"{phone.Substring(0, 3)}-{phone.Substring(3, 4)}-{phone.Substring(7)}\t{CoexAddress}\tB1 로비\tU77\t업로드고객\t4\t\t\t\t\t\t";
+                string customer = $"{phone.Substring(0, 3)}-{phone.Substring(3, 4)}-{phone.Substring(7)}\t{CoexAddress}\tB1 로비\tU77\t업로드\t4\t\t\t\t\t\t";
                 sheet.GetType().GetMethod("PasteText", AnyInstance).Invoke(sheet, new object[] { header + "\n" + customer + "\n" });
 
                 Click(dlg, "ctr_btn_set_locate_xy_Click", null);          // 좌표 변환 (map search)
+                Reflect.Get<DataGridView>(sheet, "m_grid").Rows[1].Cells[4].Value = "업로드고객"; // the name corrected on the sheet
                 Click(dlg, "ctr_btn_upload_to_db_temp_table_Click", null); // csp_CustomerUpload_ClearList + _ObjSave
                 Assert.Contains(boxes.Messages, m => m.Contains("임시 테이블에 총 1 건 업로드 하였습니다."));
                 Click(dlg, "ctr_btn_copy_to_customer_table_Click", null);  // csp_CustomerUpload_Execute

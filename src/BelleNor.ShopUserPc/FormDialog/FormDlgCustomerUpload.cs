@@ -114,8 +114,6 @@ namespace BelleNor.ShopUserPc.FormDialog
             worksheet.DataBindings.Clear();
             worksheet.DataBindings.BindToDataSource(this.m_dataTable, 1, 0);
             cellRange.AutoFitColumns();
-
-            InitDlgControls();
         }
 
         public void setLocateCoordinate(DataRow _dr)
