@@ -36,9 +36,9 @@ namespace BelleNor.ShopUserPc.Object
             COMPANY_POINT_MONEY_REQUEST = 88, COMPANY_EXCEL_EXPORT = 89,
             COMPANY_PC_CERTIFY = 90, COMPANY_MOBILE_CERTIFY = 91,
 
-            NOTICE_TAB = 90,
-            NOTICE_OBJ_LIST = 91, NOTICE_OBJ_INSERT = 92, NOTICE_OBJ_UPDATE = 93,
-            NOTICE_EXCEL_EXPORT = 94,
+            NOTICE_TAB = 100,
+            NOTICE_OBJ_LIST = 101, NOTICE_OBJ_INSERT = 102, NOTICE_OBJ_UPDATE = 103,
+            NOTICE_EXCEL_EXPORT = 104,
 
             SMS_TAB = 150,      // 150
 
