@@ -479,7 +479,11 @@ namespace BelleNor.ShopUserPc.FormDialog
                     obj.shop_product_option_name = this.gridView_call_list.GetRowCellValue(i, "shop_product_option_name").ToString();
                     obj.shop_product_option_price = KnUtil.parseInt32(this.gridView_call_list.GetRowCellValue(i, "shop_product_option_price").ToString());
 
-                    obj.saveToDB();
+                    if (!obj.saveToDB())
+                    {
+                        KnDevexpressFunc.showMessage("주문 상품 저장이 실패 하였습니다.", "실패", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return false;
+                    }
                 }
             }
 

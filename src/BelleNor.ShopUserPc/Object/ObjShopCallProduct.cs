@@ -145,7 +145,7 @@ namespace BelleNor.ShopUserPc.Object {
         } // public static void setTableData(ref System.Data.DataRow _des_row, ObjShopCallProduct _src_obj) --End
 
         // DB에 저장 --Start
-        public void saveToDB() {
+        public bool saveToDB() {
             try {
                 using(ModelDBServer.MyDbConnection _dc = ModelDBServer.getConnection()) {
                     if(_dc.openDB()) {
@@ -163,12 +163,13 @@ namespace BelleNor.ShopUserPc.Object {
                         _dc.addParameter("shop_product_option_id", shop_product_option_id);
                         _dc.addParameter("shop_product_option_name", shop_product_option_name);
                         _dc.addParameter("shop_product_option_price", shop_product_option_price);
-                        _dc.execNoneProcedure("csp_ShopCallProduct_ObjSave");
+                        return _dc.execNoneProcedure("csp_ShopCallProduct_ObjSave");
                     }
                 }
             } catch(Exception _ex) {
                 Snc.PcLibrary.KnLog.writeLog(_ex.Message);
             }
-        } // public void saveToDB() --End
+            return false;
+        } // public bool saveToDB() --End
     }
 }
