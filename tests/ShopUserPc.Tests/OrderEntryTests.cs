@@ -643,15 +643,20 @@ namespace ShopUserPc.Tests
                     Reflect.Call(dlg, "saveObject", true, false);            // no menu item
                 }
                 using (var dlg = new FormDlgTableAdd(null, Rnd.Next(100, 9000), "빈테이블"))
+                {
                     Click(dlg, "Button_completed_Click", null);     // nothing ordered
+                    Click(dlg, "button_save_Click", null);          // nothing ordered: the dialog stays open
+                    Assert.NotEqual(DialogResult.OK, dlg.DialogResult);
+                }
                 using (var dlg = new FormDlgCustomerUpload(null, 0, 0, 0, 0))
                     Click(dlg, "ctr_btn_upload_to_db_temp_table_Click", null); // no converted rows
 
-                Assert.Equal(4, boxes.Messages.Count);
+                Assert.Equal(5, boxes.Messages.Count);
                 Assert.Contains("고객 전화번호가 입력되지 않았습니다.", boxes.Messages[0]);
                 Assert.Contains("주문 내역이 존재하지 않습니다.", boxes.Messages[1]);
                 Assert.Contains("주문 내역이 존재하지 않습니다.", boxes.Messages[2]);
-                Assert.Contains("데이터가 저장된 테이블이 없습니다.", boxes.Messages[3]);
+                Assert.Contains("주문 내역이 존재하지 않습니다.", boxes.Messages[3]);
+                Assert.Contains("데이터가 저장된 테이블이 없습니다.", boxes.Messages[4]);
             }
         }
 

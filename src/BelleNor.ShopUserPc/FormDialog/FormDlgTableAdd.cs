@@ -961,18 +961,19 @@ namespace BelleNor.ShopUserPc.FormDialog
 
         private void button_save_Click(object sender, EventArgs e)
         {
-            saveObject(true);
+            if (!saveObject(true))
+                return;
 
             this.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.Close();
         }
 
-        private void saveObject(bool _do_close = true)
+        private bool saveObject(bool _do_close = true)
         {
             if (gridView_call_list.RowCount <= 0)
             {
                 KnDevexpressFunc.showMessage("주문 내역이 존재하지 않습니다.", MessageBoxIcon.Warning);
-                return;
+                return false;
             }
 
             int total_cost = 0;
@@ -1024,7 +1025,11 @@ namespace BelleNor.ShopUserPc.FormDialog
                     m_obj_ShopTable.m_shop_product_option_name = gridView_call_list.GetRowCellValue(i, ObjShopCallProduct.db_col_shop_product_option_name).ToString();
                     m_obj_ShopTable.m_shop_product_option_price = gridView_call_list.GetRowCellValue(i, ObjShopCallProduct.db_col_shop_product_option_price).ToString().parseInt32();
 
-                    m_obj_ShopTable.saveShopTableProduct();
+                    if (!m_obj_ShopTable.saveShopTableProduct())
+                    {
+                        KnDevexpressFunc.showMessage("주문 상품 저장이 실패 하였습니다.", "실패", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return false;
+                    }
                 }
             }
             else
@@ -1037,7 +1042,9 @@ namespace BelleNor.ShopUserPc.FormDialog
                 {
                     KnDevexpressFunc.showMessage("저장이 실패 하였습니다.", "실패", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
+                return false;
             }
+            return true;
         }
 
         private void setDlgObjectData()

@@ -162,7 +162,7 @@ namespace BelleNor.ShopUserPc.Object
             return _result;
         }
 
-        public void saveShopTableProduct()
+        public bool saveShopTableProduct()
         {
             try
             {
@@ -185,7 +185,7 @@ namespace BelleNor.ShopUserPc.Object
                         _cn.addParameter("shop_product_option_name", this.m_shop_product_option_name);
                         _cn.addParameter("shop_product_option_price", this.m_shop_product_option_price);
 
-                        _cn.execNoneProcedure("csp_ShopTableProduct_ObjSave");
+                        return _cn.execNoneProcedure("csp_ShopTableProduct_ObjSave");
                     }
                 }
             }
@@ -193,6 +193,7 @@ namespace BelleNor.ShopUserPc.Object
             {
                 KnLog.writeLog(_e.Message);
             }
+            return false;
         }
     }
 }
