@@ -58,6 +58,9 @@ namespace BelleNor.ShopUserPc.Parser
                 _des_obj.arv_locate_memo = getParsingValue_arv_locate_memo(recv_data, ref t_line_offset);
 
                 string t_tmp_full_str = _recv_data_string.Replace("\r", "").Replace("\n","");
+                // 라이더님 요청사항 (메모) 의 글자는 결제 방법으로 보지 않는다
+                int t_memo_op = (0 < _des_obj.shop_request_memo.Length) ? t_tmp_full_str.IndexOf(_des_obj.shop_request_memo) : -1;
+                if (-1 < t_memo_op) t_tmp_full_str = t_tmp_full_str.Remove(t_memo_op, _des_obj.shop_request_memo.Length);
                 if (-1 < t_tmp_full_str.IndexOf("현금"))
                 {
                     _des_obj.customer_pay_type_cd = 0;
