@@ -193,7 +193,7 @@ namespace BelleNor.ShopUserPc.FormDialog
         }
 
         /// <summary>
-        /// GET {apiUrl}/legacy/object?login_id=&amp;login_pw=&amp;app_key=&amp;app_version=&amp;device_unique_id= (__pr: csp_ShopUser_Login)
+        /// POST {apiUrl}/legacy/object, 본문 login_id=&amp;login_pw=&amp;app_key=&amp;app_version=&amp;device_unique_id= (__pr: csp_ShopUser_Login)
         /// 응답 JSON 객체 (결과 행) → 한 행의 DataTable. 서버 오류 (HTTP 500) 도 ret_cd/ret_msg 행으로.
         /// </summary>
         private DataRow requestLogin(string _login_id, string _login_pw)
@@ -205,12 +205,17 @@ namespace BelleNor.ShopUserPc.FormDialog
                 + "&app_version=" + Uri.EscapeDataString(app.AppVersion)
                 + "&device_unique_id=" + Uri.EscapeDataString(m_device_unique_id);
 
-            HttpWebRequest hwRequest = (HttpWebRequest)WebRequest.Create(string.Format("{0}/legacy/object?{1}", app.WebRestApiUrl, query));
-            hwRequest.Method = "GET";
+            HttpWebRequest hwRequest = (HttpWebRequest)WebRequest.Create(string.Format("{0}/legacy/object", app.WebRestApiUrl));
+            hwRequest.Method = "POST";
             hwRequest.ContentType = "application/x-www-form-urlencoded";
             hwRequest.UserAgent = app.CurrentProcess == "" ? string.Format("{0}/{1}", app.AppTitle, app.AppVersion) : string.Format("{0}/{1}-{2}", app.AppTitle, app.AppVersion, app.CurrentProcess);
             hwRequest.Headers.Add("__pr", LOGIN_PROCEDURE);
             hwRequest.Timeout = AppCore.DefaultApiTimeout;
+            byte[] body = Encoding.UTF8.GetBytes(query);
+            using (Stream stream = hwRequest.GetRequestStream())
+            {
+                stream.Write(body, 0, body.Length);
+            }
 
             string sRet;
             try
