@@ -176,7 +176,11 @@ namespace BelleNor.ShopUserPc.Services.ReceiptOrderParserService.Models
             _streamAccessLocker.Wait(_cancellationTokenSource.Token);
             try
             {
-                Thread.Sleep(_serialPipelineConfig.ListenReadSerialConfig.ReadTimeout);
+                // 기다리는 동안 Stop/Listen 이 파이프라인을 닫았으면 (Dispose) 닫힌 포트를 읽지 않고 끝낸다
+                if (_cancellationTokenSource.Token.WaitHandle.WaitOne(_serialPipelineConfig.ListenReadSerialConfig.ReadTimeout))
+                {
+                    return;
+                }
 
                 string data = _listenReadSerialPort.ReadExisting();
                 var eventArgs = new ReceivedDataChunkEventArgs(data, DateTime.Now);
@@ -225,7 +229,6 @@ namespace BelleNor.ShopUserPc.Services.ReceiptOrderParserService.Models
             _cancellationTokenSource.Cancel();
 
             _listenReadSerialPort.DataReceived -= OnListenReadDataReceived;
-            _streamAccessLocker.Wait();
             _listenReadSerialPort.DiscardInBuffer();
             _listenReadSerialPort.DiscardOutBuffer();
 
@@ -236,7 +239,6 @@ namespace BelleNor.ShopUserPc.Services.ReceiptOrderParserService.Models
             _listenWriteSerialPort?.Dispose();
             _listenReadSerialPort?.Dispose();
             _printWriteSerialPort?.Dispose();
-            _streamAccessLocker.Release();
         }
     }
 }
