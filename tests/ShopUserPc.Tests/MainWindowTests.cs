@@ -23,7 +23,7 @@ using Xunit;
 namespace ShopUserPc.Tests
 {
     // The main window and what it starts: FormMain as AppCore.SetAppMode(Main) creates
-    // it after the login, on its own UI thread, against the running stand-ins.
+    // it after the login, on the tests' UI thread, against the running stand-ins.
     [Collection("program")]
     public class MainWindowTests
     {
@@ -806,8 +806,8 @@ namespace ShopUserPc.Tests
     }
 
     /// <summary>
-    /// FormMain as AppCore.SetAppMode(Main) creates it after the login, once per test process, on its own UI thread
-    /// with a message loop (its watch-dog timer, the sync server's Invoke and the list views need one). The start-up's
+    /// FormMain as AppCore.SetAppMode(Main) creates it after the login, once per test process, on the tests' UI thread
+    /// (its watch-dog timer, the sync server's Invoke and the list views run while a test waits). The start-up's
     /// VAN agreement dialogs (modal inside the first watch-dog tick) are declined, as a user who closes them.
     /// </summary>
     internal static class MainWindow
@@ -817,46 +817,33 @@ namespace ShopUserPc.Tests
 
         public static FormMain Get()
         {
-            lock (typeof(MainWindow))
+            if (s_main == null && s_error == null)
             {
-                if (s_main == null && s_error == null)
+                var decline = new System.Windows.Forms.Timer { Interval = 200 };
+                decline.Tick += (s, e) =>
                 {
-                    var ready = new ManualResetEventSlim();
-                    var thread = new Thread(() =>
-                    {
-                        var decline = new System.Windows.Forms.Timer { Interval = 200 };
-                        decline.Tick += (s, e) =>
-                        {
-                            foreach (var van in Application.OpenForms.OfType<FormDlgShopPaymentVanCompanyAgreement>().Where(f => f.Visible).ToList())
-                                van.Close();
-                            foreach (var notice in Application.OpenForms.OfType<FormDlgLoadNotice>().ToList())
-                                notice.Close();
-                            if (s_main != null && ((BarStaticItem)Field("status_sync_server")).Caption.StartsWith("서버:"))
-                                decline.Dispose();   // the first tick is over
-                        };
-                        decline.Start();
-                        try
-                        {
-                            s_main = (FormMain)AppCore.Instance.SetAppMode(AppCore.ApplicationLaunchMode.Main).MainForm;
-                        }
-                        catch (Exception e)
-                        {
-                            s_error = e;
-                        }
-                        ready.Set();
-                        if (s_main != null)
-                            Application.Run(new ApplicationContext());
-                    }) { IsBackground = true, Name = "FormMain UI" };
-                    thread.SetApartmentState(ApartmentState.STA);
-                    thread.Start();
-                    ready.Wait(TimeSpan.FromSeconds(120));
-                    if (s_main != null && !WaitFor(() => ((BarStaticItem)Field("status_sync_server")).Caption.StartsWith("서버:"), 60))
-                        s_error = new TimeoutException("the main window's first watch-dog tick did not end");
+                    foreach (var van in Application.OpenForms.OfType<FormDlgShopPaymentVanCompanyAgreement>().Where(f => f.Visible).ToList())
+                        van.Close();
+                    foreach (var notice in Application.OpenForms.OfType<FormDlgLoadNotice>().ToList())
+                        notice.Close();
+                    if (s_main != null && ((BarStaticItem)Field("status_sync_server")).Caption.StartsWith("서버:"))
+                        decline.Dispose();   // the first tick is over
+                };
+                decline.Start();
+                try
+                {
+                    s_main = (FormMain)AppCore.Instance.SetAppMode(AppCore.ApplicationLaunchMode.Main).MainForm;
                 }
-                if (s_error != null)
-                    throw new InvalidOperationException("FormMain could not be started", s_error);
-                return s_main;
+                catch (Exception e)
+                {
+                    s_error = e;
+                }
+                if (s_main != null && !WaitFor(() => ((BarStaticItem)Field("status_sync_server")).Caption.StartsWith("서버:"), 60))
+                    s_error = new TimeoutException("the main window's first watch-dog tick did not end");
             }
+            if (s_error != null)
+                throw new InvalidOperationException("FormMain could not be started", s_error);
+            return s_main;
         }
 
         public static T Ui<T>(Func<T> _f)
@@ -882,20 +869,50 @@ namespace ShopUserPc.Tests
             });
         }
 
+        /// <summary>
+        /// Runs what opens a modal dialog and, inside its loop once the dialog is seen, the user's steps there (a
+        /// failed step closes it and comes out here); the dialog.
+        /// </summary>
+        public static T WhileModal<T>(Action _open, Func<T> _find, Action<T> _steps) where T : Form
+        {
+            T shown = null;
+            Exception failure = null;
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                T dlg = _find();
+                if (dlg == null || !dlg.Visible)
+                    return;
+                timer.Dispose();
+                try
+                {
+                    _steps(dlg);
+                }
+                catch (Exception x)
+                {
+                    failure = x;
+                    dlg.Close();
+                }
+                shown = dlg;
+            };
+            timer.Start();
+            _open();
+            Wait.Until(() => shown != null, 10000);
+            timer.Dispose();
+            if (failure != null)
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(failure).Throw();
+            Assert.True(shown != null, "no " + typeof(T).Name + " shown");
+            return shown;
+        }
+
         public static object Field(string _name) => Reflect.Get(s_main, _name);
 
         public static object Call(string _name, params object[] _args) => Reflect.Call(s_main, _name, _args);
 
-        /// <summary>Waits (the UI thread keeps running) until the condition, read on the UI thread, holds.</summary>
+        /// <summary>Waits (the UI thread's messages keep running) until the condition holds.</summary>
         public static bool WaitFor(Func<bool> _condition, int _seconds = 20)
         {
-            for (int i = 0; i < _seconds * 10; i++)
-            {
-                if ((bool)s_main.Invoke(_condition))
-                    return true;
-                Thread.Sleep(100);
-            }
-            return false;
+            return Wait.Until(_condition, _seconds * 1000);
         }
     }
 }

@@ -90,16 +90,17 @@ namespace ShopUserPc.Tests
             FormMain main = MainWindow.Get();
 
             // 배달요청 확인 from the list, modal over the main window; closed with × the main window is usable again
-            FormDlgDeliveryOrderDetail detail = OpenOrderDetail(orderId);
-            Assert.Equal("[대기]", MainWindow.Ui(() => Ctl<TextEdit>(detail, "textedit_state_cd").Text));
-            Assert.Equal(CoexAddress, MainWindow.Ui(() => Ctl<TextEdit>(detail, "textedit_arv_locate_address").Text));
-            MainWindow.Ui(() => detail.Close());
+            FormDlgDeliveryOrderDetail detail = OpenOrderDetail(orderId, dlg =>
+            {
+                Assert.Equal("[대기]", Ctl<TextEdit>(dlg, "textedit_state_cd").Text);
+                Assert.Equal(CoexAddress, Ctl<TextEdit>(dlg, "textedit_arv_locate_address").Text);
+                dlg.Close();
+            });
             // (and its modal loop has ended, as before the user's next click)
             Assert.True(MainWindow.WaitFor(() => !detail.Visible && !detail.Modal && main.Enabled, 5), "the main window stays disabled");
 
             // 수정 : the detail's button opens the order window on the order, memo changed, saved with "(수정)"
-            detail = OpenOrderDetail(orderId);
-            MainWindow.Ui(() => Click(detail, "Button_update_Click", null));
+            OpenOrderDetail(orderId, dlg => Click(dlg, "Button_update_Click", null));
             FormDlgDeliveryOrderAdd shown = null;
             Assert.True(MainWindow.WaitFor(() => main.Enabled && (shown = main.m_list_dlg_delivery_order_add.Cast<FormDlgDeliveryOrderAdd>().SingleOrDefault(d => d.Visible)) != null, 5));
             MainWindow.Ui(() =>
@@ -312,15 +313,14 @@ namespace ShopUserPc.Tests
             Assert.True(MainWindow.Ui(() => board.Visible && TableTile(board, 7).Visible));
 
             // a click on 테이블7 opens its order dialog; the order entered there is saved and shown on the board
-            FormDlgTableAdd dlg = OpenTable(board, 7);
-            MainWindow.Ui(() =>
+            FormDlgTableAdd dlg = OpenTable(board, 7, table7 =>
             {
-                Assert.Equal("테이블7", Ctl<TextEdit>(dlg, "textEdit_table_caption").Text);
-                Assert.Equal(0, Grid(dlg, "gridView_call_list").RowCount);
-                ClickMenu(dlg, 1004);
-                ClickMenu(dlg, 1005);
-                ClickMenu(dlg, 1005);
-                Click(dlg, "button_save_Click", null);
+                Assert.Equal("테이블7", Ctl<TextEdit>(table7, "textEdit_table_caption").Text);
+                Assert.Equal(0, Grid(table7, "gridView_call_list").RowCount);
+                ClickMenu(table7, 1004);
+                ClickMenu(table7, 1005);
+                ClickMenu(table7, 1005);
+                Click(table7, "button_save_Click", null);
             });
             Assert.True(MainWindow.WaitFor(() => !dlg.Visible && TableLines(board, 7)?.Rows.Count > 0, 10));
             MainWindow.Ui(() =>
@@ -336,26 +336,24 @@ namespace ShopUserPc.Tests
             ShowTableBoard(false);
             ShowTableBoard(true);
             UCTableList table8 = MainWindow.Ui(() => TableTile(board, 8));
-            dlg = OpenTable(board, 8);
-            MainWindow.Ui(() =>
+            OpenTable(board, 8, table8dlg =>
             {
                 // a quantity typed for one of two lines of the same product goes to that line only
-                ClickMenu(dlg, 1005);
-                Grid(dlg, "gridView_call_list").FocusedRowHandle = 0;
-                Click(dlg, "Button_service_Click", null);
-                ClickMenu(dlg, 1005);
-                Grid(dlg, "gridView_call_list").FocusedRowHandle = 0;                 // the grid puts the service line last
-                Reflect.Call(dlg, "OnMyCallbackFunc", FormDlgBase.DLG_TYPE.CALL_QTY, "3");
-                Assert.Equal(new[] { "감자튀김:1:0", "감자튀김:3:10500" }, dlg.getGridViewDataSource().Rows.Cast<DataRow>()
+                ClickMenu(table8dlg, 1005);
+                Grid(table8dlg, "gridView_call_list").FocusedRowHandle = 0;
+                Click(table8dlg, "Button_service_Click", null);
+                ClickMenu(table8dlg, 1005);
+                Grid(table8dlg, "gridView_call_list").FocusedRowHandle = 0;                 // the grid puts the service line last
+                Reflect.Call(table8dlg, "OnMyCallbackFunc", FormDlgBase.DLG_TYPE.CALL_QTY, "3");
+                Assert.Equal(new[] { "감자튀김:1:0", "감자튀김:3:10500" }, table8dlg.getGridViewDataSource().Rows.Cast<DataRow>()
                     .Select(r => $"{r["shop_product_name"]}:{r["shop_product_qty"]}:{r["shop_product_price"]}"));
-                dlg.Close();
+                table8dlg.Close();
             });
             Assert.True(MainWindow.WaitFor(() => TableTile(board, 8) != table8, 10));   // closed: the board shows the table anew
-            dlg = OpenTable(board, 7);
-            MainWindow.Ui(() =>
+            dlg = OpenTable(board, 7, table7 =>
             {
-                Assert.Equal(2, Grid(dlg, "gridView_call_list").RowCount);
-                Click(dlg, "Button_completed_Click", null);
+                Assert.Equal(2, Grid(table7, "gridView_call_list").RowCount);
+                Click(table7, "Button_completed_Click", null);
             });
             Assert.True(MainWindow.WaitFor(() => !dlg.Visible && main.Enabled && (TableLines(board, 7)?.Rows.Count ?? 0) == 0, 10));
             ShowTableBoard(false);
@@ -385,12 +383,12 @@ namespace ShopUserPc.Tests
         }
 
         /// <summary>
-        /// A left click in the middle of the table's tile, on the control the user sees there (the topmost one); its order
-        /// dialog is modal, on the main window's thread.
+        /// A left click in the middle of the table's tile, on the control the user sees there (the topmost one), and the
+        /// user's steps in its order dialog (modal) while it is open.
         /// </summary>
-        private static FormDlgTableAdd OpenTable(FormViewTableList _board, int _table)
+        private static FormDlgTableAdd OpenTable(FormViewTableList _board, int _table, Action<FormDlgTableAdd> _steps)
         {
-            MainWindow.Ui(() =>
+            return MainWindow.WhileModal(() =>
             {
                 UCTableList tile = TableTile(_board, _table);
                 Point point = tile.PointToScreen(new Point(tile.Width / 2, tile.Height / 2));
@@ -399,10 +397,7 @@ namespace ShopUserPc.Tests
                     hit = child;
                 Assert.True(hit == tile || tile.Contains(hit), "the tile is covered by " + hit.GetType().Name);
                 Reflect.Call(hit, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 10, 10, 0));
-            });
-            FormDlgTableAdd dlg = null;
-            Assert.True(MainWindow.WaitFor(() => (dlg = Application.OpenForms.OfType<FormDlgTableAdd>().FirstOrDefault(f => f.Visible)) != null, 10), "no table dialog");
-            return dlg;
+            }, () => Application.OpenForms.OfType<FormDlgTableAdd>().FirstOrDefault(f => f.Visible), _steps);
         }
 
         [Fact]
@@ -673,14 +668,12 @@ namespace ShopUserPc.Tests
             });
         }
 
-        /// <summary>배달요청 확인 as the delivery list opens it for the order (modal, on the main window's thread).</summary>
-        private static FormDlgDeliveryOrderDetail OpenOrderDetail(long _order_id)
+        /// <summary>배달요청 확인 as the delivery list opens it for the order (modal), with the user's steps while it is open.</summary>
+        private static FormDlgDeliveryOrderDetail OpenOrderDetail(long _order_id, Action<FormDlgDeliveryOrderDetail> _steps)
         {
             var list = MainWindow.Ui(() => (FormViewDeliveryList)MainWindow.Field("m_form_delivery_list"));
-            MainWindow.Get().BeginInvoke(new Action(() => Reflect.Call(list, "showDlgModifyObj", _order_id)));
-            FormDlgDeliveryOrderDetail detail = null;
-            Assert.True(MainWindow.WaitFor(() => (detail = Reflect.Get<FormDlgDeliveryOrderDetail>(list, "_formDlgDeliveryOrderDetail")) != null && detail.Visible, 10));
-            return detail;
+            return MainWindow.WhileModal(() => Reflect.Call(list, "showDlgModifyObj", _order_id),
+                () => Reflect.Get<FormDlgDeliveryOrderDetail>(list, "_formDlgDeliveryOrderDetail"), _steps);
         }
 
         private static FormDlgCallOrderAdd NewCallDialog(FormDlgCallOrderAdd.DlgOrderCallbackFunc _callback)

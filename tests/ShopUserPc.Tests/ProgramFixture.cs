@@ -4,14 +4,18 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using BelleNor.ShopUserPc.AppMain;
 using BelleNor.ShopUserPc.FormDialog;
 using BelleNor.ShopUserPc.Object;
 using Xunit;
+using Xunit.Abstractions;
+using Xunit.Sdk;
 
 // one test at a time: the program's code shares one AppCore, and serial-port start-up reads are timing-sensitive
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
+[assembly: TestFramework("ShopUserPc.Tests.OneUiThreadFramework", "ShopUserPc.Tests")]
 
 namespace ShopUserPc.Tests
 {
@@ -71,6 +75,46 @@ namespace ShopUserPc.Tests
         }
     }
 
+    /// <summary>
+    /// Runs every test on one UI thread with a message loop, as the program runs its windows: libgdiplus (its pango
+    /// lists) is corrupted when the main window and a test's dialogs draw on two threads at once.
+    /// </summary>
+    public sealed class OneUiThreadFramework : XunitTestFramework
+    {
+        public OneUiThreadFramework(IMessageSink _sink) : base(_sink)
+        {
+        }
+
+        protected override ITestFrameworkExecutor CreateExecutor(AssemblyName _assembly)
+        {
+            return new Executor(_assembly, SourceInformationProvider, DiagnosticMessageSink);
+        }
+
+        private sealed class Executor : XunitTestFrameworkExecutor
+        {
+            public Executor(AssemblyName _assembly, ISourceInformationProvider _source, IMessageSink _sink) : base(_assembly, _source, _sink)
+            {
+            }
+
+            protected override void RunTestCases(IEnumerable<IXunitTestCase> _cases, IMessageSink _sink, ITestFrameworkExecutionOptions _options)
+            {
+                var thread = new Thread(() =>
+                {
+                    SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                    var runner = new XunitTestAssemblyRunner(TestAssembly, _cases, DiagnosticMessageSink, _sink, _options);
+                    runner.RunAsync().ContinueWith(t =>
+                    {
+                        runner.Dispose();
+                        Application.ExitThread();
+                    }, System.Threading.Tasks.TaskScheduler.FromCurrentSynchronizationContext());
+                    Application.Run();
+                }) { IsBackground = true, Name = "UI" };
+                thread.SetApartmentState(ApartmentState.STA);
+                thread.Start();
+            }
+        }
+    }
+
     [CollectionDefinition("program")]
     public class ProgramCollection : ICollectionFixture<ProgramFixture>
     {
@@ -81,7 +125,7 @@ namespace ShopUserPc.Tests
     /// </summary>
     public sealed class MessageBoxCatcher : IDisposable
     {
-        private readonly Timer m_timer = new Timer { Interval = 100 };
+        private readonly System.Windows.Forms.Timer m_timer = new System.Windows.Forms.Timer { Interval = 100 };
 
         public List<string> Messages { get; } = new List<string>();
 
